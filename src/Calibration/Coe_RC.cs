@@ -1,0 +1,334 @@
+namespace FenraLio.Calibration
+{
+    using System;
+    using System.Windows.Forms;
+
+    public partial class Coe_RC : System.Windows.Forms.Form
+    {
+        public Coe_RC()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Loads the calibration store first so the grids filled below show current values. The
+        /// device mode picks which tabs stay; a tab is hidden by clearing its Parent, which removes
+        /// it from the tab control.
+        /// </summary>
+        private void Coe_RC_Load(object sender, EventArgs e)
+        {
+            Cal_File.ImportRCData();
+            // Modes above 1 are shifted up by one before the switch, so mode 2 becomes 3. Only the
+            // shifted values 1 and 3 are handled; any other mode keeps every tab and fills no grid
+            // from the store.
+            ushort DevMode = (ushort)DevPro.DevMode;
+            if (DevPro.DevMode > 1)
+            {
+                DevMode++;
+            }
+            switch (DevMode)
+            {
+                // Mode 1 keeps only the combined-device tab and the "Others" tab.
+                case 1:
+                    {
+                        Dev1.Parent = null;
+                        Dev2.Parent = null;
+                        Dev3.Parent = null;
+                        Dev4.Parent = null;
+                        DevMode1Dis();
+                        break;
+                    }
+                // Shifted mode 3 keeps the combined tab and the first two channel tabs.
+                case 3:
+                    {
+                        Dev3.Parent = null;
+                        Dev4.Parent = null;
+                        DevMode1Dis();
+                        DevMode2Dis();
+                        break;
+                    }
+            }
+            // The third and fourth channel grids are set up here but never filled. Their buttons
+            // have no click handlers, so they cannot apply, cancel or quit.
+            Dev3View.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev3View.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev3View.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev3View.Columns[0].ReadOnly = true;
+            Dev3View.AllowUserToAddRows = false;
+            Dev4View.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev4View.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev4View.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev4View.AllowUserToAddRows = false;
+            Dev4View.Columns[0].ReadOnly = true;
+        }
+
+        /// <summary>
+        /// Fills the combined-device grid with 9 rows, one per sensor type and axis. Sorting and
+        /// adding rows are turned off because the apply handler maps row order straight back to
+        /// array indices.
+        /// </summary>
+        private void DevMode1Dis()
+        {
+            FinDevView.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
+            FinDevView.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
+            FinDevView.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
+            FinDevView.AllowUserToAddRows = false;
+            FinDevView.Columns[0].ReadOnly = true;
+            ushort num = 0;
+            // The outer loop runs over sensor types and the inner loop over axes, so row n holds
+            // array index n. For example, type 1, axis 2 is row 5 and index 1*3+2 = 5.
+            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            {
+                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                {
+                    FinDevView.Rows.Add();
+                    FinDevView.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
+                    FinDevView.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3)].ToString(), new object[0]);
+                    FinDevView.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3)].ToString(), new object[0]);
+                    num += 1;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Fills the first and second channel grids from index offsets 9 and 18 of the same arrays.
+        /// The apply and refresh handlers use SIGLE_DEVICE and SIGLE_DEVICE*2 as these offsets, so
+        /// the two only line up while SIGLE_DEVICE is 9.
+        /// </summary>
+        private void DevMode2Dis()
+        {
+            Dev1View.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev1View.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev1View.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev1View.AllowUserToAddRows = false;
+            Dev1View.Columns[0].ReadOnly = true;
+            ushort num = 0;
+            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            {
+                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                {
+                    Dev1View.Rows.Add();
+                    Dev1View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
+                    Dev1View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + 9)].ToString(), new object[0]);
+                    Dev1View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + 9)].ToString(), new object[0]);
+                    num += 1;
+                }
+            }
+            Dev2View.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev2View.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev2View.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
+            Dev2View.AllowUserToAddRows = false;
+            Dev2View.Columns[0].ReadOnly = true;
+            num = 0;
+            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            {
+                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                {
+                    Dev2View.Rows.Add();
+                    Dev2View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
+                    Dev2View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + 18)].ToString(), new object[0]);
+                    Dev2View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + 18)].ToString(), new object[0]);
+                    num += 1;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes all 9 rows back into the arrays, then saves the whole store. If a cell is empty
+        /// or cannot be parsed, the zero offset falls back to 0 and the scale factor to 1; this
+        /// fallback is silent.
+        /// </summary>
+        private void FinDevRCOk_Click(object sender, EventArgs e)
+        {
+            ushort num = 0;
+            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            {
+                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                {
+                    try
+                    {
+                        // float.Parse uses the current culture. The grid text comes from
+                        // float.ToString in the same culture, so unedited values parse back to the
+                        // same text.
+                        DevInfo.RC_Null[(int)(num2 * 3 + num3)] = float.Parse(FinDevView.Rows[(int)num].Cells[1].Value.ToString());
+                    }
+                    catch
+                    {
+                        DevInfo.RC_Null[(int)(num2 * 3 + num3)] = 0f;
+                    }
+                    try
+                    {
+                        DevInfo.RC_SF[(int)(num2 * 3 + num3)] = float.Parse(FinDevView.Rows[(int)num].Cells[2].Value.ToString());
+                    }
+                    catch
+                    {
+                        DevInfo.RC_SF[(int)(num2 * 3 + num3)] = 1f;
+                    }
+                    num += 1;
+                }
+            }
+            // Saving happens on every apply, even when nothing changed. Values on other tabs are
+            // saved as they stand in memory, not as they appear in their grids.
+            Cal_File.ExportRCData();
+        }
+
+        /// <summary>
+        /// Same as the combined apply, but for channel one at offset SIGLE_DEVICE.
+        /// </summary>
+        private void Dev1RCOk_Click(object sender, EventArgs e)
+        {
+            ushort num = 0;
+            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            {
+                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                {
+                    try
+                    {
+                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = float.Parse(Dev1View.Rows[(int)num].Cells[1].Value.ToString());
+                    }
+                    catch
+                    {
+                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = 0f;
+                    }
+                    try
+                    {
+                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = float.Parse(Dev1View.Rows[(int)num].Cells[2].Value.ToString());
+                    }
+                    catch
+                    {
+                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = 1f;
+                    }
+                    num += 1;
+                }
+            }
+            Cal_File.ExportRCData();
+        }
+
+        /// <summary>
+        /// Same as the combined apply, but for channel two at offset SIGLE_DEVICE*2.
+        /// </summary>
+        private void Dev2RCOk_Click(object sender, EventArgs e)
+        {
+            ushort num = 0;
+            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            {
+                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                {
+                    try
+                    {
+                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = float.Parse(Dev2View.Rows[(int)num].Cells[1].Value.ToString());
+                    }
+                    catch
+                    {
+                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = 0f;
+                    }
+                    try
+                    {
+                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = float.Parse(Dev2View.Rows[(int)num].Cells[2].Value.ToString());
+                    }
+                    catch
+                    {
+                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = 1f;
+                    }
+                    num += 1;
+                }
+            }
+            Cal_File.ExportRCData();
+        }
+
+        /// <summary>
+        /// Rewrites the existing 9 rows from the in-memory arrays without adding rows. It must only
+        /// run after DevMode1Dis has created those rows, and it does not reload the store. After an
+        /// apply, this shows the parsed values, including any 0 or 1 fallbacks.
+        /// </summary>
+        private void FinDevViewRefresh()
+        {
+            ushort num = 0;
+            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            {
+                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                {
+                    FinDevView.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
+                    FinDevView.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3)].ToString(), new object[0]);
+                    FinDevView.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3)].ToString(), new object[0]);
+                    num += 1;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Refreshes channel one in place. Like the combined refresh, it relies on DevMode2Dis
+        /// having added the 9 rows.
+        /// </summary>
+        private void Dev1ViewRefresh()
+        {
+            ushort num = 0;
+            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            {
+                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                {
+                    Dev1View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
+                    Dev1View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)].ToString(), new object[0]);
+                    Dev1View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)].ToString(), new object[0]);
+                    num += 1;
+                }
+            }
+        }
+
+        private void Dev2ViewRefresh()
+        {
+            ushort num = 0;
+            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            {
+                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                {
+                    Dev2View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
+                    Dev2View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)].ToString(), new object[0]);
+                    Dev2View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)].ToString(), new object[0]);
+                    num += 1;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Cancel throws away unapplied grid edits by showing the in-memory values again. It does
+        /// not reread the file.
+        /// </summary>
+        private void FinDevRCCancel_Click(object sender, EventArgs e)
+        {
+            FinDevViewRefresh();
+        }
+
+        private void Dev1RCCancel_Click(object sender, EventArgs e)
+        {
+            Dev1ViewRefresh();
+        }
+
+        private void Dev2ViewCancel_Click(object sender, EventArgs e)
+        {
+            Dev2ViewRefresh();
+        }
+
+        /// <summary>
+        /// Quit closes the dialog with Cancel on every tab. Edits that were never applied are lost,
+        /// while values already applied stay saved.
+        /// </summary>
+        private void FinDevQuit_Click(object sender, EventArgs e)
+        {
+            base.DialogResult = DialogResult.Cancel;
+            base.Close();
+        }
+
+        private void Dev1ViewQuit_Click(object sender, EventArgs e)
+        {
+            base.DialogResult = DialogResult.Cancel;
+            base.Close();
+        }
+
+        private void Dev2ViewQuit_Click(object sender, EventArgs e)
+        {
+            base.DialogResult = DialogResult.Cancel;
+            base.Close();
+        }
+    }
+}
