@@ -10,13 +10,10 @@ using System.IO.Ports;
 
 using FenraLio.Config;
 using FenraLio.Users;
-using FenraLio.Variable;
-using FenraLio.Variable.Struct;
 using FenraLio.Properties;
 using FenraLio.DataLink;
 using FenraLio.Calibration;
 using FenraLio.Curve;
-using FenraLio.Variable.DataComm;
 
 using FenraLio.logGenerate;
 
@@ -1922,7 +1919,7 @@ namespace FenraLio
 
         private void OpenGPS(object sender, EventArgs e)
         {
-            GNSSInfoForm OpenGPSForm = new GNSSInfoForm();
+            GNSS_Pos OpenGPSForm = new GNSS_Pos();
             OpenGPSForm.Show();
             if (OpenGPSForm.DialogResult == DialogResult.Cancel)
             {

@@ -38,7 +38,7 @@ namespace FenraLio.Calibration
         {
             if (CalUser.Text == "ADMIN2" || CalUser.Text == "A")
             {
-                Users.DevPro.DevNum = short.Parse(DevNum.Text);
+                DevPro.DevNum = short.Parse(DevNum.Text);
               
                 if (FileDirBox.Text == "")
                 {
@@ -59,7 +59,7 @@ namespace FenraLio.Calibration
                 }
 
                 //导入系统备份
-                string SourceName = FileConfig.DevSysConName + Users.DevPro.DevNum.ToString() + FileConfig.FileStyle;
+                string SourceName = FileConfig.DevSysConName + DevPro.DevNum.ToString() + FileConfig.FileStyle;
                 string DestinctFolderName = FileConfig.FileDir + FileConfig.BackupFileDir + SourceName;
                 string SourceFolderName = FileConfig.FileDir + SourceName;
                 try
@@ -71,7 +71,7 @@ namespace FenraLio.Calibration
 
                 }
                 //导入复位备份
-                SourceName = FileConfig.DevRCConName + Users.DevPro.DevNum.ToString() + FileConfig.FileStyle;
+                SourceName = FileConfig.DevRCConName + DevPro.DevNum.ToString() + FileConfig.FileStyle;
                 DestinctFolderName = FileConfig.FileDir + FileConfig.BackupFileDir + SourceName;
                 SourceFolderName = FileConfig.FileDir + SourceName;
                 try
@@ -87,7 +87,7 @@ namespace FenraLio.Calibration
             else
             {
                
-                Users.DevPro.DevNum = short.Parse(DevNum.Text);
+                DevPro.DevNum = short.Parse(DevNum.Text);
                 try
                 {
                     Cal_File.ImportSysData();
@@ -112,7 +112,7 @@ namespace FenraLio.Calibration
                     }
 
                     //导入系统备份
-                    string SourceName = FileConfig.DevSysConName + Users.DevPro.DevNum.ToString() + FileConfig.FileStyle;
+                    string SourceName = FileConfig.DevSysConName + DevPro.DevNum.ToString() + FileConfig.FileStyle;
                     string DestinctFolderName = FileConfig.FileDir + FileConfig.BackupFileDir + SourceName;
                     string SourceFolderName = FileConfig.FileDir + SourceName;
                     try
@@ -125,16 +125,16 @@ namespace FenraLio.Calibration
                     }
                     ushort num;
                     //提取波门数
-                    num = (ushort)Users.DevPro.DevMode;
+                    num = (ushort)DevPro.DevMode;
                     //提取第二复工作模式
-                    if (Users.DevPro.DevMode > 1)
+                    if (DevPro.DevMode > 1)
                     {
                         num++;
                     }
                     for (ushort i = 0; i < num; i++)
                     {
                         //导入复位备份
-                        SourceName = FileConfig.DevRCConName + Users.DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
+                        SourceName = FileConfig.DevRCConName + DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
                         DestinctFolderName = FileConfig.FileDir + FileConfig.BackupFileDir + SourceName;
                         SourceFolderName = FileConfig.FileDir + SourceName;
                         try
@@ -147,7 +147,7 @@ namespace FenraLio.Calibration
                         }
 
                         //导入目标备份
-                        SourceName = FileConfig.DevTNConName + Users.DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
+                        SourceName = FileConfig.DevTNConName + DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
                         DestinctFolderName = FileConfig.FileDir + FileConfig.BackupFileDir + SourceName;
                         SourceFolderName = FileConfig.FileDir + SourceName;
                         try
@@ -160,7 +160,7 @@ namespace FenraLio.Calibration
                         }
 
                         //导入跟踪备份
-                        SourceName = FileConfig.DevSFConName + Users.DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
+                        SourceName = FileConfig.DevSFConName + DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
                         DestinctFolderName = FileConfig.FileDir + FileConfig.BackupFileDir + SourceName;
                         SourceFolderName = FileConfig.FileDir + SourceName;
                         try
@@ -172,7 +172,7 @@ namespace FenraLio.Calibration
 
                         }
                         //导入交互备份
-                        SourceName = FileConfig.DevCRConName + Users.DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
+                        SourceName = FileConfig.DevCRConName + DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
                         DestinctFolderName = FileConfig.FileDir + FileConfig.BackupFileDir + SourceName;
                         SourceFolderName = FileConfig.FileDir + SourceName;
                         try
@@ -184,7 +184,7 @@ namespace FenraLio.Calibration
 
                         }
                         //导入体制备份
-                        SourceName = FileConfig.DevTSConName + Users.DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
+                        SourceName = FileConfig.DevTSConName + DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
                         DestinctFolderName = FileConfig.FileDir + FileConfig.BackupFileDir + SourceName;
                         SourceFolderName = FileConfig.FileDir + SourceName;
                         try
@@ -196,7 +196,7 @@ namespace FenraLio.Calibration
 
                         }
                         //导入方位备份
-                        SourceName = FileConfig.DevASConName + Users.DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
+                        SourceName = FileConfig.DevASConName + DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
                         DestinctFolderName = FileConfig.FileDir + FileConfig.BackupFileDir + SourceName;
                         SourceFolderName = FileConfig.FileDir + SourceName;
                         try

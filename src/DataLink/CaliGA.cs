@@ -6,7 +6,7 @@ namespace FenraLio.DataLink
 {
     public class CaliGA : Form
     {
-        private ELVALIO.ELVALIO_MainForm ELVALIOForm;
+        private ELVALIO_MainForm ELVALIOForm;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.DataGridView GADataView;
         private System.Windows.Forms.Button ButtonGAApply;
@@ -21,7 +21,7 @@ namespace FenraLio.DataLink
         /// <summary>
         /// The main form is kept so the send can use its serial port.
         /// </summary>
-        public CaliGA(ELVALIO.ELVALIO_MainForm ELVALIOForm)
+        public CaliGA(ELVALIO_MainForm ELVALIOForm)
         {
             InitializeComponent();
             this.ELVALIOForm = ELVALIOForm;
@@ -32,7 +32,7 @@ namespace FenraLio.DataLink
         /// </summary>
         private void FormCancle(object sender, FormClosedEventArgs e)
         {
-            ELVALIO.Panel_Status.CaliGAFormFlag = false;
+            Panel_Status.CaliGAFormFlag = false;
         }
 
         /// <summary>
@@ -41,26 +41,26 @@ namespace FenraLio.DataLink
         /// </summary>
         private void ButtonGAApply_Click(object sender, EventArgs e)
         {
-            UInt16 Dev_Num = ELVALIO.Dev_Set_Info.Cali_Num;
-            UInt16 Axle_Num = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+            UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
+            UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
             for (UInt16 i = 0; i < Dev_Num; i++)
             {
                 // Row i*2 holds coefficients 0 to 2 and row i*2+1 holds coefficients 3 to 5 of
                 // device i, so six slots per device are filled.
-                ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num] =
+                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num] =
                     float.Parse(GADataView.Rows[i * 2].Cells[1].Value.ToString());
-                ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1] =
+                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1] =
                     float.Parse(GADataView.Rows[i * 2].Cells[2].Value.ToString());
-                ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2] =
+                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2] =
                     float.Parse(GADataView.Rows[i * 2].Cells[3].Value.ToString());
-                ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3] =
+                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3] =
                     float.Parse(GADataView.Rows[i * 2 + 1].Cells[1].Value.ToString());
-                ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4] =
+                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4] =
                     float.Parse(GADataView.Rows[i * 2 + 1].Cells[2].Value.ToString());
-                ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5] =
+                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5] =
                     float.Parse(GADataView.Rows[i * 2 + 1].Cells[3].Value.ToString());
             }
-            ELVALIO.InteractionFile.ExportGAData();
+            InteractionFile.ExportGAData();
         }
 
         /// <summary>
@@ -77,26 +77,26 @@ namespace FenraLio.DataLink
             GADataView.Columns[0].ReadOnly = true;
             GADataView.AllowUserToAddRows = false;
 
-            UInt16 Dev_Num = ELVALIO.Dev_Set_Info.Cali_Num;
+            UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
 
             // Loads the settings file into the shared data before the grid is filled from it.
-            ELVALIO.InteractionFile.ImportGAData();
+            InteractionFile.ImportGAData();
 
-            UInt16 Axle_Num = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+            UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
 
             for (UInt16 i = 0; i < Dev_Num; i++)
             {
                 GADataView.Rows.Add();
                 // Only the first row of each pair carries the device name. The second row's name
                 // cell stays empty.
-                GADataView.Rows[i * 2].Cells[0].Value = ELVALIO.Dev_Compenstation_Info.Dev_Name[i];
-                GADataView.Rows[i * 2].Cells[1].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num];
-                GADataView.Rows[i * 2].Cells[2].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1];
-                GADataView.Rows[i * 2].Cells[3].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2];
+                GADataView.Rows[i * 2].Cells[0].Value = Dev_Compenstation_Info.Dev_Name[i];
+                GADataView.Rows[i * 2].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num];
+                GADataView.Rows[i * 2].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1];
+                GADataView.Rows[i * 2].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2];
                 GADataView.Rows.Add();
-                GADataView.Rows[i * 2 + 1].Cells[1].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3];
-                GADataView.Rows[i * 2 + 1].Cells[2].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4];
-                GADataView.Rows[i * 2 + 1].Cells[3].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5];
+                GADataView.Rows[i * 2 + 1].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3];
+                GADataView.Rows[i * 2 + 1].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4];
+                GADataView.Rows[i * 2 + 1].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5];
             }
         }
 
@@ -105,7 +105,7 @@ namespace FenraLio.DataLink
             LoadSysConToSerial();
 
             // Marks that a reply to the command is expected.
-            ELVALIO.Define.CommandInfo.CommandWaitAnswer = true;
+            Define.CommandInfo.CommandWaitAnswer = true;
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace FenraLio.DataLink
         /// </summary>
         private void LoadSysConToSerial()
         {
-            if (ELVALIO.Define.SerialConnectFlag)
+            if (Define.SerialConnectFlag)
             {
                 Byte[] tempByte = new Byte[1024];
                 float[] temp = new float[1024];
@@ -124,8 +124,8 @@ namespace FenraLio.DataLink
                 UInt16 ByteLen = 0;
                 Byte sumCheck = 0;
 
-                UInt16 Dev_Num = ELVALIO.Dev_Set_Info.Cali_Num;
-                UInt16 Axle_Num = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+                UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
+                UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
 
                 tempByte[0] = 0x55;
                 ByteQue += 1;
@@ -144,7 +144,7 @@ namespace FenraLio.DataLink
                 // holds at most 254 floats after the 5-byte header and the checksum.
                 for (UInt16 i = 0; i < (Dev_Num * Axle_Num); i++)
                 {
-                    temp[ByteLen] = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i];
+                    temp[ByteLen] = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i];
                     ByteLen += 1;
                 }
 
@@ -198,10 +198,10 @@ namespace FenraLio.DataLink
         private void IniRead_Click(object sender, EventArgs e)
         {
             // Only one editor is launched at a time. The flag stays set until the editor exits.
-            if (ELVALIO.Panel_Status.CaliGAIniFlag == false)
+            if (Panel_Status.CaliGAIniFlag == false)
             {
-                string strFilePath = ELVALIO.FileConfig.FileDir + ELVALIO.FileConfig.DevASConName + ELVALIO.DevPro.DevNum.ToString() +
-                                     ELVALIO.FileConfig.FileStyle;
+                string strFilePath = FileConfig.FileDir + FileConfig.DevASConName + DevPro.DevNum.ToString() +
+                                     FileConfig.FileStyle;
                 Process process1 = new Process();
 
                 string strExeName = "notepad.exe";
@@ -221,7 +221,7 @@ namespace FenraLio.DataLink
 
                 process1.Start();
 
-                ELVALIO.Panel_Status.CaliGAIniFlag = true;
+                Panel_Status.CaliGAIniFlag = true;
             }
             else
                 MessageBox.Show("已打开该文件！");
@@ -233,30 +233,30 @@ namespace FenraLio.DataLink
         /// </summary>
         void Ini_proc_Exited(object sender, EventArgs e)
         {
-            ELVALIO.InteractionFile.ImportGAData();
-            ELVALIO.Panel_Status.CaliGAIniFlag = false;
+            InteractionFile.ImportGAData();
+            Panel_Status.CaliGAIniFlag = false;
         }
         private void ImportButton_Click(object sender, EventArgs e)
         {
-            UInt16 Dev_Num = ELVALIO.Dev_Set_Info.Cali_Num;
+            UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
 
-            ELVALIO.InteractionFile.ImportGAData();
+            InteractionFile.ImportGAData();
 
-            UInt16 Axle_Num = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+            UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
             // Rows are cleared first because the loop addresses rows by index i*2. Rows left over
             // would shift every device.
             GADataView.Rows.Clear();
             for (UInt16 i = 0; i < Dev_Num; i++)
             {
                 GADataView.Rows.Add();
-                GADataView.Rows[i * 2].Cells[0].Value = ELVALIO.Dev_Compenstation_Info.Dev_Name[i];
-                GADataView.Rows[i * 2].Cells[1].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num];
-                GADataView.Rows[i * 2].Cells[2].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1];
-                GADataView.Rows[i * 2].Cells[3].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2];
+                GADataView.Rows[i * 2].Cells[0].Value = Dev_Compenstation_Info.Dev_Name[i];
+                GADataView.Rows[i * 2].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num];
+                GADataView.Rows[i * 2].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1];
+                GADataView.Rows[i * 2].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2];
                 GADataView.Rows.Add();
-                GADataView.Rows[i * 2 + 1].Cells[1].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3];
-                GADataView.Rows[i * 2 + 1].Cells[2].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4];
-                GADataView.Rows[i * 2 + 1].Cells[3].Value = ELVALIO.Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5];
+                GADataView.Rows[i * 2 + 1].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3];
+                GADataView.Rows[i * 2 + 1].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4];
+                GADataView.Rows[i * 2 + 1].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5];
             }
         }
 

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
-using 数据链接界面;
 
 namespace FenraLio.DataLink
 {

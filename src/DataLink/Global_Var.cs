@@ -1,11 +1,8 @@
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using LeafEyes.LBCommunicationBaseTypes;
-using LBIndustrialCtrls.Controls;
 using WeifenLuo.WinFormsUI.Docking;
 using SharpGL;
-using MobiBus;
 using ZedGraph;
 
 namespace FenraLio.DataLink

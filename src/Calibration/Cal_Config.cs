@@ -7,9 +7,9 @@ using System.Diagnostics;
 using System.Threading;
 using System.Data;
 
-namespace FenraLio.Users
+namespace FenraLio.Calibration
 {
-    public class Mag_Device : Form
+    public class Cal_Config : Form
     {
         private ELVALIO_MainForm ELVALIOForm;
         private System.ComponentModel.IContainer components;
@@ -38,7 +38,7 @@ namespace FenraLio.Users
         private System.Windows.Forms.TabControl CalConTabControl;
         private Calibration.DevChConfig DevChConForm = new Calibration.DevChConfig();
 
-        public Mag_Device(ELVALIO_MainForm ELVALIOForm)
+        public Cal_Config(ELVALIO_MainForm ELVALIOForm)
         {
             InitializeComponent();
             this.ELVALIOForm = ELVALIOForm;
@@ -1334,7 +1334,7 @@ namespace FenraLio.Users
             this.CalConTabControl.Tag = "";
             this.CalConTabControl.SelectedIndexChanged += new System.EventHandler(this.TabControl_IndexChange);
             // 
-            // Mag_Device
+            // Cal_Config
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(12F, 26F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
