@@ -168,6 +168,7 @@ namespace FenraLio.DataLink
         {
             System.Windows.Forms.DataGridViewCellStyle headerStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle defaultStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle rowsStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle columnStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.CRDataView = new System.Windows.Forms.DataGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -219,6 +220,8 @@ namespace FenraLio.DataLink
             this.CRDataView.Name = "CRDataView";
             this.CRDataView.RowHeadersDefaultCellStyle = headerStyle;
             this.CRDataView.RowHeadersVisible = false;
+            rowsStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.CRDataView.RowsDefaultCellStyle = rowsStyle;
             this.CRDataView.RowTemplate.Height = 23;
             this.CRDataView.Size = new System.Drawing.Size(385, 333);
             this.CRDataView.TabIndex = 0;

@@ -164,6 +164,7 @@ namespace FenraLio.DataLink
         {
             System.Windows.Forms.DataGridViewCellStyle headerStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle defaultStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle rowsStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle columnStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.RCDataView = new System.Windows.Forms.DataGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -207,6 +208,8 @@ namespace FenraLio.DataLink
             this.RCDataView.Name = "RCDataView";
             this.RCDataView.RowHeadersDefaultCellStyle = headerStyle;
             this.RCDataView.RowHeadersVisible = false;
+            rowsStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.RCDataView.RowsDefaultCellStyle = rowsStyle;
             this.RCDataView.RowTemplate.Height = 23;
             this.RCDataView.Size = new System.Drawing.Size(217, 333);
             this.RCDataView.TabIndex = 0;

@@ -165,6 +165,7 @@ namespace FenraLio.DataLink
         {
             System.Windows.Forms.DataGridViewCellStyle headerStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle defaultStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle rowsStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle columnStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.SFDataView = new System.Windows.Forms.DataGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -210,6 +211,8 @@ namespace FenraLio.DataLink
             this.SFDataView.Name = "SFDataView";
             this.SFDataView.RowHeadersDefaultCellStyle = headerStyle;
             this.SFDataView.RowHeadersVisible = false;
+            rowsStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.SFDataView.RowsDefaultCellStyle = rowsStyle;
             this.SFDataView.RowTemplate.Height = 23;
             this.SFDataView.Size = new System.Drawing.Size(217, 333);
             this.SFDataView.TabIndex = 0;

@@ -166,6 +166,7 @@ namespace FenraLio.DataLink
         {
             System.Windows.Forms.DataGridViewCellStyle headerStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle defaultStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle rowsStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle columnStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.TNDataView = new System.Windows.Forms.DataGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -213,6 +214,8 @@ namespace FenraLio.DataLink
             this.TNDataView.Name = "TNDataView";
             this.TNDataView.RowHeadersDefaultCellStyle = headerStyle;
             this.TNDataView.RowHeadersVisible = false;
+            rowsStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.TNDataView.RowsDefaultCellStyle = rowsStyle;
             this.TNDataView.RowTemplate.Height = 23;
             this.TNDataView.Size = new System.Drawing.Size(275, 333);
             this.TNDataView.TabIndex = 0;

@@ -165,6 +165,7 @@ namespace FenraLio.DataLink
         {
             System.Windows.Forms.DataGridViewCellStyle headerStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle defaultStyle = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle rowsStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle columnStyle = new System.Windows.Forms.DataGridViewCellStyle();
             this.TSFDataView = new System.Windows.Forms.DataGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -210,6 +211,8 @@ namespace FenraLio.DataLink
             this.TSFDataView.Name = "TSFDataView";
             this.TSFDataView.RowHeadersDefaultCellStyle = headerStyle;
             this.TSFDataView.RowHeadersVisible = false;
+            rowsStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.TSFDataView.RowsDefaultCellStyle = rowsStyle;
             this.TSFDataView.RowTemplate.Height = 23;
             this.TSFDataView.Size = new System.Drawing.Size(217, 333);
             this.TSFDataView.TabIndex = 0;
