@@ -203,7 +203,7 @@ namespace FenraLio
         {
             if (CDTimer2.Enabled)
                 CDTimer2.Enabled = false;
-            Define.WindowStatus.CurveDisAccFlag = false;
+            Define.WindowStatus.CDFlag2 = false;
             this.DialogResult = DialogResult.Cancel;
         }
 

@@ -659,7 +659,7 @@ namespace FenraLio
             dockPaneStripToolWindowGradient1.InactiveTabGradient = tabGradient7;
             dockPaneStripSkin1.ToolWindowGradient = dockPaneStripToolWindowGradient1;
             dockPanelSkin1.DockPaneStripSkin = dockPaneStripSkin1;
-            //TMPSKIN this.MdockPanel1.Skin = dockPanelSkin1;
+            this.MdockPanel1.Theme = new WeifenLuo.WinFormsUI.Docking.SkinTheme(dockPanelSkin1);
             this.MdockPanel1.TabIndex = 5;
             // 
             // MOpenFile

@@ -84,8 +84,6 @@ namespace FenraLio
         public ELVALIO_MainForm()
         {
             InitializeComponent();
-            // 达到一定数量触发的事件
-            this.MSerialPort1.DataReceived += new SerialDataReceivedEventHandler(MSerialPort1_DataReceived);
             // Cross-thread checks are turned off because DataReceived runs on a worker thread. The
             // decode path there writes to shared Define state and raises MyEvent, and the handler
             // shows message boxes.
@@ -166,9 +164,7 @@ namespace FenraLio
             if (Define.RecordFinishFlag == true)
             {// 有数据记录文件
                 MSaveFile.InitialDirectory = "..//";
-                // Format "hh" is the 12-hour clock, so morning and afternoon saves on the same day
-                // can propose the same name.
-                MSaveFile.FileName = DateTime.Now.ToString("yyyyMMddhhmm");
+                MSaveFile.FileName = DateTime.Now.ToString("yyyyMMddHHmm");
                 MSaveFile.Filter = "数据文件|*.dat";
                 MSaveFile.RestoreDirectory = true;
                 MSaveFile.FilterIndex = 1;

@@ -18,7 +18,6 @@ namespace FenraLio
             InitializeComponent();
             //初始化定时器
             GNSSTimer1.Interval = 20;
-            GNSSTimer1.Tick += new EventHandler(GNSSTimer1_Tick);
             //创建图形
             createPane(this.zedGPSCurve);
         }

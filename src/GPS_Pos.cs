@@ -76,22 +76,21 @@ namespace FenraLio
                 // Channel 11 is used as X and channel 12 as Y for each buffered row.
                 for (int i = 0; i < Define.BUFFERNUM; i++)
                 {
-                    double t = Define.DevBufferData[i, 11];     //x坐标
-                    // Values above 10000000 in channel 11 trigger copying the previous row's X
-                    // into channel 1; t was already read, so the plotted X is the unmodified
-                    // value.
+                    // Values above 10000000 in channel 11 are replaced by the previous row's X
+                    // before it is plotted.
                     if (Define.DevBufferData[i, 11] > 10000000)
                     {
                         if (i == 0)
                         {
                             // Row 0 has no predecessor, so it borrows row 1's value instead.
-                            Define.DevBufferData[i, 1] = Define.DevBufferData[1, 11];
+                            Define.DevBufferData[i, 11] = Define.DevBufferData[1, 11];
                         }
                         else
                         {
-                            Define.DevBufferData[i, 1] = Define.DevBufferData[i - 1, 11];
+                            Define.DevBufferData[i, 11] = Define.DevBufferData[i - 1, 11];
                         }
                     }
+                    double t = Define.DevBufferData[i, 11];     //x坐标
                         double c = Define.DevBufferData[i, 12];     //y坐标
                         list1.Add(t, c);
                 }

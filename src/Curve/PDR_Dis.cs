@@ -25,9 +25,6 @@ namespace FenraLio.Curve
         {
             InitializeComponent();
             PDRTimer.Interval = 100;
-            // The designer also subscribes Timer1_Tick, so each timer interval the handler runs
-            // twice and records two samples.
-            PDRTimer.Tick += new EventHandler(Timer1_Tick);
             ZeroPoint.X = 0;
             ZeroPoint.Y = 0;
             DevZeroPoint.X = 0;
