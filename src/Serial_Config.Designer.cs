@@ -211,7 +211,7 @@ namespace FenraLio
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Serial_Config";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "串口设置";
             this.Load += new System.EventHandler(this.Serial_Config_Load);
             this.ResumeLayout(false);

@@ -128,7 +128,7 @@ namespace FenraLio
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "System_Config";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "软件设置";
             this.Load += new System.EventHandler(this.System_Config_Load);
             ((System.ComponentModel.ISupportInitialize)(this.PicGrid)).EndInit();
