@@ -26,14 +26,14 @@ echo $! > socat.pid
 for i in $(seq 50); do [ -e imu.pty ] && [ -e "$PORT" ] && break; sleep 0.1; done
 python3 "$root/stubs/device/imu_device.py" --pty imu.pty --log imu_device.log $DEVICE_ARGS > device.out 2>&1 &
 echo $! > device.pid
-/usr/bin/python3 -m aiosmtpd -n -l "localhost:$SMTP_PORT" > smtp.log 2>&1 &
+/usr/bin/python3 -u -m aiosmtpd -n -l "localhost:$SMTP_PORT" > smtp.log 2>&1 &
 echo $! > smtp.pid
 
 echo "serial line $PORT <-> $RUN_DIR/imu.pty, device log $RUN_DIR/imu_device.log, mail in $RUN_DIR/smtp.log"
 export PATH="$root/stubs/notepad:$PATH" MONO_IOMAP=all
-prog="LD_PRELOAD=$RUN_DIR/ptyfix.so mono $root/src/bin/Debug/net48/FenraLio.exe & echo \$! > program.pid; wait"
+prog="echo program window on DISPLAY=\$DISPLAY XAUTHORITY=\$XAUTHORITY; LD_PRELOAD=$RUN_DIR/ptyfix.so mono $root/src/bin/Debug/net48/FenraLio.exe & echo \$! > program.pid; wait"
 if [ -n "$DISPLAY" ]; then
     bash -c "$prog" || true
 else
-    xvfb-run -a -s "-screen 0 1280x800x24" bash -c "$prog" || true
+    xvfb-run -a -n $((100 + RANDOM % 800)) -s "-screen 0 1280x800x24" bash -c "$prog" || true
 fi
