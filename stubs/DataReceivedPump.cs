@@ -66,7 +66,7 @@ namespace Stubs
                 foreach (Form form in Application.OpenForms)
                     forms.Add(form);
             }
-            catch (InvalidOperationException)
+            catch (Exception)
             {
                 // A form opened or closed while the list was read; the next round reads it again.
             }
