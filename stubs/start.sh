@@ -17,7 +17,7 @@ bash "$root/stubs/stop.sh" 2>/dev/null || true
 cd "$RUN_DIR"
 
 gcc -shared -fPIC -O2 -o ptyfix.so "$root/stubs/ptyfix/ptyfix.c" -ldl
-[ -f "$root/src/bin/Debug/net48/FenraLio.exe" ] || dotnet build "$root/src" -nologo -v q
+dotnet build "$root/src" -nologo -v q > build.log || { cat build.log; exit 1; }
 
 trap 'bash "$root/stubs/stop.sh"' EXIT
 rm -f imu.pty
