@@ -11,6 +11,7 @@ namespace FenraLio
         [STAThread]
         static void Main()
         {
+            Stubs.DataReceivedPump.Start();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new ELVALIO_MainForm());
