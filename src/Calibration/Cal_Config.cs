@@ -36,16 +36,21 @@ namespace FenraLio.Calibration
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TabControl CalConTabControl;
+        private System.Windows.Forms.TabPage tabPage2;
+        private System.Windows.Forms.Button OpenCoeRC;
+        private System.Windows.Forms.Button OpenCoeTempNull;
+        private System.Windows.Forms.Button OpenCoeLinear;
+        private System.Windows.Forms.Button LoadCalInfo;
+        private System.Windows.Forms.Button SendCalConFile;
+        private System.Windows.Forms.Button ExportCalFile;
+        private System.Windows.Forms.Button LoadResInfo;
         private Calibration.DevChConfig DevChConForm = new Calibration.DevChConfig();
 
         public Cal_Config(ELVALIO_MainForm ELVALIOForm)
         {
             InitializeComponent();
             this.ELVALIOForm = ELVALIOForm;
-            // The timer's Tick event is also subscribed in InitializeComponent, so CalTimerTick
-            // runs twice on each tick and MesCount advances by 2 per interval.
             CalTimer.Interval = 20;
-            CalTimer.Tick += new EventHandler(CalTimerTick);
 
         }
         public void Init_WindowForm()
@@ -588,7 +593,7 @@ namespace FenraLio.Calibration
                 //器件编号
                 Read_Buffer[Read_Num] = Convert.ToByte(DevPro.DevNum % 256);
                 Read_Num++;
-                Read_Buffer[Read_Num] = Convert.ToByte(DevPro.DevNum);
+                Read_Buffer[Read_Num] = Convert.ToByte(DevPro.DevNum / 256);
                 Read_Num++;
                 //写配置信息
                 Read_Buffer[Read_Num] = (byte)1;
@@ -1095,7 +1100,16 @@ namespace FenraLio.Calibration
             this.label7 = new System.Windows.Forms.Label();
             this.OutputModeBox = new System.Windows.Forms.ComboBox();
             this.CalConTabControl = new System.Windows.Forms.TabControl();
+            this.tabPage2 = new System.Windows.Forms.TabPage();
+            this.OpenCoeRC = new System.Windows.Forms.Button();
+            this.OpenCoeTempNull = new System.Windows.Forms.Button();
+            this.OpenCoeLinear = new System.Windows.Forms.Button();
+            this.LoadCalInfo = new System.Windows.Forms.Button();
+            this.SendCalConFile = new System.Windows.Forms.Button();
+            this.ExportCalFile = new System.Windows.Forms.Button();
+            this.LoadResInfo = new System.Windows.Forms.Button();
             this.tabPage1.SuspendLayout();
+            this.tabPage2.SuspendLayout();
             this.CalConTabControl.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -1320,9 +1334,98 @@ namespace FenraLio.Calibration
             this.OutputModeBox.TabIndex = 20;
             this.OutputModeBox.TextUpdate += new System.EventHandler(this.OMTextCh);
             // 
+            // tabPage2
+            // 
+            this.tabPage2.Controls.Add(this.OpenCoeRC);
+            this.tabPage2.Controls.Add(this.OpenCoeTempNull);
+            this.tabPage2.Controls.Add(this.OpenCoeLinear);
+            this.tabPage2.Controls.Add(this.LoadCalInfo);
+            this.tabPage2.Controls.Add(this.SendCalConFile);
+            this.tabPage2.Controls.Add(this.ExportCalFile);
+            this.tabPage2.Controls.Add(this.LoadResInfo);
+            this.tabPage2.Location = new System.Drawing.Point(4, 35);
+            this.tabPage2.Margin = new System.Windows.Forms.Padding(6, 7, 6, 7);
+            this.tabPage2.Name = "tabPage2";
+            this.tabPage2.Padding = new System.Windows.Forms.Padding(6, 7, 6, 7);
+            this.tabPage2.Size = new System.Drawing.Size(778, 305);
+            this.tabPage2.TabIndex = 1;
+            this.tabPage2.Text = "标定数据";
+            this.tabPage2.UseVisualStyleBackColor = true;
+            // 
+            // OpenCoeRC
+            // 
+            this.OpenCoeRC.Location = new System.Drawing.Point(30, 30);
+            this.OpenCoeRC.Name = "OpenCoeRC";
+            this.OpenCoeRC.Size = new System.Drawing.Size(160, 70);
+            this.OpenCoeRC.TabIndex = 0;
+            this.OpenCoeRC.Text = "粗标定";
+            this.OpenCoeRC.UseVisualStyleBackColor = true;
+            this.OpenCoeRC.Click += new System.EventHandler(this.OpenCoeRC_Click);
+            // 
+            // OpenCoeTempNull
+            // 
+            this.OpenCoeTempNull.Location = new System.Drawing.Point(215, 30);
+            this.OpenCoeTempNull.Name = "OpenCoeTempNull";
+            this.OpenCoeTempNull.Size = new System.Drawing.Size(160, 70);
+            this.OpenCoeTempNull.TabIndex = 1;
+            this.OpenCoeTempNull.Text = "温度零位标定";
+            this.OpenCoeTempNull.UseVisualStyleBackColor = true;
+            this.OpenCoeTempNull.Click += new System.EventHandler(this.OpenCoeTempNull_Click);
+            // 
+            // OpenCoeLinear
+            // 
+            this.OpenCoeLinear.Location = new System.Drawing.Point(400, 30);
+            this.OpenCoeLinear.Name = "OpenCoeLinear";
+            this.OpenCoeLinear.Size = new System.Drawing.Size(160, 70);
+            this.OpenCoeLinear.TabIndex = 2;
+            this.OpenCoeLinear.Text = "线性度标定";
+            this.OpenCoeLinear.UseVisualStyleBackColor = true;
+            this.OpenCoeLinear.Click += new System.EventHandler(this.OpenCoeLinear_Click);
+            // 
+            // LoadCalInfo
+            // 
+            this.LoadCalInfo.Location = new System.Drawing.Point(30, 150);
+            this.LoadCalInfo.Name = "LoadCalInfo";
+            this.LoadCalInfo.Size = new System.Drawing.Size(160, 70);
+            this.LoadCalInfo.TabIndex = 3;
+            this.LoadCalInfo.Text = "装载标定数据";
+            this.LoadCalInfo.UseVisualStyleBackColor = true;
+            this.LoadCalInfo.Click += new System.EventHandler(this.LoadCalInfo_Click);
+            // 
+            // SendCalConFile
+            // 
+            this.SendCalConFile.Location = new System.Drawing.Point(215, 150);
+            this.SendCalConFile.Name = "SendCalConFile";
+            this.SendCalConFile.Size = new System.Drawing.Size(160, 70);
+            this.SendCalConFile.TabIndex = 4;
+            this.SendCalConFile.Text = "发送标定数据";
+            this.SendCalConFile.UseVisualStyleBackColor = true;
+            this.SendCalConFile.Click += new System.EventHandler(this.SendCalConFile_Click);
+            // 
+            // ExportCalFile
+            // 
+            this.ExportCalFile.Location = new System.Drawing.Point(400, 150);
+            this.ExportCalFile.Name = "ExportCalFile";
+            this.ExportCalFile.Size = new System.Drawing.Size(160, 70);
+            this.ExportCalFile.TabIndex = 5;
+            this.ExportCalFile.Text = "导出标定文件";
+            this.ExportCalFile.UseVisualStyleBackColor = true;
+            this.ExportCalFile.Click += new System.EventHandler(this.ExportCalFile_Click);
+            // 
+            // LoadResInfo
+            // 
+            this.LoadResInfo.Location = new System.Drawing.Point(585, 150);
+            this.LoadResInfo.Name = "LoadResInfo";
+            this.LoadResInfo.Size = new System.Drawing.Size(160, 70);
+            this.LoadResInfo.TabIndex = 6;
+            this.LoadResInfo.Text = "生成预留参数";
+            this.LoadResInfo.UseVisualStyleBackColor = true;
+            this.LoadResInfo.Click += new System.EventHandler(this.LoadResInfo_Click);
+            // 
             // CalConTabControl
             // 
             this.CalConTabControl.Controls.Add(this.tabPage1);
+            this.CalConTabControl.Controls.Add(this.tabPage2);
             this.CalConTabControl.Dock = System.Windows.Forms.DockStyle.Top;
             this.CalConTabControl.Font = new System.Drawing.Font("微软雅黑", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.CalConTabControl.Location = new System.Drawing.Point(0, 0);
@@ -1353,6 +1456,7 @@ namespace FenraLio.Calibration
             this.Load += new System.EventHandler(this.Cal_Config_Load);
             this.tabPage1.ResumeLayout(false);
             this.tabPage1.PerformLayout();
+            this.tabPage2.ResumeLayout(false);
             this.CalConTabControl.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -405,9 +405,7 @@ namespace FenraLio.Calibration
                             try
                             { DevError.Sub_Num[Dev_Num, Data_Num, kk]= Convert.ToUInt16(DevCRRead(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_CR" + DevCR[k, kk] + "_NUM", "3")); }
                             catch { DevError.Sub_Num[Dev_Num, Data_Num, kk] = 3; }
-                            // The number of points read for each pair is taken from Sub_Num slot
-                            // 0, the first pair's count, for both kk values.
-                            for (UInt16 l = 0; l < DevError.Sub_Num[Dev_Num, Data_Num,0]; l++)
+                            for (UInt16 l = 0; l < DevError.Sub_Num[Dev_Num, Data_Num, kk]; l++)
                             {
                                 try
                                 { 
@@ -430,8 +428,8 @@ namespace FenraLio.Calibration
         }
 
         /// <summary>
-        /// Writes the cross-coupling tables. The point loop uses slot 0's count, just as
-        /// ImportCRData does, so both pairs of one axis are written with that many points.
+        /// Writes the cross-coupling tables. Each pair is written with its own point count, as
+        /// ImportCRData reads it.
         /// </summary>
         public static void ExportCRData()
         {
@@ -459,7 +457,7 @@ namespace FenraLio.Calibration
                         for (UInt16 kk = 0; kk < 2; kk++)
                         {
                             DevCRWrite(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_CR" + DevCR[k, kk] + "_NUM", DevError.Sub_Num[Dev_Num, Data_Num, kk].ToString());
-                            for (UInt16 l = 0; l < DevError.Sub_Num[Dev_Num, Data_Num,0]; l++)
+                            for (UInt16 l = 0; l < DevError.Sub_Num[Dev_Num, Data_Num, kk]; l++)
                             {
                                 DevCRWrite(i, DevInfo.DevValPro.GAM[j] + 
                                               DevInfo.DevValPro.XYZ[k] + "_CR" + DevCR[k, kk] + "_" + DevCRStr[k, kk * 2] + "_" + (l + 1),

@@ -43,6 +43,7 @@ namespace FenraLio.Calibration
                 // default is written back to the cell as well.
                 if (DevChDataView.Rows[i].Cells[1].Value == null) DevChDataView.Rows[i].Cells[1].Value = "DEV_NAME";
                 DevPro.DevChPro[i] = DevChDataView.Rows[i].Cells[1].Value.ToString();
+                DevPro.DevChName[i] = Cal_File.Find_Channel(DevPro.DevChPro[i]);
             }
         }
 
@@ -52,6 +53,7 @@ namespace FenraLio.Calibration
             {
                 if (DevChDataView.Rows[i].Cells[1].Value == null) DevChDataView.Rows[i].Cells[1].Value = "DEV_NAME";
                 DevPro.DevChPro[i] = DevChDataView.Rows[i].Cells[1].Value.ToString();
+                DevPro.DevChName[i] = Cal_File.Find_Channel(DevPro.DevChPro[i]);
             }
             // Names are stored before the file is written, so the exported file holds the edited
             // values.
