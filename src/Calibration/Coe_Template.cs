@@ -45,7 +45,7 @@ namespace FenraLio.Calibration
                 View.BackgroundColor = System.Drawing.Color.White;
                 View.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
                 View.Dock = DockStyle.Fill;
-                View.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+                View.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
                 View.RowHeadersVisible = false;
                 View.Columns.Add("DevName", "器件名称");
                 View.Columns.Add("XData", XName);
