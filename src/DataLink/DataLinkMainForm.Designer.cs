@@ -49,7 +49,6 @@ namespace FenraLio.DataLink
             this.ELVALIOForm = ELVALIOForm;
 
             StatusRecord.Interval = 20;
-            StatusRecord.Tick += new EventHandler(StatusTick);
 
         }
         private void WorkSettGraph_Click(object sender, EventArgs e)
@@ -142,6 +141,7 @@ namespace FenraLio.DataLink
 
         private void DataLinkMainForm_Load(object sender, EventArgs e)
         {
+            StatusRecord.Start();
         }
 
         private void CaliTNMenu_Click(object sender, EventArgs e)
@@ -629,7 +629,11 @@ namespace FenraLio.DataLink
 
         private void UpdateSoft_Click(object sender, EventArgs e)
         {
+            SoftUpdate Form = new SoftUpdate(ELVALIOForm);
 
+            Form.TopLevel = false;
+            this.panel1.Controls.Add(Form);
+            Form.Show();
         }
 
         private void IRParSet_Click(object sender, EventArgs e)

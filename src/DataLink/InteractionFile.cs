@@ -503,24 +503,14 @@ namespace FenraLio.DataLink
                 if (Coe_start == false)
                 {
                     // The header is matched by fixed character positions: a ':' at column 20, with
-                    // 'F' and 'L' at columns 2 and 9. The order digits start at column 22.
+                    // 'F' and 'L' at columns 2 and 9. The order digits start at column 22 and run
+                    // to a space or the line end.
                     if (temp.Length > 22 && temp[20] == ':')
                     {
                         if (temp[2] == 'F' && temp[9] == 'L')
                         {
-                            // The order is two digits when the line ends at column 24 or has a
-                            // space there; otherwise it is three digits. For example, "35" gives
-                            // 3*10+5 = 35.
-                            if (temp.Length == 24 || temp[24] == 0x20)
-                            {
-                                //滤波阶数
-                                Dev_Filter_Info.Fir_Filter_Info.Order[channel] = (ushort)((temp[22] - 0x30) * 10 + (temp[23] - 0x30));
-                            }
-                            else
-                            {
-                                //滤波阶数
-                                Dev_Filter_Info.Fir_Filter_Info.Order[channel] = (ushort)((temp[22] - 0x30) * 100 + (temp[23] - 0x30) * 10 + (temp[24] - 0x30));
-                            }
+                            //滤波阶数
+                            Dev_Filter_Info.Fir_Filter_Info.Order[channel] = ushort.Parse(line.Substring(22).Split(' ')[0]);
                         }
                     }
 
@@ -538,8 +528,8 @@ namespace FenraLio.DataLink
         }
         /// <summary>
         /// Splits one text line into coefficients. Marker positions are collected in num: the start
-        /// of a token (space followed by non-space), any '-', any '.', and the end of a token. The
-        /// markers are then read in groups of three per value.
+        /// of a token (space followed by neither a space nor a '-'), any '-', any '.', and the last
+        /// character of a token. The markers are then read in groups of three per value.
         /// </summary>
         static public void LineDataSolve(char[] temp, ushort channel)
         {
@@ -553,7 +543,7 @@ namespace FenraLio.DataLink
             {
                 if (i < temp.Length - 1)
                 {
-                    if (temp[i] == 0x20 && temp[i + 1] != 0x20)
+                    if (temp[i] == 0x20 && temp[i + 1] != 0x20 && temp[i + 1] != 0x2D)
                     {
                         num[len] = i;
                         len++;
@@ -574,7 +564,7 @@ namespace FenraLio.DataLink
                         len++;
                     }
                 }
-                else if (i == temp.Length - 1 && temp[1] != 0x20)
+                else if (i == temp.Length - 1 && temp[i] != 0x20)
                 {
                     num[len] = i;
                     len++;
@@ -588,11 +578,11 @@ namespace FenraLio.DataLink
             {
                 float Left = 0;
                 ushort exp = 1;
-                float Left_H;
+                float Left_H = 0;
 
-                // Adds the fraction digits between the '.' and the token end. Digit k is weighted
-                // by 10^-k, so ".25" becomes 0.2 + 0.05.
-                for (int j = num[i * size + 1] + 1; j < num[i * size + 2] - 1; j++)
+                // Adds the fraction digits after the '.' up to the token's last character. Digit k
+                // is weighted by 10^-k, so ".25" becomes 0.2 + 0.05.
+                for (int j = num[i * size + 1] + 1; j <= num[i * size + 2]; j++)
                 {
                     double denominator = Convert.ToDouble(temp[j] - 0x30);
                     double str = Convert.ToDouble(exp);
@@ -600,8 +590,9 @@ namespace FenraLio.DataLink
                     exp++;
                 }
 
-                // Only one integer digit is read: the character after the first marker.
-                Left_H = temp[num[i * size] + 1] - 0x30;
+                // The integer digits run from after the first marker up to the '.'.
+                for (int j = num[i * size] + 1; j < num[i * size + 1]; j++)
+                    Left_H = Left_H * 10 + temp[j] - 0x30;
                 // The sign is negative only when the first marker is '-'.
                 if (temp[num[i * size]] != 0x2D)
                     Dev_Filter_Info.Fir_Filter_Info.Coe[channel, CoeNum] = (Left_H + Left);
