@@ -158,7 +158,13 @@ namespace FenraLio.DataLink
             // 
             // FIRDataView
             // 
+            defaultStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            defaultStyle.BackColor = System.Drawing.SystemColors.Window;
             defaultStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            defaultStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+            defaultStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            defaultStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            defaultStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.FIRDataView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));

@@ -77,7 +77,8 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(Ini_proc_Exited);
-                proc.StartInfo.Arguments = path;
+                // Quoted, so the path stays one argument with its backslashes.
+                proc.StartInfo.Arguments = "\"" + path + "\"";
                 proc.Start();
                 Panel_Status.CaliKalmanIniFlag = true;
             }
@@ -116,7 +117,13 @@ namespace FenraLio.DataLink
             // 
             // KalmanDataView
             // 
+            defaultStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            defaultStyle.BackColor = System.Drawing.SystemColors.Window;
             defaultStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            defaultStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+            defaultStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            defaultStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            defaultStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.KalmanDataView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));

@@ -13,7 +13,7 @@ namespace FenraLio.DataLink
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
-        private System.Windows.Forms.DataGridViewComboBoxColumn Column4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
         private System.Windows.Forms.Button ImportButton;
         private System.Windows.Forms.Button IniRead;
         private System.Windows.Forms.Button ButtonApply;
@@ -45,7 +45,6 @@ namespace FenraLio.DataLink
             ChDataView.Columns[0].ReadOnly = true;
             SetDataView.AllowUserToAddRows = false;
             ChDataView.AllowUserToAddRows = false;
-            Column4.Items.AddRange(DevOutName.IMU_Key);
 
             InteractionFile.ImportSysData();
             FillView();
@@ -122,7 +121,8 @@ namespace FenraLio.DataLink
                 process1.StartInfo.CreateNoWindow = true;
                 process1.EnableRaisingEvents = true;
                 process1.Exited += new EventHandler(Ini_proc_Exited);
-                process1.StartInfo.Arguments = strFilePath;
+                // Quoted, so the path stays one argument with its backslashes.
+                process1.StartInfo.Arguments = "\"" + strFilePath + "\"";
                 process1.Start();
                 Panel_Status.WorkSettIniFlag = true;
             }
@@ -156,7 +156,7 @@ namespace FenraLio.DataLink
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column4 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.Column4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ImportButton = new System.Windows.Forms.Button();
             this.IniRead = new System.Windows.Forms.Button();
             this.ButtonApply = new System.Windows.Forms.Button();
@@ -166,7 +166,13 @@ namespace FenraLio.DataLink
             // 
             // SetDataView
             // 
+            defaultStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            defaultStyle.BackColor = System.Drawing.SystemColors.Window;
             defaultStyle.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            defaultStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+            defaultStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            defaultStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            defaultStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.SetDataView.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)));
             this.SetDataView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
