@@ -18,12 +18,12 @@ namespace FenraLio.Tests
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        /// <summary>Runs the action with a fresh working directory holding the TempFolder the login creates.</summary>
+        /// <summary>Runs the action in a fresh working directory holding the folder the login creates.</summary>
         static void InTempDir(Action action)
         {
             string old = Environment.CurrentDirectory;
             Environment.CurrentDirectory = TestDir.Make();
-            Directory.CreateDirectory("TempFolder");
+            Directory.CreateDirectory(FileConfig.FileDir);
             try { action(); }
             finally { Environment.CurrentDirectory = old; }
         }
