@@ -49,7 +49,6 @@ namespace FenraLio.DataLink
             this.ELVALIOForm = ELVALIOForm;
 
             StatusRecord.Interval = 20;
-            StatusRecord.Tick += new EventHandler(StatusTick);
 
         }
         private void WorkSettGraph_Click(object sender, EventArgs e)
@@ -83,7 +82,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(Ini_proc_Exited); //订阅exited事件
-                proc.StartInfo.Arguments = path;
+                proc.StartInfo.Arguments = "\"" + path + "\"";
                 proc.Start();
                 Panel_Status.WorkSettIniFlag = true;
             }
@@ -142,6 +141,7 @@ namespace FenraLio.DataLink
 
         private void DataLinkMainForm_Load(object sender, EventArgs e)
         {
+            StatusRecord.Start();
         }
 
         private void CaliTNMenu_Click(object sender, EventArgs e)
@@ -207,7 +207,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(RCIni_proc_Exited);
-                proc.StartInfo.Arguments = path;
+                proc.StartInfo.Arguments = "\"" + path + "\"";
                 proc.Start();
 
                 Panel_Status.CaliRCIniFlag = true;
@@ -405,7 +405,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(SFIni_proc_Exited);
-                proc.StartInfo.Arguments = path;
+                proc.StartInfo.Arguments = "\"" + path + "\"";
                 proc.Start();
 
                 Panel_Status.CaliSFIniFlag = true;
@@ -439,7 +439,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(CRIni_proc_Exited);
-                proc.StartInfo.Arguments = path;
+                proc.StartInfo.Arguments = "\"" + path + "\"";
                 proc.Start();
 
                 Panel_Status.CaliCRIniFlag = true;
@@ -472,7 +472,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(TSFIni_proc_Exited);
-                proc.StartInfo.Arguments = path;
+                proc.StartInfo.Arguments = "\"" + path + "\"";
                 proc.Start();
 
                 Panel_Status.CaliTSFIniFlag = true;
@@ -506,7 +506,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(GAIni_proc_Exited);
-                proc.StartInfo.Arguments = path;
+                proc.StartInfo.Arguments = "\"" + path + "\"";
                 proc.Start();
 
                 Panel_Status.CaliGAIniFlag = true;
@@ -541,7 +541,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(KalmanIni_proc_Exited);
-                proc.StartInfo.Arguments = path;
+                proc.StartInfo.Arguments = "\"" + path + "\"";
                 proc.Start();
 
                 Panel_Status.CaliKalmanIniFlag = true;
@@ -574,7 +574,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(PARIni_proc_Exited);
-                proc.StartInfo.Arguments = path;
+                proc.StartInfo.Arguments = "\"" + path + "\"";
                 proc.Start();
 
                 Panel_Status.CaliPARIniFlag = true;
@@ -608,7 +608,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(TNIni_proc_Exited);
-                proc.StartInfo.Arguments = path;
+                proc.StartInfo.Arguments = "\"" + path + "\"";
                 proc.Start();
 
                 Panel_Status.CaliTNIniFlag = true;
@@ -629,7 +629,11 @@ namespace FenraLio.DataLink
 
         private void UpdateSoft_Click(object sender, EventArgs e)
         {
+            SoftUpdate Form = new SoftUpdate(ELVALIOForm);
 
+            Form.TopLevel = false;
+            this.panel1.Controls.Add(Form);
+            Form.Show();
         }
 
         private void IRParSet_Click(object sender, EventArgs e)
