@@ -103,7 +103,7 @@ namespace FenraLio.Calibration
             // update the combo boxes directly.
             ini_proc.SynchronizingObject = this;
             ini_proc.Exited += new EventHandler(Ini_proc_Exited);
-            ini_proc.StartInfo.Arguments = "\"" + FileName + "\"";     // quoted, or Mono drops the backslashes
+            ini_proc.StartInfo.Arguments = FileName;
             ini_proc.Start();
         }
         /// <summary>

@@ -78,7 +78,7 @@ namespace FenraLio.DataLink
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(Ini_proc_Exited);
                 // Quoted, so the path stays one argument with its backslashes.
-                proc.StartInfo.Arguments = "\"" + path + "\"";
+                proc.StartInfo.Arguments = path;
                 proc.Start();
                 Panel_Status.CaliKalmanIniFlag = true;
             }

@@ -82,7 +82,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(Ini_proc_Exited); //订阅exited事件
-                proc.StartInfo.Arguments = "\"" + path + "\"";
+                proc.StartInfo.Arguments = path;
                 proc.Start();
                 Panel_Status.WorkSettIniFlag = true;
             }
@@ -207,7 +207,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(RCIni_proc_Exited);
-                proc.StartInfo.Arguments = "\"" + path + "\"";
+                proc.StartInfo.Arguments = path;
                 proc.Start();
 
                 Panel_Status.CaliRCIniFlag = true;
@@ -405,7 +405,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(SFIni_proc_Exited);
-                proc.StartInfo.Arguments = "\"" + path + "\"";
+                proc.StartInfo.Arguments = path;
                 proc.Start();
 
                 Panel_Status.CaliSFIniFlag = true;
@@ -439,7 +439,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(CRIni_proc_Exited);
-                proc.StartInfo.Arguments = "\"" + path + "\"";
+                proc.StartInfo.Arguments = path;
                 proc.Start();
 
                 Panel_Status.CaliCRIniFlag = true;
@@ -472,7 +472,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(TSFIni_proc_Exited);
-                proc.StartInfo.Arguments = "\"" + path + "\"";
+                proc.StartInfo.Arguments = path;
                 proc.Start();
 
                 Panel_Status.CaliTSFIniFlag = true;
@@ -506,7 +506,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(GAIni_proc_Exited);
-                proc.StartInfo.Arguments = "\"" + path + "\"";
+                proc.StartInfo.Arguments = path;
                 proc.Start();
 
                 Panel_Status.CaliGAIniFlag = true;
@@ -541,7 +541,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(KalmanIni_proc_Exited);
-                proc.StartInfo.Arguments = "\"" + path + "\"";
+                proc.StartInfo.Arguments = path;
                 proc.Start();
 
                 Panel_Status.CaliKalmanIniFlag = true;
@@ -574,7 +574,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(PARIni_proc_Exited);
-                proc.StartInfo.Arguments = "\"" + path + "\"";
+                proc.StartInfo.Arguments = path;
                 proc.Start();
 
                 Panel_Status.CaliPARIniFlag = true;
@@ -608,7 +608,7 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(TNIni_proc_Exited);
-                proc.StartInfo.Arguments = "\"" + path + "\"";
+                proc.StartInfo.Arguments = path;
                 proc.Start();
 
                 Panel_Status.CaliTNIniFlag = true;

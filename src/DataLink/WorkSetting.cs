@@ -122,7 +122,7 @@ namespace FenraLio.DataLink
                 process1.EnableRaisingEvents = true;
                 process1.Exited += new EventHandler(Ini_proc_Exited);
                 // Quoted, so the path stays one argument with its backslashes.
-                process1.StartInfo.Arguments = "\"" + strFilePath + "\"";
+                process1.StartInfo.Arguments = strFilePath;
                 process1.Start();
                 Panel_Status.WorkSettIniFlag = true;
             }
