@@ -31,10 +31,10 @@ namespace FenraLio.Tests
                 Form form = (Form)Activator.CreateInstance(type, new object[] { null });
                 typeof(Panel_Status).GetField("Cali" + x + "FormFlag").SetValue(null, true);
                 form.Show();
-                DataGridView view = (DataGridView)Field(form, type, x + "DataView");
+                DataGridView view = (DataGridView)Field(form, typeof(CaliCoe), "DataView");
                 Assert.Equal("GY", view.Rows[1].Cells[0].Value);
                 view.Rows[1].Cells[cell].Value = "2.5";
-                ((Button)Field(form, type, "Button" + x + "Apply")).PerformClick();
+                ((Button)Field(form, typeof(CaliCoe), "ButtonApply")).PerformClick();
                 Assert.Equal("2.5", OperateIniFile.ReadIniData(section, key, "", path));
                 form.Close();
                 Assert.False((bool)Field(null, typeof(Panel_Status), "Cali" + x + "FormFlag"));
@@ -42,10 +42,10 @@ namespace FenraLio.Tests
                 OperateIniFile.WriteIniData(section, key, "-4", path);
                 form = (Form)Activator.CreateInstance(type, new object[] { null });
                 form.Show();
-                view = (DataGridView)Field(form, type, x + "DataView");
+                view = (DataGridView)Field(form, typeof(CaliCoe), "DataView");
                 Assert.Equal(-4f, (float)view.Rows[1].Cells[cell].Value);
                 OperateIniFile.WriteIniData(section, key, "7", path);
-                ((Button)Field(form, type, "ImportButton")).PerformClick();
+                ((Button)Field(form, typeof(CaliCoe), "ImportButton")).PerformClick();
                 Assert.Equal(7f, (float)view.Rows[1].Cells[cell].Value);
                 form.Close();
             }
