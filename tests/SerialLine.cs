@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 
 namespace FenraLio.Tests
@@ -37,6 +38,21 @@ namespace FenraLio.Tests
         {
             device.Write(bytes, 0, bytes.Length);
             device.Flush();
+        }
+
+        /// <summary>Reads what the program sent, on the device's side: count bytes, or fewer if none come for 5 s.</summary>
+        public byte[] Read(int count)
+        {
+            var bytes = new System.Collections.Generic.List<byte>();
+            byte[] buffer = new byte[count];
+            while (bytes.Count < count)
+            {
+                var read = System.Threading.Tasks.Task.Run(() => device.Read(buffer, 0, count - bytes.Count));
+                if (!read.Wait(5000))
+                    break;
+                bytes.AddRange(buffer.Take(read.Result));
+            }
+            return bytes.ToArray();
         }
 
         public void Dispose()
