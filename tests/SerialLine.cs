@@ -39,6 +39,17 @@ namespace FenraLio.Tests
             device.Flush();
         }
 
+        /// <summary>Reads what the program sent, as the device receives it: count bytes, or fewer after a few seconds.</summary>
+        public byte[] Read(int count)
+        {
+            var got = new System.Collections.Generic.List<byte>();
+            var buffer = new byte[count];
+            var read = device.BeginRead(buffer, 0, count, null, null);
+            if (read.AsyncWaitHandle.WaitOne(3000))
+                got.AddRange(System.Linq.Enumerable.Take(buffer, device.EndRead(read)));
+            return got.ToArray();
+        }
+
         public void Dispose()
         {
             device.Dispose();
