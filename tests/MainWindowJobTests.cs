@@ -123,5 +123,192 @@ namespace FenraLio.Tests
                 Assert.Equal(File.ReadAllText("temp.dat"), File.ReadAllText(saved));
             }
         }
+
+        [Fact]
+        public void ChosenChartOpensItsCurveWindowWhoseCurvesFollowTheChannels()
+        {
+            using (TestDir.Enter())
+            {
+                File.WriteAllText(Path.Combine("SoftCon", "Config.ini"),
+                    "[SOFT_SET_Info]\nPCOUNT=2\nP2NAME=姿态\nP2COUNT=2\nP2Mode=窗体\nP2C1NUM=4\nP2C2NUM=6\n");
+                using (var c = new Connected("IEEE 754"))
+                {
+                    c.Send(Ui.Frame(0, 0, 0, 0, 10, 0, -30));
+                    Ui.OnDialog<Curve_Config>(d =>
+                    {
+                        ((ComboBox)Ui.Field(d, "CurveTypeBox")).Text = "姿态";
+                        ((Button)Ui.Field(d, "BCurveConfigOk")).PerformClick();
+                    });
+                    Ui.Click(c.Form, "Mt_Curve_Config_Click");
+                    var chart = (Curve_Dis1)Ui.Field(c.Form, "CDForm1");
+                    Assert.True(chart.Visible);
+                    Assert.Null(chart.DockPanel);     // P2Mode 窗体: a window of its own
+                    var curves = ((ZedGraph.ZedGraphControl)Ui.Field(chart, "zedCurveDis")).GraphPane.CurveList;
+                    Assert.True(Ui.Until(() => curves[1].Points.Count > 2));
+                    Assert.Equal(10, curves[0].Points[curves[0].Points.Count - 1].Y);
+                    Assert.Equal(-30, curves[1].Points[curves[1].Points.Count - 1].Y);
+                    chart.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void DataListShowsTheReceivedRows()
+        {
+            using (var c = new Connected("IEEE 754"))
+            {
+                Define.BufferCount = 0;
+                c.Send(Ui.Frame(7.25f, -1.5f, 0));
+                Ui.Click(c.Form, "MenuOpenDataList_Click");
+                var list = (ListView)Ui.Field(Ui.Field(c.Form, "DataListForm"), "DataListView");
+                Assert.True(Ui.Until(() => list.Items.Count > 0 && list.Columns.Count == 4));
+                Assert.Equal(new[] { "7.25", "-1.50", "0.00" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text));
+                ((Form)Ui.Field(c.Form, "DataListForm")).Close();
+            }
+        }
+
+        [Fact]
+        public void PositionPlotTakesChannels11And12AndMendsAnOutlierInChannel11()
+        {
+            using (var c = new Connected("IEEE 754"))
+            {
+                Ui.Click(c.Form, "OpenGpsPosion_Click");
+                var plot = Application.OpenForms.OfType<GPS_Pos>().Single();
+                Define.BufferCount = 0;
+                Define.DataDisGPSCount = 0;
+                var frames = Enumerable.Range(0, (int)Define.BUFFERNUM).SelectMany(i =>
+                {
+                    float[] v = new float[13];
+                    v[11] = i == 5 ? 2e7f : i;
+                    v[12] = 2 * i;
+                    return Ui.Frame(v);
+                }).ToArray();
+                c.Send(frames);
+                var points = (ZedGraph.PointPairList)Ui.Field(plot, "list1");
+                Assert.True(Ui.Until(() => points.Count == Define.BUFFERNUM));
+                Assert.Equal(4, points[5].X);
+                Assert.Equal(10, points[5].Y);
+                Assert.Equal(49, points[49].X);
+                plot.Close();
+            }
+        }
+
+        [Fact]
+        public void AttitudeWindowsFollowTheAngleChannels()
+        {
+            using (var c = new Connected("IEEE 754"))
+            {
+                c.Send(Ui.Frame(0, 0, 0, 0, 12.5f, -3.25f, 90));
+                Ui.Click(c.Form, "Mt_Plane_Dis_Click");
+                Ui.Click(c.Form, "Mt_3D_Dis_Click");
+                Form plane = (Form)Ui.Field(c.Form, "PDForm"), cube = (Form)Ui.Field(c.Form, "TDDis");
+                Func<string, string> label = name => ((Label)Ui.Field(plane, name)).Text;
+                Assert.True(Ui.Until(() => label("YawValue") == "90.00" && (float)Ui.Field(cube, "_z") == 90));
+                Assert.Equal("12.50", label("RollValue"));
+                Assert.Equal("-3.25", label("PitchValue"));
+                Assert.Equal(12.5f, (float)Ui.Field(cube, "_x"));
+                Assert.Equal(-3.25f, (float)Ui.Field(cube, "_y"));
+                plane.Close();
+                cube.Close();
+            }
+        }
+
+        [Fact]
+        public void SoftwareSettingsOkWritesTheChartsTheCurveSettingsOffer()
+        {
+            using (TestDir.Enter())
+            using (var form = new ELVALIO_MainForm())
+            {
+                Ui.OnDialog<System_Config>(d =>
+                {
+                    DataGridViewRow row = ((DataGridView)Ui.Field(d, "PicGrid")).Rows[0];
+                    row.Cells[0].Value = "航向";
+                    row.Cells[1].Value = "窗体";
+                    row.Cells[4].Value = "6,7";
+                    row.Cells[5].Value = "a,b";
+                    ((Button)Ui.Field(d, "BSysOk")).PerformClick();
+                });
+                Ui.Click(form, "Mt_Dev_Config_Click");
+                PicSet.ImportPicSet();
+                Assert.Equal(2, PicSet.DisPicCount);
+                Assert.Equal(new object[] { "航向", "窗体", (ushort)2, (ushort)6, (ushort)7, "b" },
+                    new object[] { PicSet.Title[0], PicSet.PicMode[0], PicSet.ChCount[0], PicSet.ChNum[0, 0], PicSet.ChNum[0, 1], PicSet.ChName[0, 1] });
+                Assert.Equal("P2未定义", PicSet.Title[1]);
+            }
+        }
+
+        [Fact]
+        public void AboutLinkMailsTheContactBySmtpOnLocalhost()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 25);
+            server.Start();
+            try
+            {
+                // The plainest SMTP server: every command answered 250, the message after DATA kept.
+                Task<string> mail = Task.Run(() =>
+                {
+                    using (TcpClient client = server.AcceptTcpClient())
+                    using (var reader = new StreamReader(client.GetStream()))
+                    using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                    {
+                        string text = "", line;
+                        writer.WriteLine("220 localhost");
+                        while ((line = reader.ReadLine()) != null && !line.StartsWith("QUIT"))
+                        {
+                            if (line.StartsWith("DATA"))
+                            {
+                                writer.WriteLine("354 go on");
+                                while ((line = reader.ReadLine()) != ".")
+                                    text += line + "\n";
+                            }
+                            writer.WriteLine("250 ok");
+                        }
+                        writer.WriteLine("221 bye");
+                        return text;
+                    }
+                });
+                using (var about = new AboutHelp())
+                {
+                    about.Show();
+                    Task<string> box = Task.Run(() => Connected.CloseMessageBox());
+                    about.GetType().GetMethod("Email", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(about, new object[] { null, null });
+                    Assert.Equal("发送成功", box.Result);
+                }
+                Assert.True(mail.Wait(10000));
+                Assert.Contains("To: support@mail.example", mail.Result);
+                Assert.Contains("From: \"Sender\" <sender@mail.example>", mail.Result);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Theory]
+        [InlineData("ADMIN", "3666", typeof(Cal_Config))]
+        [InlineData("", "", typeof(Mag_Config))]
+        [InlineData("ADMIN2", "3666", typeof(DataLinkMainForm))]
+        [InlineData("A", "3", typeof(CalFocusForm))]
+        [InlineData("ADMIN", "3667", null)]
+        public void CalibrationLoginOpensTheUsersWindow(string user, string pin, Type window)
+        {
+            using (TestDir.Enter())
+            using (var form = new ELVALIO_MainForm())
+            {
+                form.Show();
+                var before = Application.OpenForms.Cast<Form>().ToList();
+                Ui.OnDialog<Cal_User>(d =>
+                {
+                    d.CalUser.Text = user;
+                    d.CalPin.Text = pin;
+                    ((Button)Ui.Field(d, "CalUserOk")).PerformClick();
+                });
+                Ui.Click(form, "Calibration_Open");
+                Application.DoEvents();
+                var opened = Application.OpenForms.Cast<Form>().Except(before).Where(f => f.Visible && f.TopLevel && !(f is Cal_User)).ToList();
+                Assert.Equal(window == null ? new Type[0] : new[] { window }, opened.Select(f => f.GetType()));
+                opened.ForEach(f => f.Close());
+            }
+        }
     }
 }
