@@ -310,5 +310,65 @@ namespace FenraLio.Tests
                 opened.ForEach(f => f.Close());
             }
         }
+
+        [Fact]
+        public void GnssViewPlotsLatitudeAgainstLongitudeAndDataLoggerKeepsItsFlag()
+        {
+            using (var c = new Connected("IEEE 754"))
+            {
+                c.Send(Ui.Frame(0, 0, 0, 0, 0, 0, 0, 0, 30.5f, 120.25f));
+                Ui.Click(c.Form, "OpenGPS");
+                var gnss = Application.OpenForms.OfType<GNSS_Pos>().Single();
+                var points = (ZedGraph.PointPairList)Ui.Field(gnss, "list1");
+                Assert.True(Ui.Until(() => points.Count > 0));
+                Assert.Equal(30.5, points[0].X);
+                Assert.Equal(120.25, points[0].Y);
+                gnss.Close();
+
+                Ui.Click(c.Form, "DataLoggerConfig_Click");
+                var logger = Application.OpenForms.OfType<DataLogger_Config>().Single();
+                Assert.Same(c.Form, logger.Owner);
+                Assert.True(Define.WindowStatus.DataLoggerFlag);
+                logger.Close();
+                Assert.False(Define.WindowStatus.DataLoggerFlag);
+            }
+        }
+
+        [Fact]
+        public void NavigationTracksChannels11And12FromTheClickedOrigin()
+        {
+            using (var c = new Connected("IEEE 754"))
+            {
+                Ui.Click(c.Form, "Mt_PDR_Dis_Click");
+                var pdr = (PDR_Dis)Ui.Field(c.Form, "PDRForm");
+                var map = (PictureBox)Ui.Field(pdr, "MapPicture");
+                pdr.GetType().GetMethod("MapPicture_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(pdr, new object[] { map, new MouseEventArgs(MouseButtons.Left, 1, 100, 50, 0) });
+                c.Send(Ui.Frame(new float[11].Concat(new[] { 20f, -10f }).ToArray()));
+                Ui.Click(pdr, "StartNav_Click");
+                var track = (System.Drawing.Point[])Ui.Field(pdr, "temps");
+                Assert.True(Ui.Until(() => (uint)Ui.Field(pdr, "PointCount") > 1));
+                Assert.Equal(new System.Drawing.Point(100, 50), track[0]);
+                Assert.Equal(new System.Drawing.Point(120, 40), track[1]);
+                Ui.Click(pdr, "StartNav_Click");
+                pdr.Close();
+            }
+        }
+
+        [Fact]
+        public void InsSelfTestSendsItsCommandAndWaitsForTheAnswer()
+        {
+            using (var c = new Connected("IEEE 754"))
+            {
+                Ui.Click(c.Form, "Set12s_Click");
+                var config = Application.OpenForms.OfType<DevCon12s>().Single();
+                Define.CommandInfo.CommandWaitAnswer = false;
+                Ui.Click(config, "SelfSet_Click");
+                Assert.Equal(new byte[] { 0x5A, 0x54, 0x01, 0x02, 0x21, 0, 0, 0, 0, 0 }, c.Line.Read(10));
+                Assert.True(Define.CommandInfo.CommandWaitAnswer);
+                Define.CommandInfo.CommandWaitAnswer = false;
+                config.Close();
+            }
+        }
     }
 }
