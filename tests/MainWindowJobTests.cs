@@ -40,6 +40,11 @@ namespace FenraLio.Tests
                     {
                         Thread.Sleep(100);
                         form.BeginInvoke(new Action(() => input(form)));
+                        // A dialog the input leaves open is closed, so that a broken job fails its test instead of hanging it.
+                        for (int k = 0; k < 100 && form.Visible; k++)
+                            Thread.Sleep(50);
+                        if (form.Visible)
+                            form.BeginInvoke(new Action(form.Close));
                         return;
                     }
                     Thread.Sleep(25);
