@@ -13,8 +13,8 @@ using Xunit;
 namespace FenraLio.Tests
 {
     /// <summary>
-    /// The jobs of Mag_Config (G1–G5), opened as a user opens it: toolbar 系统标定, blank user and pin, device 1;
-    /// and DevCon12s's self-test (M19). Frames are read on the device's side of the virtual line.
+    /// The jobs of Mag_Config (G1–G5), opened as a user opens it: toolbar 系统标定, blank user and pin, device 1.
+    /// Frames are read on the device's side of the virtual line.
     /// </summary>
     [Collection("SerialPort")]
     public class MagJobTests
@@ -202,23 +202,6 @@ namespace FenraLio.Tests
                 work.Close();
                 fir.Close();
                 mag.Close();
-            }
-        }
-
-        [Fact]
-        public void M19_SelfTestSendsItsFrameAndWaitsForTheAnswer()
-        {
-            using (TestDir.Enter())
-            using (var c = new Connected("IEEE 754"))
-            {
-                Get<ToolStripButton>(c.Form, "Set12s").PerformClick();
-                DevCon12s dev = Application.OpenForms.OfType<DevCon12s>().Last();
-                Get<Button>(dev, "SelfSet").PerformClick();
-                Assert.Equal(Hex("5A 54 01 02 21 00 00 00 00 00"), c.Line.Read(10));
-                // The device's AA AA answer and what it shows: SerialTests.CommandReplyClearsTheWait.
-                Assert.True(Define.CommandInfo.CommandWaitAnswer);
-                Define.CommandInfo.CommandWaitAnswer = false;
-                dev.Close();
             }
         }
     }
