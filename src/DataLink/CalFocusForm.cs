@@ -110,7 +110,7 @@ namespace FenraLio.DataLink
 
 
             //tab页中选项卡
-            TabStatus.SysSetTab = false;
+            TabStatus.SysSetTab = true;
             TabStatus.FirSetTab = false;
             TabStatus.HelpSetTab = false;
             TabStatus.KalSetTab = false;

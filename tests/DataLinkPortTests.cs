@@ -1,0 +1,187 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using FenraLio.DataLink;
+using Xunit;
+
+namespace FenraLio.Tests
+{
+    /// <summary>Data link jobs that need the port or the editor: D2/D4, D3, D9, D10 (shared/JOBS.md §3).</summary>
+    [Collection("SerialPort")]
+    public class DataLinkPortTests
+    {
+        static object Field(object owner, string name) =>
+            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        static void Click(object owner, string name)
+        {
+            object item = Field(owner, name);
+            if (item is ToolStripItem menu) menu.PerformClick(); else ((Button)item).PerformClick();
+        }
+
+        static void Pump(int ms)
+        {
+            for (int i = 0; i < ms / 10; i++) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+
+        /// <summary>Collects on the device's side of the line what the program writes to the port.</summary>
+        sealed class DeviceSide
+        {
+            readonly List<byte> got = new List<byte>();
+
+            public DeviceSide(string path)
+            {
+                var stream = new FileStream(path, FileMode.Open, FileAccess.Read);
+                new Thread(() =>
+                {
+                    var buf = new byte[512];
+                    try { for (int n; (n = stream.Read(buf, 0, buf.Length)) > 0;) lock (got) got.AddRange(buf.Take(n)); }
+                    catch (IOException) { }    // the line is gone
+                }) { IsBackground = true }.Start();
+            }
+
+            /// <summary>The bytes that arrived until a pause of 200 ms.</summary>
+            public byte[] Take()
+            {
+                for (int last = -1, i = 0; i < 20; i++)
+                {
+                    Thread.Sleep(200);
+                    lock (got) { if (got.Count > 0 && got.Count == last) break; last = got.Count; }
+                }
+                lock (got) { byte[] all = got.ToArray(); got.Clear(); return all; }
+            }
+        }
+
+        // One device (Cali_Num 1), "2.5" typed into the first coefficient, 应用, 发送. The frame is
+        // 55 cmd 02|01 <len hi> <len lo> floats <sum>: len = 5 + 4 floats + 1, sum the low byte of all bytes before it.
+        // Fresh files give 0 for every other value and 1 for RC's SF, so e.g. RC sends 2.5 (00 00 20 40), 1 (00 00 80 3F):
+        // 55+11+02+00+0E + 20+40 + 80+3F = 0x195 -> 95. 2.5 alone adds 0x60 to the header's sum.
+        [Theory]
+        [InlineData(typeof(CaliRC), "RCDataView", "ButtonRCApply", "55 11 02 00 0E", 2, "95")]
+        [InlineData(typeof(CaliTN), "TNDataView", "ButtonTNApply", "55 12 02 00 16", 4, "DF")]
+        [InlineData(typeof(CaliSF), "SFDataView", "ButtonSFApply", "55 13 02 00 12", 3, "DC")]
+        [InlineData(typeof(CaliCR), "CRDataView", "ButtonCRApply", "55 14 02 00 1E", 6, "E9")]
+        [InlineData(typeof(CaliTSF), "TSFDataView", "ButtonTSFApply", "55 15 02 00 12", 3, "DE")]
+        [InlineData(typeof(CaliGA), "GADataView", "ButtonGAApply", "55 16 02 00 1E", 6, "EB")]
+        [InlineData(typeof(CaliPAR), "PARDataView", "ButtonPARApply", "55 17 02 00 62", 23, "30")]   // PAR_NUM values, any Cali_Num
+        [InlineData(typeof(UserData), "UserDataView", "ButtonCRApply", "55 31 01 00 22", 7, "09")]   // D10: 34 bytes
+        public void SendWritesTheWindowsFrame(Type type, string view, string apply, string header, int floats, string sum)
+        {
+            using (TestDir.Enter())
+            using (var c = new Connected("IEEE 754"))
+            {
+                FileConfig.FileDir = ".\\TempFolder\\";
+                DevPro.DevNum = 0;
+                Dev_Set_Info.Cali_Num = 1;
+                var device = new DeviceSide(c.Line.DevicePath);
+                var form = (Form)Activator.CreateInstance(type, c.Form);
+                form.Show();
+                ((DataGridView)Field(form, view)).Rows[0].Cells[1].Value = "2.5";
+                Click(form, apply);
+                Click(form, "SendData");
+                byte[] sent = device.Take();
+                form.Close();
+
+                var expected = new List<byte>(header.Split(' ').Select(h => Convert.ToByte(h, 16)));
+                expected.AddRange(BitConverter.GetBytes(2.5f));
+                expected.AddRange(type == typeof(CaliRC) ? BitConverter.GetBytes(1f) : new byte[4 * (floats - 1)]);
+                expected.Add(Convert.ToByte(sum, 16));
+                Assert.Equal(expected.ToArray(), sent);
+                Assert.Equal(sent[3] * 256 + sent[4], sent.Length);
+            }
+        }
+
+        [Fact]
+        public void SecondOpenOfAWindowIsRefused()
+        {
+            int open = 0;
+            Panel_Status.CaliTNFormFlag = false;
+            var thread = new Thread(() =>
+            {
+                using (var main = new DataLinkMainForm(null))
+                {
+                    main.Show();
+                    Click(main, "CaliTNGraphMenu");
+                    Click(main, "CaliTNGraphMenu");
+                    open = ((Panel)Field(main, "panel1")).Controls.OfType<CaliTN>().Count();
+                    main.Close();
+                }
+            });
+            using (TestDir.Enter())
+            {
+                FileConfig.FileDir = ".\\TempFolder\\";
+                thread.Start();
+                Assert.Equal("已打开该窗体！", Connected.CloseMessageBox());
+                Assert.True(thread.Join(5000));
+            }
+            Assert.Equal(1, open);
+        }
+
+        // D2/D4: the 配置文件 item starts the editor (stubs/notepad, here running a script that changes the
+        // file it was given after a second); a second click meanwhile is refused; the editor's exit re-imports.
+        [Fact]
+        public void IniItemOpensTheEditorAndReimportsOnItsExit()
+        {
+            using (TestDir.Enter())
+            {
+                FileConfig.FileDir = ".\\TempFolder\\";
+                DevPro.DevNum = 0;
+                Dev_Set_Info.Cali_Num = 1;
+                File.WriteAllText(Path.Combine("TempFolder", "RC_Setting_0.ini"), "[RC_SETTING_Info]\nGX_NULL=0\nGX_SF=1\n");
+                File.WriteAllText("edit.sh", "sleep 1; sed -i s/GX_SF=1/GX_SF=4/ \"$1\"\n");
+                Environment.SetEnvironmentVariable("NOTEPAD_EDITOR", "sh " + Path.GetFullPath("edit.sh"));
+                Panel_Status.CaliRCIniFlag = false;
+                var thread = new Thread(() =>
+                {
+                    var main = new DataLinkMainForm(null);
+                    Click(main, "CaliRCIniMenu");
+                    Click(main, "CaliRCIniMenu");
+                });
+                try
+                {
+                    thread.Start();
+                    Assert.Equal("已打开该文件！", Connected.CloseMessageBox());
+                    Assert.True(thread.Join(5000));
+                    for (int i = 0; i < 100 && Panel_Status.CaliRCIniFlag; i++)
+                        Thread.Sleep(50);
+                    Assert.False(Panel_Status.CaliRCIniFlag);
+                    Assert.Equal(4f, Dev_Compenstation_Info.Dev_Err_Info.RC_Data[1]);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("NOTEPAD_EDITOR", null);
+                }
+            }
+        }
+
+        // D9: the workspace's data list shows what the device streams; coming back to 系统设置 adds no second WorkSetting.
+        [Fact]
+        public void WorkspaceListFillsWhileTheDeviceStreams()
+        {
+            using (TestDir.Enter())
+            using (var c = new Connected("IEEE 754"))
+            {
+                FileConfig.FileDir = ".\\TempFolder\\";
+                DevPro.DevNum = 0;
+                var work = new CalFocusForm(c.Form);
+                work.Show();
+                byte[] frame = Connected.Frame(Connected.Payload(8, "0:0000803F 4:000020C1"));    // 1, -10
+                c.Line.Write(Enumerable.Repeat(frame, (int)Define.BUFFERNUM).SelectMany(b => b).ToArray());
+                Pump(800);
+                var list = (ListView)Field(((Panel)Field(work, "DataListPanel")).Controls.OfType<Data_List>().Single(), "DataListView");
+                Assert.Equal(3, list.Columns.Count);
+                Assert.Equal(new[] { "1.00", "-10.00" }, new[] { list.Items[0].SubItems[1].Text, list.Items[0].SubItems[2].Text });
+
+                var tabs = (TabControl)Field(work, "TabControlSet");
+                tabs.SelectedIndex = 1;
+                tabs.SelectedIndex = 0;
+                Assert.Single(((Panel)Field(work, "WSPanel")).Controls.OfType<WorkSetting>());
+                work.Close();
+            }
+        }
+    }
+}
