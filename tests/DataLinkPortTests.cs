@@ -23,6 +23,21 @@ namespace FenraLio.Tests
             if (item is ToolStripItem menu) menu.PerformClick(); else ((Button)item).PerformClick();
         }
 
+        /// <summary>One calibrated device until disposed; other tests find Cali_Num as it was.</summary>
+        static IDisposable OneDevice()
+        {
+            ushort before = Dev_Set_Info.Cali_Num;
+            Dev_Set_Info.Cali_Num = 1;
+            return new Undo(() => Dev_Set_Info.Cali_Num = before);
+        }
+
+        sealed class Undo : IDisposable
+        {
+            readonly Action undo;
+            public Undo(Action undo) { this.undo = undo; }
+            public void Dispose() => undo();
+        }
+
         static void Pump(int ms)
         {
             for (int i = 0; i < ms / 10; i++) { Application.DoEvents(); Thread.Sleep(10); }
@@ -72,11 +87,11 @@ namespace FenraLio.Tests
         public void SendWritesTheWindowsFrame(Type type, string view, string apply, string header, int floats, string sum)
         {
             using (TestDir.Enter())
+            using (OneDevice())
             using (var c = new Connected("IEEE 754"))
             {
                 FileConfig.FileDir = ".\\TempFolder\\";
                 DevPro.DevNum = 0;
-                Dev_Set_Info.Cali_Num = 1;
                 var device = new DeviceSide(c.Line.DevicePath);
                 var form = (Form)Activator.CreateInstance(type, c.Form);
                 form.Show();
@@ -85,6 +100,7 @@ namespace FenraLio.Tests
                 Click(form, "SendData");
                 byte[] sent = device.Take();
                 form.Close();
+                Define.CommandInfo.CommandWaitAnswer = false;   // no reply comes here; frames of later tests must decode
 
                 var expected = new List<byte>(header.Split(' ').Select(h => Convert.ToByte(h, 16)));
                 expected.AddRange(BitConverter.GetBytes(2.5f));
@@ -127,10 +143,10 @@ namespace FenraLio.Tests
         public void IniItemOpensTheEditorAndReimportsOnItsExit()
         {
             using (TestDir.Enter())
+            using (OneDevice())
             {
                 FileConfig.FileDir = ".\\TempFolder\\";
                 DevPro.DevNum = 0;
-                Dev_Set_Info.Cali_Num = 1;
                 File.WriteAllText(Path.Combine("TempFolder", "RC_Setting_0.ini"), "[RC_SETTING_Info]\nGX_NULL=0\nGX_SF=1\n");
                 File.WriteAllText("edit.sh", "sleep 1; sed -i s/GX_SF=1/GX_SF=4/ \"$1\"\n");
                 Environment.SetEnvironmentVariable("NOTEPAD_EDITOR", "sh " + Path.GetFullPath("edit.sh"));
