@@ -14,8 +14,13 @@ namespace FenraLio.Tests
     [Collection("SerialPort")]
     public class DataLinkPortTests
     {
-        static object Field(object owner, string name) =>
-            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        static object Field(object owner, string name)
+        {
+            Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+                type = type.BaseType;
+            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
 
         static void Click(object owner, string name)
         {
@@ -76,11 +81,11 @@ namespace FenraLio.Tests
         // Fresh files give 0 for every other value and 1 for RC's SF, so e.g. RC sends 2.5 (00 00 20 40), 1 (00 00 80 3F):
         // 55+11+02+00+0E + 20+40 + 80+3F = 0x195 -> 95. 2.5 alone adds 0x60 to the header's sum.
         [Theory]
-        [InlineData(typeof(CaliRC), "RCDataView", "ButtonRCApply", "55 11 02 00 0E", 2, "95")]
-        [InlineData(typeof(CaliTN), "TNDataView", "ButtonTNApply", "55 12 02 00 16", 4, "DF")]
-        [InlineData(typeof(CaliSF), "SFDataView", "ButtonSFApply", "55 13 02 00 12", 3, "DC")]
-        [InlineData(typeof(CaliCR), "CRDataView", "ButtonCRApply", "55 14 02 00 1E", 6, "E9")]
-        [InlineData(typeof(CaliTSF), "TSFDataView", "ButtonTSFApply", "55 15 02 00 12", 3, "DE")]
+        [InlineData(typeof(CaliRC), "DataView", "ButtonApply", "55 11 02 00 0E", 2, "95")]
+        [InlineData(typeof(CaliTN), "DataView", "ButtonApply", "55 12 02 00 16", 4, "DF")]
+        [InlineData(typeof(CaliSF), "DataView", "ButtonApply", "55 13 02 00 12", 3, "DC")]
+        [InlineData(typeof(CaliCR), "DataView", "ButtonApply", "55 14 02 00 1E", 6, "E9")]
+        [InlineData(typeof(CaliTSF), "DataView", "ButtonApply", "55 15 02 00 12", 3, "DE")]
         [InlineData(typeof(CaliGA), "GADataView", "ButtonGAApply", "55 16 02 00 1E", 6, "EB")]
         [InlineData(typeof(CaliPAR), "PARDataView", "ButtonPARApply", "55 17 02 00 62", 23, "30")]   // PAR_NUM values, any Cali_Num
         [InlineData(typeof(UserData), "UserDataView", "ButtonCRApply", "55 31 01 00 22", 7, "09")]   // D10: 34 bytes
