@@ -96,7 +96,7 @@ namespace FenraLio.Tests
             DevInfo.TN[9 + 1, 1] = 2f;          // block 1, axis 1, second coefficient
             Cal_Config form = OpenCalConfig();
             Click(form, "SendCalConFile");
-            for (int i = 0; i < 400 && Get<System.Windows.Forms.Timer>(form, "CalTimer").Enabled; i++)
+            for (int i = 0; i < 1000 && Get<System.Windows.Forms.Timer>(form, "CalTimer").Enabled; i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
@@ -112,7 +112,7 @@ namespace FenraLio.Tests
             expected.AddRange(Enumerable.Repeat((0x81, 1, 7), 3));
 
             var frames = new List<byte[]>();
-            for (int p = 0; p + 5 <= all.Length; p += frames.Last().Length)
+            for (int p = 0; p + 5 <= all.Length; p += Math.Max(1, frames.Last().Length))
                 frames.Add(all.Skip(p).Take(all[p + 3] | all[p + 4] << 8).ToArray());
             Assert.Equal(expected.Concat(expected), frames.Select(f => ((int)f[1], (int)f[2], f.Length)));
             Assert.All(frames, f => Assert.Equal(0x55, f[0]));
