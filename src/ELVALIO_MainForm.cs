@@ -1877,7 +1877,7 @@ namespace FenraLio
                         CalConfigForm = new FenraLio.Calibration.Cal_Config(this);
                     }
 
-                    // The login closes with OK only on a number in the device number box, so Int16.Parse reads it.
+                    // Int16.Parse throws if the device number box is empty or not a number.
                     DevPro.DevNum = Int16.Parse(CalUserForm.DevNum.Text);
                     CalConfigForm.Show(this);
                     LogGenFile.WriteLogFile("CalConfigForm");

@@ -12,6 +12,12 @@ namespace FenraLio
         static void Main()
         {
             Stubs.DataReceivedPump.Start();
+            // Windows shows an unhandled UI exception in this dialog and goes on; Mono would close the program.
+            Application.ThreadException += (s, e) =>
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                    Application.Exit();
+            };
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new ELVALIO_MainForm());

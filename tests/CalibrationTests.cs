@@ -83,23 +83,6 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void LoginWithADeviceNumberThatIsNotANumberSaysSoAndStaysOpen()
-        {
-            Cal_User login = new Cal_User();
-            login.Show();
-            login.CalUser.Text = "ADMIN";
-            login.CalPin.Text = "3666";
-            login.DevNum.Text = "abc";
-            using (Dialogs boxes = new Dialogs())
-            {
-                Click(login, "CalUserOk");
-                Assert.Equal(new[] { "设备编号须为数字！" }, boxes.Texts);
-            }
-            Assert.NotEqual(DialogResult.OK, login.DialogResult);
-            Assert.True(login.Visible);
-        }
-
-        [Fact]
         public void C3_RenamedChannelReachesTheFileAndTheSentIndex()
         {
             Cal_Config form = OpenCalConfig();

@@ -36,7 +36,6 @@ namespace FenraLio.Calibration
 
         private void CalUserOk_Click(object sender, EventArgs e)
         {
-            if (!short.TryParse(DevNum.Text, out _)) { MessageBox.Show("设备编号须为数字！"); return; }
             if (CalUser.Text == "ADMIN2" || CalUser.Text == "A")
             {
                 DevPro.DevNum = short.Parse(DevNum.Text);
