@@ -119,46 +119,5 @@ namespace FenraLio.Tests
             Assert.All(frames, f => Assert.Equal((byte)f.Take(f.Length - 1).Sum(b => b), f.Last()));
             Assert.Equal(new byte[] { 0, 0, 0, 0x40 }, frames[6].Skip(5 + 4 * 4).Take(4));
         }
-
-        /// <summary>Records what the program sends, read on the device's side of the line.</summary>
-        sealed class DeviceSide
-        {
-            readonly List<byte> got = new List<byte>();
-
-            public DeviceSide(string path)
-            {
-                FileStream s = new FileStream(path, FileMode.Open, FileAccess.Read);
-                new Thread(() =>
-                {
-                    byte[] b = new byte[4096];
-                    try
-                    {
-                        for (int n; (n = s.Read(b, 0, b.Length)) > 0;)
-                            lock (got) got.AddRange(b.Take(n));
-                    }
-                    catch (IOException) { }
-                }) { IsBackground = true }.Start();
-            }
-
-            /// <summary>Waits for count bytes, or until nothing more comes for half a second; takes what came.</summary>
-            public byte[] Read(int count)
-            {
-                for (int seen = -1, quiet = 0; quiet < 10; quiet++)
-                {
-                    Thread.Sleep(50);
-                    lock (got)
-                    {
-                        if (got.Count >= count) break;
-                        if (got.Count != seen) { seen = got.Count; quiet = 0; }
-                    }
-                }
-                lock (got)
-                {
-                    byte[] r = got.ToArray();
-                    got.Clear();
-                    return r;
-                }
-            }
-        }
     }
 }

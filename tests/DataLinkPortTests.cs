@@ -48,34 +48,6 @@ namespace FenraLio.Tests
             for (int i = 0; i < ms / 10; i++) { Application.DoEvents(); Thread.Sleep(10); }
         }
 
-        /// <summary>Collects on the device's side of the line what the program writes to the port.</summary>
-        sealed class DeviceSide
-        {
-            readonly List<byte> got = new List<byte>();
-
-            public DeviceSide(string path)
-            {
-                var stream = new FileStream(path, FileMode.Open, FileAccess.Read);
-                new Thread(() =>
-                {
-                    var buf = new byte[512];
-                    try { for (int n; (n = stream.Read(buf, 0, buf.Length)) > 0;) lock (got) got.AddRange(buf.Take(n)); }
-                    catch (IOException) { }    // the line is gone
-                }) { IsBackground = true }.Start();
-            }
-
-            /// <summary>The bytes that arrived until a pause of 200 ms.</summary>
-            public byte[] Take()
-            {
-                for (int last = -1, i = 0; i < 20; i++)
-                {
-                    Thread.Sleep(200);
-                    lock (got) { if (got.Count > 0 && got.Count == last) break; last = got.Count; }
-                }
-                lock (got) { byte[] all = got.ToArray(); got.Clear(); return all; }
-            }
-        }
-
         // One device (Cali_Num 1), "2.5" typed into the first coefficient, 应用, 发送. The frame is
         // 55 cmd 02|01 <len hi> <len lo> floats <sum>: len = 5 + 4 floats + 1, sum the low byte of all bytes before it.
         // Fresh files give 0 for every other value and 1 for RC's SF, so e.g. RC sends 2.5 (00 00 20 40), 1 (00 00 80 3F):
@@ -103,7 +75,7 @@ namespace FenraLio.Tests
                 ((DataGridView)Field(form, view)).Rows[0].Cells[1].Value = "2.5";
                 Click(form, apply);
                 Click(form, "SendData");
-                byte[] sent = device.Take();
+                byte[] sent = device.Read(int.MaxValue);
                 form.Close();
                 Define.CommandInfo.CommandWaitAnswer = false;   // no reply comes here; frames of later tests must decode
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -61,6 +62,47 @@ namespace FenraLio.Tests
             // SIGTERM lets socat remove its links.
             Process.Start("kill", socat.Id.ToString()).WaitForExit();
             socat.WaitForExit(2000);
+        }
+    }
+
+    /// <summary>Records what the program sends, read on the device's side of the line.</summary>
+    internal sealed class DeviceSide
+    {
+        readonly List<byte> got = new List<byte>();
+
+        public DeviceSide(string path)
+        {
+            FileStream s = new FileStream(path, FileMode.Open, FileAccess.Read);
+            new Thread(() =>
+            {
+                byte[] b = new byte[4096];
+                try
+                {
+                    for (int n; (n = s.Read(b, 0, b.Length)) > 0;)
+                        lock (got) got.AddRange(b.Take(n));
+                }
+                catch (IOException) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>Waits for count bytes, or until nothing more comes for half a second; takes what came.</summary>
+        public byte[] Read(int count)
+        {
+            for (int seen = -1, quiet = 0; quiet < 10; quiet++)
+            {
+                Thread.Sleep(50);
+                lock (got)
+                {
+                    if (got.Count >= count) break;
+                    if (got.Count != seen) { seen = got.Count; quiet = 0; }
+                }
+            }
+            lock (got)
+            {
+                byte[] r = got.ToArray();
+                got.Clear();
+                return r;
+            }
         }
     }
 }
