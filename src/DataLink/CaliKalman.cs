@@ -77,7 +77,6 @@ namespace FenraLio.DataLink
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(Ini_proc_Exited);
-                // Quoted, so the path stays one argument with its backslashes.
                 proc.StartInfo.Arguments = path;
                 proc.Start();
                 Panel_Status.CaliKalmanIniFlag = true;

@@ -121,7 +121,6 @@ namespace FenraLio.DataLink
                 process1.StartInfo.CreateNoWindow = true;
                 process1.EnableRaisingEvents = true;
                 process1.Exited += new EventHandler(Ini_proc_Exited);
-                // Quoted, so the path stays one argument with its backslashes.
                 process1.StartInfo.Arguments = strFilePath;
                 process1.Start();
                 Panel_Status.WorkSettIniFlag = true;
