@@ -10,7 +10,7 @@ using Xunit;
 
 namespace FenraLio.Tests
 {
-    /// <summary>Data link jobs that need the port or the editor: D2/D4, D3, D9, D10 (shared/JOBS.md §3).</summary>
+    /// <summary>Data link jobs that need the port or the editor: D2/D4, D3, D7, D8, D9, D10 (shared/JOBS.md §3).</summary>
     [Collection("SerialPort")]
     public class DataLinkPortTests
     {
@@ -88,19 +88,22 @@ namespace FenraLio.Tests
             }
         }
 
-        [Fact]
-        public void SecondOpenOfAWindowIsRefused()
+        // D7: IR→参数配置 opens IRSetting in the panel once, as 配置界面 does CaliTN.
+        [Theory]
+        [InlineData("CaliTNGraphMenu", typeof(CaliTN))]
+        [InlineData("IRParSet", typeof(IRSetting))]
+        public void SecondOpenOfAWindowIsRefused(string menu, Type window)
         {
             int open = 0;
-            Panel_Status.CaliTNFormFlag = false;
+            Panel_Status.CaliTNFormFlag = Panel_Status.IRSetFlag = false;
             var thread = new Thread(() =>
             {
                 using (var main = new DataLinkMainForm(null))
                 {
                     main.Show();
-                    Click(main, "CaliTNGraphMenu");
-                    Click(main, "CaliTNGraphMenu");
-                    open = ((Panel)Field(main, "panel1")).Controls.OfType<CaliTN>().Count();
+                    Click(main, menu);
+                    Click(main, menu);
+                    open = ((Panel)Field(main, "panel1")).Controls.Cast<Control>().Count(window.IsInstanceOfType);
                     main.Close();
                 }
             });
@@ -112,6 +115,31 @@ namespace FenraLio.Tests
                 Assert.True(thread.Join(5000));
             }
             Assert.Equal(1, open);
+        }
+
+        // D8: 程序升级 opens SoftUpdate in the panel; 更新应用程序 sends 55 60 01, the length, the RC
+        // coefficients of Cali_Num devices (2.5, 1) and the sum: 55+60+01+00+0E + 20+40 + 80+3F = 0x1E3 -> E3.
+        [Fact]
+        public void UpdateOpensInThePanelAndSendsTheRcCoefficients()
+        {
+            using (TestDir.Enter())
+            using (OneDevice())
+            using (var c = new Connected("IEEE 754"))
+            {
+                FileConfig.FileDir = ".\\TempFolder\\";
+                var device = new DeviceSide(c.Line.DevicePath);
+                var main = new DataLinkMainForm(c.Form);
+                main.Show();
+                Click(main, "UpdateSoft");
+                var update = ((Panel)Field(main, "panel1")).Controls.OfType<SoftUpdate>().Single();
+                Dev_Compenstation_Info.Dev_Err_Info.RC_Data[0] = 2.5f;
+                Dev_Compenstation_Info.Dev_Err_Info.RC_Data[1] = 1f;
+                Click(update, "AppUp");
+                byte[] sent = device.Read(int.MaxValue);
+                main.Close();
+                Define.CommandInfo.CommandWaitAnswer = false;
+                Assert.Equal(new byte[] { 0x55, 0x60, 0x01, 0x00, 0x0E, 0, 0, 0x20, 0x40, 0, 0, 0x80, 0x3F, 0xE3 }, sent);
+            }
         }
 
         // D2/D4: the 配置文件 item starts the editor (stubs/notepad, here running a script that changes the

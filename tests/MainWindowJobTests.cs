@@ -375,5 +375,36 @@ namespace FenraLio.Tests
                 config.Close();
             }
         }
+
+        [Fact]
+        public void OpenShowsTheOpenDialogForDataFiles()
+        {
+            using (TestDir.Enter())
+            using (var form = new ELVALIO_MainForm())
+            {
+                form.Show();
+                string filter = null;
+                Ui.OnDialog<Form>(d =>
+                {
+                    filter = ((ComboBox)typeof(FileDialog).GetField("fileTypeComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Ui.Field(form, "MOpenFile"))).Text;
+                    d.Close();
+                }, d => d.GetType().Name == "DialogForm");
+                Ui.Click(form, "Mm_Open_Data_File");
+                Assert.Equal("数据文件", filter);
+            }
+        }
+
+        [Fact]
+        public void IrButtonOpensIrSettingsAsAWindowOfItsOwn()
+        {
+            using (TestDir.Enter())
+            using (var form = new ELVALIO_MainForm())
+            {
+                Ui.Click(form, "WELSANIAMagSet_Click");
+                var ir = Application.OpenForms.OfType<IRSetting>().Single();
+                Assert.True(ir.TopLevel && ir.Visible);
+                ir.Close();
+            }
+        }
     }
 }
