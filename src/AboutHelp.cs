@@ -35,20 +35,32 @@ namespace FenraLio
             message.Priority = MailPriority.High;
             SmtpClient client = new SmtpClient();
             client.Host = "localhost";
-            // The message itself is passed as the user token, so a SendCompleted handler would
-            // receive it back.
+            // The message itself is passed as the user token, so SendCompleted receives it back.
             object userToken = message;
+            // SendAsync returns before delivery finishes: SendCompleted tells the result, then
+            // releases the client and the message.
+            client.SendCompleted += delegate (object s, AsyncCompletedEventArgs args)
+            {
+                if (args.Error != null)
+                {
+                    MessageBox.Show(args.Error.Message, "发送邮件出错");
+                }
+                else
+                {
+                    MessageBox.Show("发送成功");
+                }
+                client.Dispose();
+                message.Dispose();
+            };
             try
             {
-                // SendAsync returns before delivery finishes, so the confirmation box reflects
-                // only that sending was started. Only errors thrown at start-up reach the catch
-                // below.
                 client.SendAsync(message, userToken);
-                MessageBox.Show("发送成功");
             }
             catch (SmtpException exception)
             {
                 MessageBox.Show(exception.Message, "发送邮件出错");
+                client.Dispose();
+                message.Dispose();
             }
         }
 

@@ -63,13 +63,15 @@ namespace FenraLio
                     }
                     DataListView.Items.Add(list);		// 将列表项添加到列表控件里
                 }
-                // Throws if no rows were added (BUFFERNUM below 2); the catch then clears the list
-                // and shows the error box on every tick.
+                // Throws if no rows were added (BUFFERNUM below 2); the catch then clears the list,
+                // stops the timer and shows the error box once.
                 DataListView.Items[DataListView.Items.Count - 1].EnsureVisible();   //自动显示最底层数据
                 DataListView.EndUpdate();
             }
             catch
             {
+                DLTimer.Enabled = false;
+                DataListView.EndUpdate();
                 DataListView.Items.Clear();
                 DialogResult = DialogResult.Cancel;
                 MessageBox.Show("列表输出错误，请重试！");

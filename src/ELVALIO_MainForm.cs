@@ -471,48 +471,47 @@ namespace FenraLio
         {
             if (Define.SerialValidFlag == true && Define.SerialConnectFlag == false)
             {// 当串口有效并未连接时，打开串口  
-                MSerialPort1.PortName = Define.SerialPortName;
-                MSerialPort1.BaudRate = Define.SerialPortBaud;
-                // StopBits.None is not accepted by SerialPort, so code 0 fails when the port opens
-                // and ends in the message box below. A code outside 0–3 keeps the previous
-                // setting.
-                switch (Define.SerialPortStopBits)
-                {
-                    case 0:
-                        MSerialPort1.StopBits = StopBits.None;
-                        break;
-                    case 1:
-                        MSerialPort1.StopBits = StopBits.One;
-                        break;
-                    case 2:
-                        MSerialPort1.StopBits = StopBits.Two;
-                        break;
-                    case 3:
-                        MSerialPort1.StopBits = StopBits.OnePointFive;
-                        break;
-                }
-                MSerialPort1.DataBits = (int)Define.SerialPortDataBits;
-                switch (Define.SerialPortParity)
-                {
-                    case 0:
-                        MSerialPort1.Parity = Parity.None;
-                        break;
-                    case 1:
-                        MSerialPort1.Parity = Parity.Odd;
-                        break;
-                    case 2:
-                        MSerialPort1.Parity = Parity.Even;
-                        break;
-                    case 3:
-                        MSerialPort1.Parity = Parity.Mark;
-                        break;
-                    case 4:
-                        MSerialPort1.Parity = Parity.Space;
-                        break;
-                }
-
                 try
                 {// 打开串口
+                    MSerialPort1.PortName = Define.SerialPortName;
+                    MSerialPort1.BaudRate = Define.SerialPortBaud;
+                    // StopBits.None is not accepted by SerialPort, so code 0 throws here and ends in
+                    // the message box below. A code outside 0–3 keeps the previous setting.
+                    switch (Define.SerialPortStopBits)
+                    {
+                        case 0:
+                            MSerialPort1.StopBits = StopBits.None;
+                            break;
+                        case 1:
+                            MSerialPort1.StopBits = StopBits.One;
+                            break;
+                        case 2:
+                            MSerialPort1.StopBits = StopBits.Two;
+                            break;
+                        case 3:
+                            MSerialPort1.StopBits = StopBits.OnePointFive;
+                            break;
+                    }
+                    MSerialPort1.DataBits = (int)Define.SerialPortDataBits;
+                    switch (Define.SerialPortParity)
+                    {
+                        case 0:
+                            MSerialPort1.Parity = Parity.None;
+                            break;
+                        case 1:
+                            MSerialPort1.Parity = Parity.Odd;
+                            break;
+                        case 2:
+                            MSerialPort1.Parity = Parity.Even;
+                            break;
+                        case 3:
+                            MSerialPort1.Parity = Parity.Mark;
+                            break;
+                        case 4:
+                            MSerialPort1.Parity = Parity.Space;
+                            break;
+                    }
+
                     MSerialPort1.Open();
 
                     Mt_Dev_Connect.DisplayStyle = ToolStripItemDisplayStyle.Image;
@@ -945,11 +944,9 @@ namespace FenraLio
                         Define.DevBufferData[Define.BufferCount, n] = Define.DevOputData[n];
                         StrDigital = String.Format("{0:f4}", Define.DevOputData[n]);
                         StrTemp = StrTemp + StrDigital + " ";
-                        // In BMD2, GNSS.Altitude is read from slot 11, and the field comments
-                        // label slot 3 as altitude.
                         GNSS.Latitude = (float)(Define.DevOputData[1] / 3600.00f);
                         GNSS.Longitude = (float)(Define.DevOputData[2] / 3600.00f);
-                        GNSS.Altitude = Define.DevOputData[11];
+                        GNSS.Altitude = Define.DevOputData[3];
                         GNSS.StaNum = Convert.ToInt16(Define.DevOputData[18]);
                         GNSS.PDop = (float)(Define.DevOputData[19] / 32);
                         GNSS.Vn = Define.DevOputData[12];
@@ -968,12 +965,10 @@ namespace FenraLio
                     {
                         switch (n)
                         {
-                            // BMD3: the seconds field is 5 bytes wide. After the uint cast only
-                            // the low four bytes survive, and the first byte is ORed in unshifted,
-                            // so it overlaps the last byte.
+                            // BMD3: the seconds field is 5 bytes wide, big-endian.
                             case 0:
                                 //GPS周内秒 无符号5字节
-                                ulong f1 = (uint)((TempDev[j]) | (TempDev[j + 1] << 24) | (TempDev[j + 2] << 16) | (TempDev[j + 3] << 8) | (TempDev[j + 4]));
+                                ulong f1 = ((ulong)TempDev[j] << 32) | (TempDev[j + 1] << 24) | (TempDev[j + 2] << 16) | (TempDev[j + 3] << 8) | (TempDev[j + 4]);
                                 Define.DevOputData[n] = (float)f1;
                                 j = j + 5;
                                 break;
@@ -1010,10 +1005,10 @@ namespace FenraLio
                             case 15://磁力计X 4字节 有符号
                             case 16://磁力计Y 4字节 有符号
                             case 21://皮带速度 4字节 有符号
-                                // These 4-byte fields are big-endian and the shifted value is an
-                                // int. Bit 31 therefore gives a negative number, so they decode as
-                                // signed without an offset.
-                                Define.DevOputData[n] = (float)((TempDev[j] << 24) | (TempDev[j + 1] << 16) | (TempDev[j + 2] << 8) | (TempDev[j + 3]));
+                                // These 4-byte fields are big-endian. The shifted value is read as
+                                // an int, so bit 31 gives a negative number: they decode as signed
+                                // without an offset.
+                                Define.DevOputData[n] = (float)(int)((TempDev[j] << 24) | (TempDev[j + 1] << 16) | (TempDev[j + 2] << 8) | (TempDev[j + 3]));
                                 j = j + 4;
                                 break;
                             default:
@@ -1359,19 +1354,18 @@ namespace FenraLio
                     // buffer, so this loop would not end.
                     if (Define.MessageType == "IEEE 754")
                     {
-                        if (buffer[0] == 0x55 && buffer[1] == 0xAA)
+                        if (buffer[0] == 0x55 && buffer[1] == 0xAA && buffer[2] > 4)
                         {//协议与包头匹配
                             // The length byte counts every byte of the frame, the trailing sum
                             // byte included. For example 0x2C means 44 bytes: a 3-byte header, 40
                             // payload bytes and 1 sum byte. The payload is always at least one
                             // byte short of len - 3, because the sum byte is included.
                             int len = buffer[2];//协议长度，即这条协议的所占用的字节数
-                            // A length of 4 or less cannot hold a payload, so the loop stops here
-                            // rather than removing a byte. The frame stays at the head of the
-                            // buffer; only the 55 AA header test on a later pass can advance past
-                            // it. If len is larger than what has arrived, the loop also breaks and
-                            // the frame is completed by a later DataReceived call.
-                            if (len <= 4 || len > buffer.Count)
+                            // A length of 4 or less cannot hold a payload: the header test above
+                            // treats it as noise, which is removed a byte at a time. If len is
+                            // larger than what has arrived, the loop breaks and the frame is
+                            // completed by a later DataReceived call.
+                            if (len > buffer.Count)
                                 break;
 
                             byte[] data = new byte[len];//创建单包数据缓冲区
@@ -1418,10 +1412,10 @@ namespace FenraLio
                     }
                     if (Define.MessageType == "HEX输出")
                     {
-                        if (buffer[0] == 0x55 && buffer[1] == 0xAA)
+                        if (buffer[0] == 0x55 && buffer[1] == 0xAA && buffer[2] > 4)
                         {//协议与包头匹配
                             int len = buffer[2];//协议长度，即这条协议的所占用的字节数
-                            if (len <= 4 || len > buffer.Count)
+                            if (len > buffer.Count)
                                 break;
 
                             byte[] data = new byte[len];//创建单包数据缓冲区
@@ -1451,10 +1445,10 @@ namespace FenraLio
                     }
                     if (Define.MessageType == "HACCU")
                     {
-                        if (buffer[0] == 0x55 && buffer[1] == 0xAA)
+                        if (buffer[0] == 0x55 && buffer[1] == 0xAA && buffer[2] > 4)
                         {//协议与包头匹配
                             int len = buffer[2];//协议长度，即这条协议的所占用的字节数
-                            if (len <= 4 || len > buffer.Count)
+                            if (len > buffer.Count)
                                 break;
 
                             byte[] data = new byte[len];//创建单包数据缓冲区
@@ -1484,10 +1478,10 @@ namespace FenraLio
                     }
                     if (Define.MessageType == "IRDL")
                     {
-                        if (buffer[0] == 0x55 && buffer[1] == 0xAA)
+                        if (buffer[0] == 0x55 && buffer[1] == 0xAA && buffer[2] > 4)
                         {//协议与包头匹配
                             int len = buffer[2];//协议长度，即这条协议的所占用的字节数
-                            if (len <= 4 || len > buffer.Count)
+                            if (len > buffer.Count)
                                 break;
 
                             byte[] data = new byte[len];//创建单包数据缓冲区
@@ -1517,10 +1511,10 @@ namespace FenraLio
                     }
                     if (Define.MessageType == "BMD")
                     {
-                        if (buffer[0] == 0x55 && buffer[1] == 0xAA)
+                        if (buffer[0] == 0x55 && buffer[1] == 0xAA && buffer[2] > 4)
                         {//协议与包头匹配
                             int len = buffer[2];//协议长度，即这条协议的所占用的字节数
-                            if (len <= 4 || len > buffer.Count)
+                            if (len > buffer.Count)
                                 break;
                             Define.DevOputChannel = 29;
 
@@ -1550,10 +1544,10 @@ namespace FenraLio
                     }
                     if (Define.MessageType == "BMD2")
                     {
-                        if (buffer[0] == 0x55 && buffer[1] == 0xAA)
+                        if (buffer[0] == 0x55 && buffer[1] == 0xAA && buffer[2] > 4)
                         {//协议与包头匹配
                             int len = buffer[2];//协议长度，即这条协议的所占用的字节数
-                            if (len <= 4 || len > buffer.Count)
+                            if (len > buffer.Count)
                                 break;
                             Define.DevOputChannel = 47;
 
@@ -1583,10 +1577,10 @@ namespace FenraLio
                     }
                     if (Define.MessageType == "BMD3")
                     {
-                        if (buffer[0] == 0x55 && buffer[1] == 0xAA)
+                        if (buffer[0] == 0x55 && buffer[1] == 0xAA && buffer[2] > 4)
                         {//协议与包头匹配
                             int len = buffer[2];//协议长度，即这条协议的所占用的字节数
-                            if (len <= 4 || len > buffer.Count)
+                            if (len > buffer.Count)
                                 break;
                             Define.DevOputChannel = 27;
 
@@ -1650,10 +1644,10 @@ namespace FenraLio
                     }
                     if (Define.MessageType == "TK1706")
                     {
-                        if (buffer[0] == 0x55 && buffer[1] == 0xAA)
+                        if (buffer[0] == 0x55 && buffer[1] == 0xAA && buffer[2] > 4)
                         {//协议与包头匹配
                             int len = buffer[2];//协议长度，即这条协议的所占用的字节数
-                            if (len <= 4 || len > buffer.Count)
+                            if (len > buffer.Count)
                                 break;
                             Define.DevOputChannel = 29;
 
@@ -1774,13 +1768,13 @@ namespace FenraLio
                 SaveDataFile.Enabled = true;
                 Mt_File_Save.Enabled = true;
                 Mt_File_Export.Enabled = true;
-                // The writer is closed before the stream so its buffered text is flushed into the
-                // file first. Clearing RecordStartFlag only after the close leaves a window where
-                // the serial thread can write to a closed writer; the outer catch swallows that.
+                // RecordStartFlag is cleared first, so the serial thread starts no more writes on
+                // the writer being closed. The writer is closed before the stream so its buffered
+                // text is flushed into the file first.
+                Define.RecordStartFlag = false;
                 Define.Filesw.Close();
                 Define.Filefs.Close();
                 Define.RecordFileFlag = false;
-                Define.RecordStartFlag = false;
                 LogGenFile.WriteLogFile("Mt_Start_Record_Click 停止记录数据");
             }
         }
@@ -1877,7 +1871,7 @@ namespace FenraLio
                         CalConfigForm = new FenraLio.Calibration.Cal_Config(this);
                     }
 
-                    // Int16.Parse throws if the device number box is empty or not a number.
+                    // The login's OK has already checked that the device number parses.
                     DevPro.DevNum = Int16.Parse(CalUserForm.DevNum.Text);
                     CalConfigForm.Show(this);
                     LogGenFile.WriteLogFile("CalConfigForm");

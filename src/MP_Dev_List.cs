@@ -76,13 +76,17 @@ namespace FenraLio
         {
             try{
             // IndexFromPoint gives -1 when the click lands below the last item. That clears the
-            // selection and leaves SerialName at its previous value, yet the dialog still opens.
+            // selection, and no dialog opens.
             int i = MPDevList.IndexFromPoint(e.X, e.Y);
             MPDevList.SelectedIndex = i;
 
             if (MPDevList.SelectedIndex != -1)
             {
                 SerialName = MPDevList.SelectedItem.ToString();
+            }
+            else
+            {
+                return;
             }
             //加载新的窗口
             Serial_Config myform =new Serial_Config(this);
@@ -100,6 +104,7 @@ namespace FenraLio
             {
                 this.Enabled =true;                             //IMU处于使能状态
             }
+            myform.Dispose();
            }catch{};
 
         }

@@ -272,13 +272,7 @@ namespace FenraLio.Tests
                         return text;
                     }
                 });
-                using (var about = new AboutHelp())
-                {
-                    about.Show();
-                    Task<string> box = Task.Run(() => Connected.CloseMessageBox());
-                    about.GetType().GetMethod("Email", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(about, new object[] { null, null });
-                    Assert.Equal("发送成功", box.Result);
-                }
+                Assert.Equal("发送成功", ClickAboutLink());
                 Assert.True(mail.Wait(10000));
                 Assert.Contains("To: support@mail.example", mail.Result);
                 Assert.Contains("From: \"Sender\" <sender@mail.example>", mail.Result);
@@ -286,6 +280,24 @@ namespace FenraLio.Tests
             finally
             {
                 server.Stop();
+            }
+            // No server accepts the message: the failure is told, not success.
+            string failed = ClickAboutLink();
+            Assert.NotNull(failed);
+            Assert.NotEqual("发送成功", failed);
+        }
+
+        /// <summary>Clicks the About window's mail link; returns the text of the message box that tells the result.</summary>
+        static string ClickAboutLink()
+        {
+            using (var about = new AboutHelp())
+            {
+                about.Show();
+                Task<string> box = Task.Run(() => Connected.CloseMessageBox());
+                about.GetType().GetMethod("Email", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(about, new object[] { null, null });
+                // The result comes back on this thread once the send completes.
+                Assert.True(Ui.Until(() => box.IsCompleted));
+                return box.Result;
             }
         }
 
@@ -295,7 +307,8 @@ namespace FenraLio.Tests
         [InlineData("ADMIN2", "3666", typeof(DataLinkMainForm))]
         [InlineData("A", "3", typeof(CalFocusForm))]
         [InlineData("ADMIN", "3667", null)]
-        public void CalibrationLoginOpensTheUsersWindow(string user, string pin, Type window)
+        [InlineData("ADMIN", "3666", null, "")]
+        public void CalibrationLoginOpensTheUsersWindow(string user, string pin, Type window, string devNum = null)
         {
             using (TestDir.Enter())
             using (var form = new ELVALIO_MainForm())
@@ -306,9 +319,14 @@ namespace FenraLio.Tests
                 {
                     d.CalUser.Text = user;
                     d.CalPin.Text = pin;
+                    d.DevNum.Text = devNum ?? d.DevNum.Text;
                     ((Button)Ui.Field(d, "CalUserOk")).PerformClick();
                 });
+                // A device number that is not a number is refused with a message; the login stays open.
+                Task<string> box = devNum == null ? null : Task.Run(() => Connected.CloseMessageBox());
                 Ui.Click(form, "Calibration_Open");
+                if (box != null)
+                    Assert.Equal("设备编号无效，请重新输入！", box.Result);
                 Application.DoEvents();
                 var opened = Application.OpenForms.Cast<Form>().Except(before).Where(f => f.Visible && f.TopLevel && !(f is Cal_User)).ToList();
                 Assert.Equal(window == null ? new Type[0] : new[] { window }, opened.Select(f => f.GetType()));

@@ -111,8 +111,8 @@ namespace FenraLio.Tests
         [InlineData("BMD", 76, "0:0000803F 4:800001 22:7FFF 74:05 75:40", "0=1 1=1 6=-8388608 7=-1 27=5 28=64")]
         // 4 floats, 3-byte fields from 16, 2-byte fields from 25, channel 11 at 33, one byte each from 47.
         [InlineData("BMD2", 76, "0:0000803F 16:800002 33:800A 47:09 75:07", "0=1 4=2 11=10 18=9 46=7")]
-        // 5-byte seconds 00 00 00 01 02 = 0x102, raw uint16 at 31, big-endian int32 at 33, last byte at 75.
-        [InlineData("BMD3", 76, "0:0000000102 31:0100 33:00000100 75:03", "0=258 11=256 12=256 26=3")]
+        // 5-byte seconds 01 00 00 00 00 = 2^32, raw uint16 at 31, big-endian int32s at 33 and 37 (FF FF FF FE = -2), last byte at 75.
+        [InlineData("BMD3", 76, "0:0100000000 31:0100 33:00000100 37:FFFFFFFE 75:03", "0=4294967296 11=256 12=256 13=-2 26=3")]
         // as BMD, but channel 11 is a raw uint16 (00 05 = 5) and channel 17 a float (1.0) at 48.
         [InlineData("TK1706", 76, "0:0000803F 30:0005 48:0000803F 75:0A", "0=1 11=5 17=1 28=10")]
         public void EachMessageTypeIsDecoded(string type, int size, string bytesAt, string expected)
@@ -158,6 +158,8 @@ namespace FenraLio.Tests
                 byte[] good = Connected.Frame(Connected.Payload(4, "0:00004040"));     // 3.0
                 Assert.Equal(1, c.Send(bad.Concat(good).ToArray()));
                 Assert.Equal(3f, Define.DevOputData[0]);
+                // A header whose length byte cannot hold a frame is noise, skipped like any other.
+                Assert.Equal(1, c.Send(new byte[] { 0x55, 0xAA, 0x02 }.Concat(good).ToArray()));
 
                 byte[] whole = Connected.Frame(Connected.Payload(4, "0:000080C0"));   // -4.0
                 Assert.Equal(0, c.Send(whole.Take(5).ToArray()));

@@ -36,6 +36,12 @@ namespace FenraLio.Calibration
 
         private void CalUserOk_Click(object sender, EventArgs e)
         {
+            short Num;
+            if (short.TryParse(DevNum.Text, out Num) == false)
+            {
+                MessageBox.Show("设备编号无效，请重新输入！");
+                return;
+            }
             if (CalUser.Text == "ADMIN2" || CalUser.Text == "A")
             {
                 DevPro.DevNum = short.Parse(DevNum.Text);
