@@ -11,8 +11,7 @@ namespace FenraLio
 		{
             mForm = f;
 			InitializeComponent();
-            // Subscribed for the form's life to the main form's event; the handler is never
-            // removed in this class, so the main form keeps this window reachable after close.
+            // Subscribed to the main form's event until this window closes (Form_Close).
             f.MyEvent += new ELVALIO_MainForm.MyDelegate(b_MyEvent);
             createPane(zedGPSCurve);
         }
@@ -104,6 +103,7 @@ namespace FenraLio
         /// </summary>
         private void Form_Close(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            mForm.MyEvent -= new ELVALIO_MainForm.MyDelegate(b_MyEvent);
             // Resetting the shared counter makes a reopened window start a full 100-event cycle.
             Define.DataDisGPSCount = 0;
 
