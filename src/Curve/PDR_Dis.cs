@@ -66,6 +66,7 @@ namespace FenraLio.Curve
                     }
                 }
             }
+            p.Dispose();
         }
         /************************************************
          * 点击导入地图
@@ -79,6 +80,7 @@ namespace FenraLio.Curve
             if (OpenMap.ShowDialog() == DialogResult.OK)
             {
                 Bitmap abc = new Bitmap(OpenMap.FileName.ToString());
+                if (MapPicture.Image != null) MapPicture.Image.Dispose();   //释放上一张地图及其文件
                 MapPicture.Image = abc;
             }
         }
@@ -87,17 +89,22 @@ namespace FenraLio.Curve
          *********************************************************/
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            // The scale boxes are parsed again on every tick, so a scale change takes effect on
-            // the next sample. Text that does not parse as a number throws here.
+            // The scale and channel boxes are read again on every tick, so a change takes effect
+            // on the next sample. While a box holds no number (cleared or being edited), a scale
+            // box keeps the last scale and a channel box skips the sample.
             if (Define.PDR.StartPDRFlag == true)
             {
-                XscaleValue = float.Parse(Xscale.Text);
-                YscaleValue = float.Parse(Yscale.Text);
-                // Each sample is the device value minus the zero captured at the last stop, times
-                // the scale, plus the clicked origin. Example: raw 25, zero 20, scale 3, origin
-                // 100 gives pixel 115.
-                temps[PointCount].X = (int)((Define.DevOputData[11] - DevZeroPoint.X) * XscaleValue) + ZeroPoint.X;
-                temps[PointCount].Y = (int)((Define.DevOputData[12] - DevZeroPoint.Y) * YscaleValue) + ZeroPoint.Y;
+                float value;
+                ushort x, y;
+                if (float.TryParse(Xscale.Text, out value)) XscaleValue = value;
+                if (float.TryParse(Yscale.Text, out value)) YscaleValue = value;
+                if (!ushort.TryParse(XChannel.Text, out x) || !ushort.TryParse(YChannel.Text, out y))
+                    return;
+                // Each sample is the chosen channel's value minus the zero captured from it at the
+                // last stop, times the scale, plus the clicked origin. Example: raw 25, zero 20,
+                // scale 3, origin 100 gives pixel 115.
+                temps[PointCount].X = (int)((Define.DevOputData[x - 1] - DevZeroPoint.X) * XscaleValue) + ZeroPoint.X;
+                temps[PointCount].Y = (int)((Define.DevOputData[y - 1] - DevZeroPoint.Y) * YscaleValue) + ZeroPoint.Y;
                 PointCount++;
                 // The track buffer is reused from index 0 after 10000 samples, so older points are
                 // overwritten.
