@@ -195,6 +195,15 @@ namespace FenraLio.Tests
                 Assert.Equal(10, points[5].Y);
                 Assert.Equal(49, points[49].X);
                 plot.Close();
+
+                Ui.Click(c.Form, "OpenGpsPosion_Click");
+                var again = Application.OpenForms.OfType<GPS_Pos>().Single();
+                c.Send(frames);
+                var shown = (ZedGraph.PointPairList)Ui.Field(again, "list1");
+                Assert.True(Ui.Until(() => shown.Count == Define.BUFFERNUM));
+                Assert.Equal(1u, Define.DataDisGPSCount);       // the closed window no longer takes the event
+                Assert.Equal(Define.BUFFERNUM, (uint)points.Count);
+                again.Close();
             }
         }
 
@@ -355,6 +364,16 @@ namespace FenraLio.Tests
                 Assert.True(Ui.Until(() => (uint)Ui.Field(pdr, "PointCount") > 1));
                 Assert.Equal(new System.Drawing.Point(100, 50), track[0]);
                 Assert.Equal(new System.Drawing.Point(120, 40), track[1]);
+
+                ((TextBox)Ui.Field(pdr, "XChannel")).Text = "13";
+                ((TextBox)Ui.Field(pdr, "YChannel")).Text = "12";
+                ((TextBox)Ui.Field(pdr, "Xscale")).Text = "";      // being edited
+                Ui.Click(pdr, "StartNav_Click");
+                pdr.GetType().GetMethod("MapPicture_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(pdr, new object[] { map, new MouseEventArgs(MouseButtons.Left, 1, 100, 50, 0) });
+                Ui.Click(pdr, "StartNav_Click");
+                Assert.True(Ui.Until(() => (uint)Ui.Field(pdr, "PointCount") > 1));
+                Assert.Equal(new System.Drawing.Point(100, 50), track[1]);    // zero and samples from the chosen channels
                 Ui.Click(pdr, "StartNav_Click");
                 pdr.Close();
             }
