@@ -143,6 +143,9 @@ namespace FenraLio.Tests
             File.WriteAllLines(Path.Combine(temp, "CR_Setting_1_0.ini"), new[] { "[CR_SETTING_Info]", "GX_CRXY_NUM=3", "GX_CRXZ_NUM=5" }
                 .Concat(Enumerable.Range(1, 3).SelectMany(l => new[] { "GX_CRXY_X_" + l + "=" + l, "GX_CRXY_Y_" + l + "=" + (l + 1) }))
                 .Concat(Enumerable.Range(1, 5).SelectMany(l => new[] { "GX_CRXZ_X_" + l + "=" + l, "GX_CRXZ_Z_" + l + "=" + (l * l) })));
+            // Temperature scale factor of GX: ratios D/R of 2 and 0.5; GY has no TS keys, as on a fresh unit.
+            File.WriteAllLines(Path.Combine(temp, "TSF_Setting_1_0.ini"), new[] { "[TSF_SETTING_Info]", "GX_T_SF_NUM=2",
+                "GX_T_SF_R_1=2", "GX_T_SF_D_1=4", "GX_T_SF_R_2=4", "GX_T_SF_D_2=2" });
             Cal_Config form = OpenCalConfig();
 
             using (Dialogs boxes = new Dialogs())
@@ -159,6 +162,9 @@ namespace FenraLio.Tests
             string ini = Ini("CR_Setting_1_0.ini");
             Assert.Contains("GX_CRXZ_Z_5=25", ini);
             Assert.DoesNotContain("GX_CRXY_X_4", ini);
+
+            float[] Ratios(int axis) => new[] { DevError.y_Data[axis, DevError.Temp_SF, 0, 0], DevError.y_Data[axis, DevError.Temp_SF, 0, 1] };
+            Assert.Equal(new[] { 1f, 1f }, Ratios(1));
         }
 
         [Fact]

@@ -515,14 +515,14 @@ namespace FenraLio.Calibration
                             { DevError.x_Data[Dev_Num, Data_Num, 0, l] = (float)Convert.ToDouble(DevTSRead(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_T_SF_" + (l + 1), "0." + (l * 0.1))); }
                             catch { DevError.x_Data[Dev_Num, Data_Num, 0, l] = 0; }
 
-                            // If reading R or D fails, that value becomes 1, so when both fail the
-                            // stored ratio is 1, meaning no scaling.
+                            // If R or D is missing or fails to read, that value becomes 1, so when
+                            // both do the stored ratio is 1, meaning no scaling.
                             try
-                            { DevError.tempy[0] = (float)Convert.ToDouble(DevTSRead(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_T_SF_R_" + (l + 1), "0." + (l * 0.1))); }
+                            { DevError.tempy[0] = (float)Convert.ToDouble(DevTSRead(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_T_SF_R_" + (l + 1), "1")); }
                             catch { DevError.tempy[0] = 1; }
 
                             try
-                            { DevError.tempy[1] = (float)Convert.ToDouble(DevTSRead(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_T_SF_D_" + (l + 1), "0" + (l * 0.1))); }
+                            { DevError.tempy[1] = (float)Convert.ToDouble(DevTSRead(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_T_SF_D_" + (l + 1), "1")); }
                             catch { DevError.tempy[1] = 1; }
 
                             // The ratio only goes into y_Data. R and D are kept in the shared
