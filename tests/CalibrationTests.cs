@@ -165,6 +165,9 @@ namespace FenraLio.Tests
 
             float[] Ratios(int axis) => new[] { DevError.y_Data[axis, DevError.Temp_SF, 0, 0], DevError.y_Data[axis, DevError.Temp_SF, 0, 1] };
             Assert.Equal(new[] { 1f, 1f }, Ratios(1));
+            Cal_File.ExportTSData();
+            Cal_File.ImportTSData();
+            Assert.Equal(new[] { 2f, 0.5f }, Ratios(0));
         }
 
         [Fact]

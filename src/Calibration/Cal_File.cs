@@ -536,8 +536,8 @@ namespace FenraLio.Calibration
         }
 
         /// <summary>
-        /// Writes the temperature scale factor tables. The R and D keys are written from tempy, the
-        /// buffer the last import or edit left behind, not from y_Data.
+        /// Writes the temperature scale factor tables. Only each point's ratio is kept (y_Data), so
+        /// it is written as R = 1 and D = ratio, which ImportTSData reads back as the same ratio.
         /// </summary>
         public static void ExportTSData()
         {
@@ -564,8 +564,8 @@ namespace FenraLio.Calibration
                         for (UInt16 l = 0; l < DevError.Sub_Num[Dev_Num, Data_Num,0]; l++)
                         {
                             DevTSWrite(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_T_SF_" + (l + 1), DevError.x_Data[Dev_Num, Data_Num, 0, l].ToString());
-                            DevTSWrite(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_T_SF_R_" + (l + 1), DevError.tempy[0].ToString());
-                            DevTSWrite(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_T_SF_D_" + (l + 1), DevError.tempy[1].ToString());
+                            DevTSWrite(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_T_SF_R_" + (l + 1), "1");
+                            DevTSWrite(i, DevInfo.DevValPro.GAM[j] + DevInfo.DevValPro.XYZ[k] + "_T_SF_D_" + (l + 1), DevError.y_Data[Dev_Num, Data_Num, 0, l].ToString());
                         }
                     }
                 }
