@@ -80,6 +80,18 @@ namespace FenraLio.Tests
             Get<ComboBox>(form, "RunModeBox").SelectedItem = "粗标定";
             Click(form, "SysConFileOk");
             Assert.Contains("Run_Mode=1", Ini("System_Setting_1.ini"));
+
+            // Typing raises TextUpdate: a typed mode name sets its mode, an emptied number box keeps the count.
+            void Type(string box, string text)
+            {
+                ComboBox combo = Get<ComboBox>(form, box);
+                combo.Text = text;
+                typeof(ComboBox).GetMethod("OnTextUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { EventArgs.Empty });
+            }
+            Type("RunModeBox", "温度");
+            Type("DevChNumBox", "");
+            Assert.Equal(2, DevPro.RunMode);
+            Assert.Equal(16, DevPro.DevChNum);
         }
 
         [Fact]

@@ -209,44 +209,47 @@ namespace FenraLio.Calibration
         }
 
         /// <summary>
-        /// This fires on typed edits only, through TextUpdate. Text that is not numeric throws
-        /// FormatException, because nothing catches it here.
+        /// This fires on typed edits only, through TextUpdate. Text that is not a number yet (an
+        /// emptied box, a half-typed entry) keeps the previous value.
         /// </summary>
         private void DCTextCh(object sender, EventArgs e)
         {
-            DevPro.DevChNum = Int16.Parse(DevChNumBox.Text);
+            if (Int16.TryParse(DevChNumBox.Text, out short num)) DevPro.DevChNum = num;
         }
 
         private void RMTextCh(object sender, EventArgs e)
         {
-            // This parses the typed text as a number, while ReadFormData treats the same box as
-            // mode text from RunModeStr.
-            DevPro.RunMode = Int16.Parse(RunModeBox.Text);
+            // The entries are mode names, as in ReadFormData: a typed name sets its mode, other
+            // text keeps the previous one.
+            int mode = Array.IndexOf(DevPro.RunModeStr, RunModeBox.Text);
+            if (mode >= 0) DevPro.RunMode = (short)(mode + 1);
         }
 
         private void DMTextCh(object sender, EventArgs e)
         {
-            DevPro.DevMode = Int16.Parse(DevModeBox.Text);
+            int mode = Array.IndexOf(DevPro.DevModeStr, DevModeBox.Text);
+            if (mode >= 0) DevPro.DevMode = (short)(mode + 1);
         }
 
         private void OMTextCh(object sender, EventArgs e)
         {
-            DevPro.OutputMode = Int16.Parse(OutputModeBox.Text);
+            int mode = Array.IndexOf(DevPro.OutputModeStr, OutputModeBox.Text);
+            if (mode >= 0) DevPro.OutputMode = (short)mode;
         }
 
         private void DSTextCh(object sender, EventArgs e)
         {
-            DevPro.DataSPS = Int16.Parse(DevSpsBox.Text);
+            if (Int16.TryParse(DevSpsBox.Text, out short num)) DevPro.DataSPS = num;
         }
 
         private void DBTextCh(object sender, EventArgs e)
         {
-            DevPro.DevBaud = Int32.Parse(DevBaudBox.Text);
+            if (Int32.TryParse(DevBaudBox.Text, out int num)) DevPro.DevBaud = num;
         }
 
         private void DITextCh(object sender, EventArgs e)
         {
-            DevPro.IntegralC = Int16.Parse(DevIntCBox.Text);
+            if (Int16.TryParse(DevIntCBox.Text, out short num)) DevPro.IntegralC = num;
         }
 
         private void OpenCoeRC_Click(object sender, EventArgs e)
