@@ -81,9 +81,11 @@ namespace FenraLio.Tests
 
                 TypeIn(view, 0, "1.5");
                 TypeIn(view, 1, "");
+                TypeIn(view, 2, "abc");
                 Click(mag, "MagConOk");
                 Assert.Equal("1.5", OperateIniFile.ReadIniData("MAG_SETTING_Info", "A11", "", path));
                 Assert.Equal("1", OperateIniFile.ReadIniData("MAG_SETTING_Info", "A12", "", path));
+                Assert.Equal("1", OperateIniFile.ReadIniData("MAG_SETTING_Info", "A13", "", path));
 
                 Click(mag, "MagConCancel");
                 mag = Login(c.Form);

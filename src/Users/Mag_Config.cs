@@ -60,8 +60,9 @@ namespace FenraLio.Users
                 {
                     object CellObj = MagCalDataView.Rows[i].Cells[1].Value;
                     string CellValue = CellObj == null ? null : CellObj.ToString();
-                    // An empty or null cell is stored as 1.
-                    if (string.IsNullOrEmpty(CellValue)){
+                    // An empty, null or non-numeric cell is stored as 1, as the import reads a
+                    // missing or bad key.
+                    if (string.IsNullOrEmpty(CellValue) || !float.TryParse(CellValue, out _)){
                         CellValue = "1";
                     }
                     //存入磁强计配置参数
