@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using FenraLio.Calibration;
 using FenraLio.DataLink;
@@ -179,6 +180,16 @@ namespace FenraLio.Tests
                     Click(mag, button);
                     Assert.Equal(frame, BitConverter.ToString(c.Line.Read(Hex(frame).Length)).Replace('-', ' '));
                 }
+                // An emptied field stops its send with the failure message: the next frame on the line is PowerClose's.
+                foreach (var (button, field) in new[] { ("ResetButton", "Set_Time"), ("ManualCal", "MzInputSf") })
+                {
+                    Get<TextBox>(mag, field).Text = "";
+                    Task<string> box = Task.Run(() => Connected.CloseMessageBox());
+                    Click(mag, button);
+                    Assert.Equal("发送地磁复位信号失败，请重新发送！", box.Result);
+                }
+                Click(mag, "PowerClose");
+                Assert.Equal(table.Last().Item3, BitConverter.ToString(c.Line.Read(18)).Replace('-', ' '));
                 mag.Close();
             }
         }

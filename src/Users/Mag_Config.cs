@@ -248,15 +248,23 @@ namespace FenraLio.Users
                 sendBuffer[i] = Convert.ToByte(i);
                 i++;
 
-                // float.Parse uses the current culture and throws on empty or non-numeric text.
-                // That happens outside the try, so a bad entry stops the send before anything is
-                // written to the port.
-                SendData[j] = float.Parse(Set_Time.Text);
-                j++;
-                SendData[j] = float.Parse(Reset_Time.Text);
-                j++;
-                SendData[j] = float.Parse(Pulse_Num.Text);
-                j++;
+                // float.Parse uses the current culture and throws on empty or non-numeric text, so
+                // a bad entry stops the send with the failure message before anything is written
+                // to the port.
+                try
+                {
+                    SendData[j] = float.Parse(Set_Time.Text);
+                    j++;
+                    SendData[j] = float.Parse(Reset_Time.Text);
+                    j++;
+                    SendData[j] = float.Parse(Pulse_Num.Text);
+                    j++;
+                }
+                catch
+                {
+                    MessageBox.Show("发送地磁复位信号失败，请重新发送！");
+                    return;
+                }
 
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
@@ -575,16 +583,24 @@ namespace FenraLio.Users
                 i++;
 
                 //标定指令
-                SendData[j] = float.Parse(MxInputBias.Text);
-                j++;
-                SendData[j] = float.Parse(MyInputBias.Text);
-                j++;
-                SendData[j] = float.Parse(MyInputSf.Text);
-                j++;
-                SendData[j] = float.Parse(MzInputBias.Text);
-                j++;
-                SendData[j] = float.Parse(MzInputSf.Text);
-                j++;
+                try
+                {
+                    SendData[j] = float.Parse(MxInputBias.Text);
+                    j++;
+                    SendData[j] = float.Parse(MyInputBias.Text);
+                    j++;
+                    SendData[j] = float.Parse(MyInputSf.Text);
+                    j++;
+                    SendData[j] = float.Parse(MzInputBias.Text);
+                    j++;
+                    SendData[j] = float.Parse(MzInputSf.Text);
+                    j++;
+                }
+                catch
+                {
+                    MessageBox.Show("发送地磁复位信号失败，请重新发送！");
+                    return;
+                }
 
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
