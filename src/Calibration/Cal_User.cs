@@ -47,7 +47,7 @@ namespace FenraLio.Calibration
                 }
                 else
                 {
-                    FileConfig.FileDir = FileDirBox.Text;
+                    FileConfig.FileDir = FileDirBox.Text.TrimEnd('\\') + "\\";
                 }
                 if (Directory.Exists(FileConfig.FileDir) == false)
                 {
@@ -100,7 +100,7 @@ namespace FenraLio.Calibration
                     }
                     else
                     {
-                        FileConfig.FileDir = FileDirBox.Text;
+                        FileConfig.FileDir = FileDirBox.Text.TrimEnd('\\') + "\\";
                     }
                     if (Directory.Exists(FileConfig.FileDir) == false)
                     {
@@ -438,6 +438,7 @@ namespace FenraLio.Calibration
                 MessageBox.Show("选择默认文件夹", "选择文件夹提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 FileDirBox.Text = FileConfig.FileDir;
             }
+            dlg.Dispose();
         }
         #endregion
     }
