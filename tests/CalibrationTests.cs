@@ -101,6 +101,9 @@ namespace FenraLio.Tests
             Click(form, "ChConfig");
             DevChConfig ch = Get<DevChConfig>(form, "DevChConForm");
             Get<DataGridView>(ch, "DevChDataView").Rows[0].Cells[1].Value = "GY_T";
+            // The count is changed and saved while the channel window stays open with its 16 rows.
+            Get<ComboBox>(form, "DevChNumBox").SelectedItem = "17";
+            Click(form, "SaveSysConFile");
             Click(ch, "DevChOk");
 
             Assert.Contains("UART1_Ch_1=GY_T", Ini("System_Setting_1.ini"));

@@ -37,7 +37,9 @@ namespace FenraLio.Calibration
 
         private void DevChApp_Click(object sender, EventArgs e)
         {
-            for (short i = 0; i < DevPro.DevChNum; i++)
+            // The rows are those made at load; the count may have changed since, while this
+            // window stayed open.
+            for (short i = 0; i < DevChDataView.RowCount; i++)
             {
                 // Only null counts as blank; an empty or whitespace string is kept as entered. The
                 // default is written back to the cell as well.
@@ -49,7 +51,7 @@ namespace FenraLio.Calibration
 
         private void DevChOk_Click(object sender, EventArgs e)
         {
-            for (short i = 0; i < DevPro.DevChNum; i++)
+            for (short i = 0; i < DevChDataView.RowCount; i++)
             {
                 if (DevChDataView.Rows[i].Cells[1].Value == null) DevChDataView.Rows[i].Cells[1].Value = "DEV_NAME";
                 DevPro.DevChPro[i] = DevChDataView.Rows[i].Cells[1].Value.ToString();
