@@ -80,6 +80,18 @@ namespace FenraLio.Tests
             Get<ComboBox>(form, "RunModeBox").SelectedItem = "粗标定";
             Click(form, "SysConFileOk");
             Assert.Contains("Run_Mode=1", Ini("System_Setting_1.ini"));
+
+            // Typing raises TextUpdate: a typed mode name sets its mode, an emptied number box keeps the count.
+            void Type(string box, string text)
+            {
+                ComboBox combo = Get<ComboBox>(form, box);
+                combo.Text = text;
+                typeof(ComboBox).GetMethod("OnTextUpdate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { EventArgs.Empty });
+            }
+            Type("RunModeBox", "温度");
+            Type("DevChNumBox", "");
+            Assert.Equal(2, DevPro.RunMode);
+            Assert.Equal(16, DevPro.DevChNum);
         }
 
         [Fact]
@@ -89,6 +101,9 @@ namespace FenraLio.Tests
             Click(form, "ChConfig");
             DevChConfig ch = Get<DevChConfig>(form, "DevChConForm");
             Get<DataGridView>(ch, "DevChDataView").Rows[0].Cells[1].Value = "GY_T";
+            // The count is changed and saved while the channel window stays open with its 16 rows.
+            Get<ComboBox>(form, "DevChNumBox").SelectedItem = "17";
+            Click(form, "SaveSysConFile");
             Click(ch, "DevChOk");
 
             Assert.Contains("UART1_Ch_1=GY_T", Ini("System_Setting_1.ini"));
@@ -143,6 +158,9 @@ namespace FenraLio.Tests
             File.WriteAllLines(Path.Combine(temp, "CR_Setting_1_0.ini"), new[] { "[CR_SETTING_Info]", "GX_CRXY_NUM=3", "GX_CRXZ_NUM=5" }
                 .Concat(Enumerable.Range(1, 3).SelectMany(l => new[] { "GX_CRXY_X_" + l + "=" + l, "GX_CRXY_Y_" + l + "=" + (l + 1) }))
                 .Concat(Enumerable.Range(1, 5).SelectMany(l => new[] { "GX_CRXZ_X_" + l + "=" + l, "GX_CRXZ_Z_" + l + "=" + (l * l) })));
+            // Temperature scale factor of GX: ratios D/R of 2 and 0.5; GY has no TS keys, as on a fresh unit.
+            File.WriteAllLines(Path.Combine(temp, "TSF_Setting_1_0.ini"), new[] { "[TSF_SETTING_Info]", "GX_T_SF_NUM=2",
+                "GX_T_SF_R_1=2", "GX_T_SF_D_1=4", "GX_T_SF_R_2=4", "GX_T_SF_D_2=2" });
             Cal_Config form = OpenCalConfig();
 
             using (Dialogs boxes = new Dialogs())
@@ -159,6 +177,12 @@ namespace FenraLio.Tests
             string ini = Ini("CR_Setting_1_0.ini");
             Assert.Contains("GX_CRXZ_Z_5=25", ini);
             Assert.DoesNotContain("GX_CRXY_X_4", ini);
+
+            float[] Ratios(int axis) => new[] { DevError.y_Data[axis, DevError.Temp_SF, 0, 0], DevError.y_Data[axis, DevError.Temp_SF, 0, 1] };
+            Assert.Equal(new[] { 1f, 1f }, Ratios(1));
+            Cal_File.ExportTSData();
+            Cal_File.ImportTSData();
+            Assert.Equal(new[] { 2f, 0.5f }, Ratios(0));
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using FenraLio.Calibration;
 using FenraLio.DataLink;
@@ -81,9 +82,11 @@ namespace FenraLio.Tests
 
                 TypeIn(view, 0, "1.5");
                 TypeIn(view, 1, "");
+                TypeIn(view, 2, "abc");
                 Click(mag, "MagConOk");
                 Assert.Equal("1.5", OperateIniFile.ReadIniData("MAG_SETTING_Info", "A11", "", path));
                 Assert.Equal("1", OperateIniFile.ReadIniData("MAG_SETTING_Info", "A12", "", path));
+                Assert.Equal("1", OperateIniFile.ReadIniData("MAG_SETTING_Info", "A13", "", path));
 
                 Click(mag, "MagConCancel");
                 mag = Login(c.Form);
@@ -177,6 +180,16 @@ namespace FenraLio.Tests
                     Click(mag, button);
                     Assert.Equal(frame, BitConverter.ToString(c.Line.Read(Hex(frame).Length)).Replace('-', ' '));
                 }
+                // An emptied field stops its send with the failure message: the next frame on the line is PowerClose's.
+                foreach (var (button, field) in new[] { ("ResetButton", "Set_Time"), ("ManualCal", "MzInputSf") })
+                {
+                    Get<TextBox>(mag, field).Text = "";
+                    Task<string> box = Task.Run(() => Connected.CloseMessageBox());
+                    Click(mag, button);
+                    Assert.Equal("发送地磁复位信号失败，请重新发送！", box.Result);
+                }
+                Click(mag, "PowerClose");
+                Assert.Equal(table.Last().Item3, BitConverter.ToString(c.Line.Read(18)).Replace('-', ' '));
                 mag.Close();
             }
         }

@@ -53,7 +53,7 @@ namespace FenraLio.Calibration
                 }
                 else
                 {
-                    FileConfig.FileDir = FileDirBox.Text;
+                    FileConfig.FileDir = FileDirBox.Text.TrimEnd('\\') + "\\";
                 }
                 if (Directory.Exists(FileConfig.FileDir) == false)
                 {
@@ -106,7 +106,7 @@ namespace FenraLio.Calibration
                     }
                     else
                     {
-                        FileConfig.FileDir = FileDirBox.Text;
+                        FileConfig.FileDir = FileDirBox.Text.TrimEnd('\\') + "\\";
                     }
                     if (Directory.Exists(FileConfig.FileDir) == false)
                     {
@@ -444,6 +444,7 @@ namespace FenraLio.Calibration
                 MessageBox.Show("选择默认文件夹", "选择文件夹提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 FileDirBox.Text = FileConfig.FileDir;
             }
+            dlg.Dispose();
         }
         #endregion
     }

@@ -60,8 +60,9 @@ namespace FenraLio.Users
                 {
                     object CellObj = MagCalDataView.Rows[i].Cells[1].Value;
                     string CellValue = CellObj == null ? null : CellObj.ToString();
-                    // An empty or null cell is stored as 1.
-                    if (string.IsNullOrEmpty(CellValue)){
+                    // An empty, null or non-numeric cell is stored as 1, as the import reads a
+                    // missing or bad key.
+                    if (string.IsNullOrEmpty(CellValue) || !float.TryParse(CellValue, out _)){
                         CellValue = "1";
                     }
                     //存入磁强计配置参数
@@ -247,15 +248,23 @@ namespace FenraLio.Users
                 sendBuffer[i] = Convert.ToByte(i);
                 i++;
 
-                // float.Parse uses the current culture and throws on empty or non-numeric text.
-                // That happens outside the try, so a bad entry stops the send before anything is
-                // written to the port.
-                SendData[j] = float.Parse(Set_Time.Text);
-                j++;
-                SendData[j] = float.Parse(Reset_Time.Text);
-                j++;
-                SendData[j] = float.Parse(Pulse_Num.Text);
-                j++;
+                // float.Parse uses the current culture and throws on empty or non-numeric text, so
+                // a bad entry stops the send with the failure message before anything is written
+                // to the port.
+                try
+                {
+                    SendData[j] = float.Parse(Set_Time.Text);
+                    j++;
+                    SendData[j] = float.Parse(Reset_Time.Text);
+                    j++;
+                    SendData[j] = float.Parse(Pulse_Num.Text);
+                    j++;
+                }
+                catch
+                {
+                    MessageBox.Show("发送地磁复位信号失败，请重新发送！");
+                    return;
+                }
 
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
@@ -574,16 +583,24 @@ namespace FenraLio.Users
                 i++;
 
                 //标定指令
-                SendData[j] = float.Parse(MxInputBias.Text);
-                j++;
-                SendData[j] = float.Parse(MyInputBias.Text);
-                j++;
-                SendData[j] = float.Parse(MyInputSf.Text);
-                j++;
-                SendData[j] = float.Parse(MzInputBias.Text);
-                j++;
-                SendData[j] = float.Parse(MzInputSf.Text);
-                j++;
+                try
+                {
+                    SendData[j] = float.Parse(MxInputBias.Text);
+                    j++;
+                    SendData[j] = float.Parse(MyInputBias.Text);
+                    j++;
+                    SendData[j] = float.Parse(MyInputSf.Text);
+                    j++;
+                    SendData[j] = float.Parse(MzInputBias.Text);
+                    j++;
+                    SendData[j] = float.Parse(MzInputSf.Text);
+                    j++;
+                }
+                catch
+                {
+                    MessageBox.Show("发送地磁复位信号失败，请重新发送！");
+                    return;
+                }
 
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
