@@ -82,6 +82,25 @@ namespace FenraLio.Tests
             });
         }
 
+        // D1: a settings file counting more output channels than the list holds still opens; its rewrite keeps
+        // the other settings and a count the list holds.
+        [Fact]
+        public void WorkSettingOpensAFileWithTooManyChannels()
+        {
+            InTempDir(() =>
+            {
+                File.WriteAllText(FileConfig.FileDir + FileConfig.DevSysConName + DevPro.DevNum + FileConfig.FileStyle,
+                    "[" + FileConfig.DevSysConInfo + "]\nRun_Mode=2\nOuput_Ch_Num=300\n");
+                var form = new WorkSetting(null);
+                form.Show();
+                form.Close();
+
+                Assert.Equal("2", Ini(FileConfig.DevSysConName, FileConfig.DevSysConInfo, "Run_Mode"));
+                Assert.Equal(Dev_Set_Info.Output_Ch_Num.ToString(), Ini(FileConfig.DevSysConName, FileConfig.DevSysConInfo, "Ouput_Ch_Num"));
+                Assert.True(Dev_Set_Info.Output_Ch_Num <= 256);
+            });
+        }
+
         [Fact]
         public void CaliKalmanShows33RowsAndApplyWrites33Keys()
         {

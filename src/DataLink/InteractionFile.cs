@@ -109,10 +109,10 @@ namespace FenraLio.DataLink
 
                 // The key is spelled "Ouput_Ch_Num" both here and in ExportSysData; both sides
                 // must change together or the saved count is lost.
-                Dev_Set_Info.Output_Ch_Num = ushort.Parse(DevSysRead("Ouput_Ch_Num", "16"));
-                // Output_Ch_Num comes from the file and is not checked against the size of
-                // Ouput_Ch; a count larger than the array throws and sends control to the rewrite.
-                for (ushort i = 0; i < Dev_Set_Info.Output_Ch_Num; i++)
+                ushort Ch_Num = ushort.Parse(DevSysRead("Ouput_Ch_Num", "16"));
+                // The count is taken only after its channels were read: a count larger than
+                // Ouput_Ch throws first, so the rewrite keeps the count the arrays hold.
+                for (ushort i = 0; i < Ch_Num; i++)
                 {
                     string tempkey = string.Format("Output_Ch_" + (i + 1));
                     // The same key is read twice: once for the index from the lookup table and
@@ -120,6 +120,7 @@ namespace FenraLio.DataLink
                     Dev_Set_Info.Ouput_Ch[i] = Find_Channel(DevSysRead(tempkey, "DEV_NAME"));
                     Dev_Set_Info.Ouput_Ch_str[i] = DevSysRead(tempkey, "DEV_NAME");
                 }
+                Dev_Set_Info.Output_Ch_Num = Ch_Num;
             }
             catch
             {
