@@ -88,6 +88,37 @@ namespace FenraLio.Tests
             }
         }
 
+        // D1, D3, D6, D10: 应用 with an empty or non-numeric cell, or more output channels than the list holds,
+        // says so and saves nothing (no file is written).
+        [Theory]
+        [InlineData(typeof(CaliRC), "DataView", "ButtonApply", 0, null)]
+        [InlineData(typeof(CaliGA), "GADataView", "ButtonGAApply", 1, null)]
+        [InlineData(typeof(CaliPAR), "PARDataView", "ButtonPARApply", 0, "abc")]
+        [InlineData(typeof(UserData), "UserDataView", "ButtonCRApply", 0, null)]
+        [InlineData(typeof(CaliKalman), "KalmanDataView", "ButtonKalmanApply", 0, null)]
+        [InlineData(typeof(WorkSetting), "SetDataView", "ButtonApply", 12, "300")]
+        public void ApplyWithABadCellSaysSoAndSavesNothing(Type type, string view, string apply, int row, string value)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                var form = (Form)Activator.CreateInstance(type, new object[] { null });
+                form.Show();
+                ((DataGridView)Field(form, view)).Rows[row].Cells[1].Value = value;
+                try { Click(form, apply); } catch (Exception e) { error = e; }
+                form.Close();
+            });
+            using (TestDir.Enter())
+            {
+                FileConfig.FileDir = ".\\TempFolder\\";
+                thread.Start();
+                Assert.Equal("数据无效，请重新输入！", Connected.CloseMessageBox());
+                Assert.True(thread.Join(5000));
+                Assert.Null(error);
+                Assert.Empty(Directory.GetFiles("TempFolder"));
+            }
+        }
+
         // D7: IR→参数配置 opens IRSetting in the panel once, as 配置界面 does CaliTN.
         [Theory]
         [InlineData("CaliTNGraphMenu", typeof(CaliTN))]

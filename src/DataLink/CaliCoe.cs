@@ -55,9 +55,18 @@ namespace FenraLio.DataLink
         private void ButtonApply_Click(object sender, EventArgs e)
         {
             UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
-            for (UInt16 i = 0; i < Dev_Num; i++)
-                for (UInt16 j = 0; j < ParNum; j++)
-                    Data[i * ParNum + j] = float.Parse(DataView.Rows[i].Cells[j + 1].Value.ToString());
+            try
+            {
+                for (UInt16 i = 0; i < Dev_Num; i++)
+                    for (UInt16 j = 0; j < ParNum; j++)
+                        Data[i * ParNum + j] = float.Parse(DataView.Rows[i].Cells[j + 1].Value.ToString());
+            }
+            catch
+            {
+                Import();
+                MessageBox.Show("数据无效，请重新输入！");
+                return;
+            }
             Export();
         }
 

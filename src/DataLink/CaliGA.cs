@@ -43,22 +43,33 @@ namespace FenraLio.DataLink
         {
             UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
             UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
-            for (UInt16 i = 0; i < Dev_Num; i++)
+            try
             {
-                // Row i*2 holds coefficients 0 to 2 and row i*2+1 holds coefficients 3 to 5 of
-                // device i, so six slots per device are filled.
-                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num] =
-                    float.Parse(GADataView.Rows[i * 2].Cells[1].Value.ToString());
-                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1] =
-                    float.Parse(GADataView.Rows[i * 2].Cells[2].Value.ToString());
-                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2] =
-                    float.Parse(GADataView.Rows[i * 2].Cells[3].Value.ToString());
-                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3] =
-                    float.Parse(GADataView.Rows[i * 2 + 1].Cells[1].Value.ToString());
-                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4] =
-                    float.Parse(GADataView.Rows[i * 2 + 1].Cells[2].Value.ToString());
-                Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5] =
-                    float.Parse(GADataView.Rows[i * 2 + 1].Cells[3].Value.ToString());
+                for (UInt16 i = 0; i < Dev_Num; i++)
+                {
+                    // Row i*2 holds coefficients 0 to 2 and row i*2+1 holds coefficients 3 to 5 of
+                    // device i, so six slots per device are filled.
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num] =
+                        float.Parse(GADataView.Rows[i * 2].Cells[1].Value.ToString());
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1] =
+                        float.Parse(GADataView.Rows[i * 2].Cells[2].Value.ToString());
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2] =
+                        float.Parse(GADataView.Rows[i * 2].Cells[3].Value.ToString());
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3] =
+                        float.Parse(GADataView.Rows[i * 2 + 1].Cells[1].Value.ToString());
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4] =
+                        float.Parse(GADataView.Rows[i * 2 + 1].Cells[2].Value.ToString());
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5] =
+                        float.Parse(GADataView.Rows[i * 2 + 1].Cells[3].Value.ToString());
+                }
+            }
+            catch
+            {
+                // An empty or non-numeric cell: GA_Data goes back to what the file holds and
+                // nothing is saved.
+                InteractionFile.ImportGAData();
+                MessageBox.Show("数据无效，请重新输入！");
+                return;
             }
             InteractionFile.ExportGAData();
         }

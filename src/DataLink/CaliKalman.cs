@@ -56,8 +56,17 @@ namespace FenraLio.DataLink
         /// </summary>
         private void ButtonKalmanApply_Click(object sender, EventArgs e)
         {
-            for (ushort i = 0; i < Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM; i++)
-                Dev_Filter_Info.Kalman_Filter_Info.Coe[i] = float.Parse(KalmanDataView.Rows[i].Cells[1].Value.ToString());
+            try
+            {
+                for (ushort i = 0; i < Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM; i++)
+                    Dev_Filter_Info.Kalman_Filter_Info.Coe[i] = float.Parse(KalmanDataView.Rows[i].Cells[1].Value.ToString());
+            }
+            catch
+            {
+                InteractionFile.ImportKalmanData();
+                MessageBox.Show("数据无效，请重新输入！");
+                return;
+            }
             InteractionFile.ExportKalmanData();
         }
 

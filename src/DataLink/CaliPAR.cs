@@ -68,8 +68,8 @@ namespace FenraLio.DataLink
         }
         /// <summary>
         /// Writes grid cells back into PAR_Data by position, full rows first, then the cells of the
-        /// partial row, then saves to the file. float.Parse throws on an empty or non-numeric cell,
-        /// and because the saving call comes last, nothing is saved in that case.
+        /// partial row, then saves to the file. An empty or non-numeric cell reads PAR_Data back
+        /// from the file and saves nothing.
         /// </summary>
         private void ButtonPARApply_Click(object sender, System.EventArgs e)
         {
@@ -78,19 +78,28 @@ namespace FenraLio.DataLink
             ushort full_row = (ushort)(PAR_NUM / RowNum);//多少行是数据是满的
             ushort lack_num = (ushort)(PAR_NUM % RowNum);//缺几个数据
 
-            for (ushort row = 0; row < full_row; row++)//前full_row行全部都为5个数据
+            try
             {
-                Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[row * RowNum + 0] = float.Parse(this.PARDataView.Rows[row].Cells[1].Value.ToString());
-                Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[row * RowNum + 1] = float.Parse(this.PARDataView.Rows[row].Cells[2].Value.ToString());
-                Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[row * RowNum + 2] = float.Parse(this.PARDataView.Rows[row].Cells[3].Value.ToString());
-                Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[row * RowNum + 3] = float.Parse(this.PARDataView.Rows[row].Cells[4].Value.ToString());
-                Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[row * RowNum + 4] = float.Parse(this.PARDataView.Rows[row].Cells[5].Value.ToString());
+                for (ushort row = 0; row < full_row; row++)//前full_row行全部都为5个数据
+                {
+                    Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[row * RowNum + 0] = float.Parse(this.PARDataView.Rows[row].Cells[1].Value.ToString());
+                    Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[row * RowNum + 1] = float.Parse(this.PARDataView.Rows[row].Cells[2].Value.ToString());
+                    Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[row * RowNum + 2] = float.Parse(this.PARDataView.Rows[row].Cells[3].Value.ToString());
+                    Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[row * RowNum + 3] = float.Parse(this.PARDataView.Rows[row].Cells[4].Value.ToString());
+                    Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[row * RowNum + 4] = float.Parse(this.PARDataView.Rows[row].Cells[5].Value.ToString());
+                }
+                // Only the first lack_num cells of the last row are read. The empty cells after them
+                // are ignored.
+                for (ushort lack_num_index = 0; lack_num_index < lack_num; lack_num_index++)//如果有缺行的话
+                {
+                    Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[full_row * RowNum + lack_num_index] = float.Parse(this.PARDataView.Rows[full_row].Cells[lack_num_index + 1].Value.ToString());
+                }
             }
-            // Only the first lack_num cells of the last row are read. The empty cells after them
-            // are ignored.
-            for (ushort lack_num_index = 0; lack_num_index < lack_num; lack_num_index++)//如果有缺行的话
+            catch
             {
-                Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[full_row * RowNum + lack_num_index] = float.Parse(this.PARDataView.Rows[full_row].Cells[lack_num_index + 1].Value.ToString());
+                InteractionFile.ImportPARData();
+                System.Windows.Forms.MessageBox.Show("数据无效，请重新输入！");
+                return;
             }
             InteractionFile.ExportPARData();
         }

@@ -83,20 +83,29 @@ namespace FenraLio.DataLink
             ushort RowColumn = (ushort)(Num / TableColumns);//所需行数
             ushort RemColumn = (ushort)(Num % TableColumns);//最后一行参数个数
 
-            for (ushort i = 0; i < RowColumn; i++)
+            try
             {
-                // float.Parse uses the current culture. An empty cell (null Value) or non-numeric
-                // text throws here, leaving Coe partly updated and nothing exported.
-                Dev_Con_Info.Dev_Par.Coe[i * TableColumns] = float.Parse(UserDataView.Rows[i].Cells[1].Value.ToString());
-                Dev_Con_Info.Dev_Par.Coe[i * TableColumns + 1] = float.Parse(UserDataView.Rows[i].Cells[3].Value.ToString());
-                Dev_Con_Info.Dev_Par.Coe[i * TableColumns + 2] = float.Parse(UserDataView.Rows[i].Cells[5].Value.ToString());
-            }
+                for (ushort i = 0; i < RowColumn; i++)
+                {
+                    // float.Parse uses the current culture. An empty cell (null Value) or non-numeric
+                    // text throws here; the catch reads Coe back from the file and exports nothing.
+                    Dev_Con_Info.Dev_Par.Coe[i * TableColumns] = float.Parse(UserDataView.Rows[i].Cells[1].Value.ToString());
+                    Dev_Con_Info.Dev_Par.Coe[i * TableColumns + 1] = float.Parse(UserDataView.Rows[i].Cells[3].Value.ToString());
+                    Dev_Con_Info.Dev_Par.Coe[i * TableColumns + 2] = float.Parse(UserDataView.Rows[i].Cells[5].Value.ToString());
+                }
 
-            // The trailing row has only RemColumn pairs, so only its odd cells 1, 3, ... are read.
-            for (ushort i = 0; i < RemColumn; i++)
+                // The trailing row has only RemColumn pairs, so only its odd cells 1, 3, ... are read.
+                for (ushort i = 0; i < RemColumn; i++)
+                {
+                    Dev_Con_Info.Dev_Par.Coe[RowColumn * TableColumns + i] = 
+                        float.Parse(UserDataView.Rows[RowColumn].Cells[i * 2 + 1].Value.ToString());
+                }
+            }
+            catch
             {
-                Dev_Con_Info.Dev_Par.Coe[RowColumn * TableColumns + i] = 
-                    float.Parse(UserDataView.Rows[RowColumn].Cells[i * 2 + 1].Value.ToString());
+                InteractionFile.ImportUserData();
+                MessageBox.Show("数据无效，请重新输入！");
+                return;
             }
             InteractionFile.ExportUserData();
         }

@@ -81,21 +81,34 @@ namespace FenraLio.DataLink
         /// </summary>
         private void ButtonApply_Click(object sender, EventArgs e)
         {
-            Dev_Set_Info.Run_Mode = ushort.Parse(SetCell(0));
-            Dev_Set_Info.Output_SPS = float.Parse(SetCell(1));
-            Dev_Set_Info.Output_Baud = float.Parse(SetCell(2));
-            Dev_Set_Info.Intege_C = float.Parse(SetCell(3));
-            Dev_Set_Info.Dev_Mode = ushort.Parse(SetCell(4));
-            Dev_Set_Info.Cali_Mode = ushort.Parse(SetCell(5));
-            Dev_Set_Info.Cali_Num = ushort.Parse(SetCell(6));
-            Dev_Set_Info.Align_Mode = ushort.Parse(SetCell(7));
-            Dev_Set_Info.Att_Cal_Mode = ushort.Parse(SetCell(8));
-            Dev_Set_Info.Vector_Sample_Num = ushort.Parse(SetCell(9));
-            Dev_Set_Info.Output_Prot_Mode = ushort.Parse(SetCell(10));
-            Dev_Set_Info.Output_Data_Mode = ushort.Parse(SetCell(11));
-            Dev_Set_Info.Output_Ch_Num = ushort.Parse(SetCell(12));
-            for (int i = 0; i < Dev_Set_Info.Output_Ch_Num && i < ChDataView.Rows.Count; i++)
-                Dev_Set_Info.Ouput_Ch_str[i] = ChDataView.Rows[i].Cells[1].Value.ToString();
+            try
+            {
+                Dev_Set_Info.Run_Mode = ushort.Parse(SetCell(0));
+                Dev_Set_Info.Output_SPS = float.Parse(SetCell(1));
+                Dev_Set_Info.Output_Baud = float.Parse(SetCell(2));
+                Dev_Set_Info.Intege_C = float.Parse(SetCell(3));
+                Dev_Set_Info.Dev_Mode = ushort.Parse(SetCell(4));
+                Dev_Set_Info.Cali_Mode = ushort.Parse(SetCell(5));
+                Dev_Set_Info.Cali_Num = ushort.Parse(SetCell(6));
+                Dev_Set_Info.Align_Mode = ushort.Parse(SetCell(7));
+                Dev_Set_Info.Att_Cal_Mode = ushort.Parse(SetCell(8));
+                Dev_Set_Info.Vector_Sample_Num = ushort.Parse(SetCell(9));
+                Dev_Set_Info.Output_Prot_Mode = ushort.Parse(SetCell(10));
+                Dev_Set_Info.Output_Data_Mode = ushort.Parse(SetCell(11));
+                // The channel arrays hold 256 names; a larger count would overrun the export after
+                // it emptied the file.
+                if (ushort.Parse(SetCell(12)) > Dev_Set_Info.Ouput_Ch_str.Length)
+                    throw new OverflowException();
+                Dev_Set_Info.Output_Ch_Num = ushort.Parse(SetCell(12));
+                for (int i = 0; i < Dev_Set_Info.Output_Ch_Num && i < ChDataView.Rows.Count; i++)
+                    Dev_Set_Info.Ouput_Ch_str[i] = ChDataView.Rows[i].Cells[1].Value.ToString();
+            }
+            catch
+            {
+                InteractionFile.ImportSysData();
+                MessageBox.Show("数据无效，请重新输入！");
+                return;
+            }
             InteractionFile.ExportSysData();
             InteractionFile.ImportSysData();
             FillView();
