@@ -210,6 +210,38 @@ namespace FenraLio.Tests
             }
         }
 
+        // D3: the window's INI starts the editor (here a script that changes the file); once it exits the grid
+        // shows the file again, so 应用 keeps the edit.
+        [Fact]
+        public void ApplyAfterTheWindowsEditorKeepsItsEdit()
+        {
+            using (TestDir.Enter())
+            {
+                FileConfig.FileDir = ".\\TempFolder\\";
+                DevPro.DevNum = 0;
+                File.WriteAllText("edit.sh", "sleep 1; sed -i s/PAR_0=0/PAR_0=4/ \"$1\"\n");
+                Environment.SetEnvironmentVariable("NOTEPAD_EDITOR", "sh " + Path.GetFullPath("edit.sh"));
+                Panel_Status.CaliPARIniFlag = false;
+                try
+                {
+                    var form = new CaliPAR(null);
+                    form.Show();
+                    Click(form, "ButtonPARApply");
+                    Click(form, "IniRead");
+                    for (int i = 0; i < 100 && Panel_Status.CaliPARIniFlag; i++)
+                        Pump(50);
+                    Pump(200);
+                    Click(form, "ButtonPARApply");
+                    form.Close();
+                    Assert.Contains("PAR_0=4", File.ReadAllLines(Path.Combine("TempFolder", "PAR_Setting_0.ini")));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("NOTEPAD_EDITOR", null);
+                }
+            }
+        }
+
         // D9: the workspace's data list shows what the device streams; coming back to 系统设置 adds no second WorkSetting.
         [Fact]
         public void WorkspaceListFillsWhileTheDeviceStreams()

@@ -163,9 +163,20 @@ namespace FenraLio.DataLink
                 MessageBox.Show("已打开该文件！");
         }
 
+        /// <summary>
+        /// Runs off the UI thread: the file is read again and the grid refilled on the UI thread, as
+        /// Imp does; once the window is closed only the data is reloaded.
+        /// </summary>
         void Ini_proc_Exited(object sender, EventArgs e)
         {
-            Import();
+            try
+            {
+                BeginInvoke(new EventHandler(ImportButton_Click), sender, e);
+            }
+            catch (InvalidOperationException)
+            {
+                Import();
+            }
             SetIniFlag(false);
         }
 

@@ -240,11 +240,19 @@ namespace FenraLio.DataLink
 
         /// <summary>
         /// No SynchronizingObject is set on the process, so this handler may run on a non-UI
-        /// thread. It reloads only the shared data, not the grid.
+        /// thread. The file is read again and the grid refilled on the UI thread, as Imp does;
+        /// once the window is closed only the shared data is reloaded.
         /// </summary>
         void Ini_proc_Exited(object sender, EventArgs e)
         {
-            InteractionFile.ImportGAData();
+            try
+            {
+                BeginInvoke(new EventHandler(ImportButton_Click), sender, e);
+            }
+            catch (InvalidOperationException)
+            {
+                InteractionFile.ImportGAData();
+            }
             Panel_Status.CaliGAIniFlag = false;
         }
         private void ImportButton_Click(object sender, EventArgs e)

@@ -94,11 +94,19 @@ namespace FenraLio.DataLink
         }
 
         /// <summary>
-        /// Runs off the UI thread; it reloads only Coe, the grid refreshes on Imp.
+        /// Runs off the UI thread; Coe is reloaded and the grid refilled on the UI thread, as
+        /// Imp does; once the window is closed only Coe is reloaded.
         /// </summary>
         private void Ini_proc_Exited(object sender, EventArgs e)
         {
-            InteractionFile.ImportKalmanData();
+            try
+            {
+                BeginInvoke(new EventHandler(RefreshButton_Click), sender, e);
+            }
+            catch (InvalidOperationException)
+            {
+                InteractionFile.ImportKalmanData();
+            }
             Panel_Status.CaliKalmanIniFlag = false;
         }
 

@@ -241,12 +241,20 @@ namespace FenraLio.DataLink
             }
         }
         /// <summary>
-        /// This is raised on a thread-pool thread, not the UI thread. It reloads only the data, so
-        /// the grid keeps its old values until Imp is pressed.
+        /// This is raised on a thread-pool thread, not the UI thread. The file is read again and the
+        /// grid refilled on the UI thread, as Imp does, so that Apply writes what the editor saved;
+        /// once the window is closed only the data is reloaded.
         /// </summary>
         private void Ini_proc_Exited(object sender, System.EventArgs e)
         {
-            InteractionFile.ImportPARData();
+            try
+            {
+                this.BeginInvoke(new System.EventHandler(Import_Click), sender, e);
+            }
+            catch (System.InvalidOperationException)
+            {
+                InteractionFile.ImportPARData();
+            }
             Panel_Status.CaliPARIniFlag = false;
         }
 

@@ -137,13 +137,21 @@ namespace FenraLio.DataLink
         }
 
         /// <summary>
-        /// The file is re-imported after Notepad closes so that edits made there reach Coe. The
-        /// grid itself is not redrawn until Refresh is used. Without a SynchronizingObject, this
-        /// handler runs on a thread-pool thread.
+        /// The file is re-imported after Notepad closes so that edits made there reach Coe. Without
+        /// a SynchronizingObject, this handler runs on a thread-pool thread, so the import and the
+        /// grid's refill run on the UI thread, as Imp does; once the window is closed only Coe
+        /// is reloaded.
         /// </summary>
         private void Ini_proc_Exited(object sender, EventArgs e)
         {
-            InteractionFile.ImportUserData();
+            try
+            {
+                BeginInvoke(new EventHandler(RefreshButton_Click), sender, e);
+            }
+            catch (InvalidOperationException)
+            {
+                InteractionFile.ImportUserData();
+            }
             Panel_Status.UserDataIniFlag = false;
         }
 

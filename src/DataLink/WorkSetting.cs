@@ -143,11 +143,19 @@ namespace FenraLio.DataLink
         }
 
         /// <summary>
-        /// Runs off the UI thread; it reloads only the shared data, the grids refresh on Imp.
+        /// Runs off the UI thread; the data is reloaded and the grids refilled on the UI thread, as
+        /// Imp does; once the window is closed only the shared data is reloaded.
         /// </summary>
         void Ini_proc_Exited(object sender, EventArgs e)
         {
-            InteractionFile.ImportSysData();
+            try
+            {
+                BeginInvoke(new EventHandler(ImportButton_Click), sender, e);
+            }
+            catch (InvalidOperationException)
+            {
+                InteractionFile.ImportSysData();
+            }
             Panel_Status.WorkSettIniFlag = false;
         }
 
