@@ -55,9 +55,18 @@ namespace FenraLio.DataLink
         private void ButtonApply_Click(object sender, EventArgs e)
         {
             UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
-            for (UInt16 i = 0; i < Dev_Num; i++)
-                for (UInt16 j = 0; j < ParNum; j++)
-                    Data[i * ParNum + j] = float.Parse(DataView.Rows[i].Cells[j + 1].Value.ToString());
+            try
+            {
+                for (UInt16 i = 0; i < Dev_Num; i++)
+                    for (UInt16 j = 0; j < ParNum; j++)
+                        Data[i * ParNum + j] = float.Parse(DataView.Rows[i].Cells[j + 1].Value.ToString());
+            }
+            catch
+            {
+                Import();
+                MessageBox.Show("数据无效，请重新输入！");
+                return;
+            }
             Export();
         }
 
@@ -154,9 +163,20 @@ namespace FenraLio.DataLink
                 MessageBox.Show("已打开该文件！");
         }
 
+        /// <summary>
+        /// Runs off the UI thread: the file is read again and the grid refilled on the UI thread, as
+        /// Imp does; once the window is closed only the data is reloaded.
+        /// </summary>
         void Ini_proc_Exited(object sender, EventArgs e)
         {
-            Import();
+            try
+            {
+                BeginInvoke(new EventHandler(ImportButton_Click), sender, e);
+            }
+            catch (InvalidOperationException)
+            {
+                Import();
+            }
             SetIniFlag(false);
         }
 

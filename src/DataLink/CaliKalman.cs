@@ -56,8 +56,17 @@ namespace FenraLio.DataLink
         /// </summary>
         private void ButtonKalmanApply_Click(object sender, EventArgs e)
         {
-            for (ushort i = 0; i < Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM; i++)
-                Dev_Filter_Info.Kalman_Filter_Info.Coe[i] = float.Parse(KalmanDataView.Rows[i].Cells[1].Value.ToString());
+            try
+            {
+                for (ushort i = 0; i < Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM; i++)
+                    Dev_Filter_Info.Kalman_Filter_Info.Coe[i] = float.Parse(KalmanDataView.Rows[i].Cells[1].Value.ToString());
+            }
+            catch
+            {
+                InteractionFile.ImportKalmanData();
+                MessageBox.Show("数据无效，请重新输入！");
+                return;
+            }
             InteractionFile.ExportKalmanData();
         }
 
@@ -85,11 +94,19 @@ namespace FenraLio.DataLink
         }
 
         /// <summary>
-        /// Runs off the UI thread; it reloads only Coe, the grid refreshes on Imp.
+        /// Runs off the UI thread; Coe is reloaded and the grid refilled on the UI thread, as
+        /// Imp does; once the window is closed only Coe is reloaded.
         /// </summary>
         private void Ini_proc_Exited(object sender, EventArgs e)
         {
-            InteractionFile.ImportKalmanData();
+            try
+            {
+                BeginInvoke(new EventHandler(RefreshButton_Click), sender, e);
+            }
+            catch (InvalidOperationException)
+            {
+                InteractionFile.ImportKalmanData();
+            }
             Panel_Status.CaliKalmanIniFlag = false;
         }
 
