@@ -44,7 +44,7 @@ namespace FenraLio.Calibration
             }
             if (CalUser.Text == "ADMIN2" || CalUser.Text == "A")
             {
-                DevPro.DevNum = short.Parse(DevNum.Text);
+                DevPro.DevNum = Num;
               
                 if (FileDirBox.Text == "")
                 {
@@ -93,7 +93,7 @@ namespace FenraLio.Calibration
             else
             {
                
-                DevPro.DevNum = short.Parse(DevNum.Text);
+                DevPro.DevNum = Num;
                 try
                 {
                     Cal_File.ImportSysData();

@@ -97,9 +97,10 @@ namespace FenraLio.DataLink
                 Dev_Set_Info.Output_Data_Mode = ushort.Parse(SetCell(11));
                 // The channel arrays hold 256 names; a larger count would overrun the export after
                 // it emptied the file.
-                if (ushort.Parse(SetCell(12)) > Dev_Set_Info.Ouput_Ch_str.Length)
+                ushort Ch_Num = ushort.Parse(SetCell(12));
+                if (Ch_Num > Dev_Set_Info.Ouput_Ch_str.Length)
                     throw new OverflowException();
-                Dev_Set_Info.Output_Ch_Num = ushort.Parse(SetCell(12));
+                Dev_Set_Info.Output_Ch_Num = Ch_Num;
                 for (int i = 0; i < Dev_Set_Info.Output_Ch_Num && i < ChDataView.Rows.Count; i++)
                     Dev_Set_Info.Ouput_Ch_str[i] = ChDataView.Rows[i].Cells[1].Value.ToString();
             }
