@@ -127,7 +127,7 @@ namespace FenraLio
             // window created afterwards. They are set in Load, before any curve window opens.
             Define.Setting.DisPoint = 240;
             Define.Setting.ReceivePoint = 235;
-            Define.Setting.RemovePointTre = (uint)235;
+            Define.Setting.RemovePointTre = 235;
 
             Define.PDR.StartPDRFlag = false;
 
@@ -170,10 +170,9 @@ namespace FenraLio
                 MSaveFile.FilterIndex = 1;
                 if (MSaveFile.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    string TempFile1 = MSaveFile.FileName.ToString();
                     // Save copies the finished temp recording. Overwrite is set, so an existing
                     // file with the chosen name is replaced.
-                    System.IO.File.Copy(Define.Tempfilepath + Define.Tempfilename, TempFile1, true);
+                    System.IO.File.Copy(Define.Tempfilepath + Define.Tempfilename, MSaveFile.FileName, true);
                 }
             }
 
@@ -424,7 +423,7 @@ namespace FenraLio
                         break;
                     }
             }
-            LogGenFile.WriteLogFile(String.Format("OpenCurve " + dat + " " + PicSet.PicMode[dat]));
+            LogGenFile.WriteLogFile("OpenCurve " + dat + " " + PicSet.PicMode[dat]);
 
         }
 
@@ -492,7 +491,7 @@ namespace FenraLio
                             MSerialPort1.StopBits = StopBits.OnePointFive;
                             break;
                     }
-                    MSerialPort1.DataBits = (int)Define.SerialPortDataBits;
+                    MSerialPort1.DataBits = Define.SerialPortDataBits;
                     switch (Define.SerialPortParity)
                     {
                         case 0:
@@ -883,12 +882,12 @@ namespace FenraLio
                         // These GNSS values are refreshed on every channel iteration, not once
                         // after the loop. Only the final pass uses the fully decoded frame;
                         // earlier passes read slots that still hold the previous frame.
-                        GNSS.Latitude = (float)(Define.DevOputData[17] / 3600.00f);
-                        GNSS.Longitude = (float)(Define.DevOputData[18] / 3600.00f);
+                        GNSS.Latitude = Define.DevOputData[17] / 3600.00f;
+                        GNSS.Longitude = Define.DevOputData[18] / 3600.00f;
                         GNSS.Altitude = Define.DevOputData[19];
                         GNSS.StaNum = Convert.ToInt16(Define.DevOputData[27]);
                         // PDOP arrives multiplied by 32. For example a raw value of 64 gives 2.0.
-                        GNSS.PDop = (float)(Define.DevOputData[28] / 32);
+                        GNSS.PDop = Define.DevOputData[28] / 32;
                         GNSS.Vn = Define.DevOputData[20];
                         GNSS.Ve = Define.DevOputData[21];
                         GNSS.Vu = Define.DevOputData[22];
@@ -944,11 +943,11 @@ namespace FenraLio
                         Define.DevBufferData[Define.BufferCount, n] = Define.DevOputData[n];
                         StrDigital = String.Format("{0:f4}", Define.DevOputData[n]);
                         StrTemp = StrTemp + StrDigital + " ";
-                        GNSS.Latitude = (float)(Define.DevOputData[1] / 3600.00f);
-                        GNSS.Longitude = (float)(Define.DevOputData[2] / 3600.00f);
+                        GNSS.Latitude = Define.DevOputData[1] / 3600.00f;
+                        GNSS.Longitude = Define.DevOputData[2] / 3600.00f;
                         GNSS.Altitude = Define.DevOputData[3];
                         GNSS.StaNum = Convert.ToInt16(Define.DevOputData[18]);
-                        GNSS.PDop = (float)(Define.DevOputData[19] / 32);
+                        GNSS.PDop = Define.DevOputData[19] / 32;
                         GNSS.Vn = Define.DevOputData[12];
                         GNSS.Ve = Define.DevOputData[13];
                         GNSS.Vu = Define.DevOputData[14];
@@ -1019,11 +1018,11 @@ namespace FenraLio
                         Define.DevBufferData[Define.BufferCount, n] = Define.DevOputData[n];
                         StrDigital = String.Format("{0:f4}", Define.DevOputData[n]);
                         StrTemp = StrTemp + StrDigital + " ";
-                        GNSS.Latitude = (float)(Define.DevOputData[15] / 3600.00f);
-                        GNSS.Longitude = (float)(Define.DevOputData[16] / 3600.00f);
+                        GNSS.Latitude = Define.DevOputData[15] / 3600.00f;
+                        GNSS.Longitude = Define.DevOputData[16] / 3600.00f;
                         GNSS.Altitude = Define.DevOputData[17];
                         GNSS.StaNum = Convert.ToInt16(Define.DevOputData[25]);
-                        GNSS.PDop = (float)(Define.DevOputData[26] / 32);
+                        GNSS.PDop = Define.DevOputData[26] / 32;
                         GNSS.Vn = Define.DevOputData[18];
                         GNSS.Ve = Define.DevOputData[19];
                         GNSS.Vu = Define.DevOputData[20];
@@ -1046,7 +1045,7 @@ namespace FenraLio
 
                         if ((f1 >> 31) == 1)
                         {
-                            f = (long)(f1 - 4294967296);
+                            f = f1 - 4294967296;
                         }
                         else
                         {
@@ -1244,7 +1243,7 @@ namespace FenraLio
                         // at decode, apart from one unit.
                         GNSS.Altitude = 32767.0F+Define.DevOputData[19];
                         GNSS.StaNum = Convert.ToInt16(Define.DevOputData[27]);
-                        GNSS.PDop = (float)(Define.DevOputData[28] / 10);
+                        GNSS.PDop = Define.DevOputData[28] / 10;
                         GNSS.Vn = Define.DevOputData[20];
                         GNSS.Ve = Define.DevOputData[21];
                         GNSS.Vu = Define.DevOputData[22];

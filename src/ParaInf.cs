@@ -364,21 +364,21 @@ namespace FenraLio
         #endregion
         //传感器列表
 
-        public static float[] RC_Null = new float[(int)DevValPro.DEVICE_NUM];
-        public static float[] RC_SF = new float[(int)DevValPro.DEVICE_NUM];
+        public static float[] RC_Null = new float[DevValPro.DEVICE_NUM];
+        public static float[] RC_SF = new float[DevValPro.DEVICE_NUM];
 
         /// <summary>
         /// These arrays are sized once from DEVICE_NUM at type initialization; changing DEVICE_NUM
         /// afterwards does not resize them. The first index is the axis, 0 to 26.
         /// </summary>
-        public static float[,] TN = new float[(int)DevValPro.DEVICE_NUM, 3];
-        public static float[,] SF = new float[(int)DevValPro.DEVICE_NUM, 3];
-        public static float[,] TSF = new float[(int)DevValPro.DEVICE_NUM, 3];
+        public static float[,] TN = new float[DevValPro.DEVICE_NUM, 3];
+        public static float[,] SF = new float[DevValPro.DEVICE_NUM, 3];
+        public static float[,] TSF = new float[DevValPro.DEVICE_NUM, 3];
 
         /// <summary>
         /// CR holds 27 × 2 × 3 = 162 values.
         /// </summary>
-        public static float[,,] CR = new float[(int)DevValPro.DEVICE_NUM, 2, 3];
+        public static float[,,] CR = new float[DevValPro.DEVICE_NUM, 2, 3];
 
 
         public DevInfo()
@@ -425,15 +425,15 @@ namespace FenraLio
         //////////////////
         //						标定步骤数目
         //////////////////
-        public static ushort[,,] Sub_Num = new ushort[(int)DevInfo.DevValPro.DEVICE_NUM, (int)ERROR_NUM, 2];
+        public static ushort[,,] Sub_Num = new ushort[DevInfo.DevValPro.DEVICE_NUM, ERROR_NUM, 2];
 
         /// <summary>
         /// Index order is axis (0 to 26), step (below ERROR_NUM), one of two, then sample (0 to
         /// 254). Each of x_Data and y_Data holds 27 × 5 × 2 × 255 = 68,850 floats, about 275 KB,
         /// allocated at type initialization.
         /// </summary>
-        public static float[,,,] x_Data = new float[(int)DevInfo.DevValPro.DEVICE_NUM, (int)ERROR_NUM, 2, 255];
-        public static float[,,,] y_Data = new float[(int)DevInfo.DevValPro.DEVICE_NUM, (int)ERROR_NUM, 2, 255];
+        public static float[,,,] x_Data = new float[DevInfo.DevValPro.DEVICE_NUM, ERROR_NUM, 2, 255];
+        public static float[,,,] y_Data = new float[DevInfo.DevValPro.DEVICE_NUM, ERROR_NUM, 2, 255];
 
         public static float[] tempy = { 1, 1 };
         #endregion
@@ -444,7 +444,7 @@ namespace FenraLio
         /// <summary>
         /// Buffer holds 5 × 3 × 100 = 1,500 floats, and its last index must stay below 100.
         /// </summary>
-        public static float[,,] Buffer = new float[(int)DevError.ERROR_NUM, (int)DevInfo.DevValPro.DEV_SIG_NUM, 100];
+        public static float[,,] Buffer = new float[DevError.ERROR_NUM, DevInfo.DevValPro.DEV_SIG_NUM, 100];
         public static UInt16 Length;
         public static UInt16 Flag;
         public static UInt32 Add;

@@ -74,7 +74,7 @@ namespace FenraLio.Caculate
            float[] T_FX = new float[In_Row*2*In_Row*4];
            // When a pivot is exactly zero, this tiny value is used as the divisor instead. The
            // result then stays finite but may be very large and loses meaning.
-           float e = (float)0.0000000005;
+           float e = 0.0000000005f;
            //初始化扩展矩阵
            for(i = 0;i < In_Row;i++)
            {
@@ -102,18 +102,18 @@ namespace FenraLio.Caculate
                 {
                     if(j != i)
                     {
-                        if((float)T_FX[i*2*In_Row+i] != 0)
+                        if(T_FX[i*2*In_Row+i] != 0)
                         {
-                            q = (float)T_FX[j*2*In_Row+i]/T_FX[i*2*In_Row+i];                         
+                            q = T_FX[j*2*In_Row+i]/T_FX[i*2*In_Row+i];                         
                         }
                         else
                         {
-                            q = (float)T_FX[j*2*In_Row+i]/e;
+                            q = T_FX[j*2*In_Row+i]/e;
                         }
                         for(v = 0;v < 2*In_Row;v++)
                         {
-                            g = (float)(T_FX[i*2*In_Row+v]*q);
-                            T_FX[j*2*In_Row+v] = (float)(T_FX[j*2*In_Row+v] - g);
+                            g = T_FX[i*2*In_Row+v]*q;
+                            T_FX[j*2*In_Row+v] = T_FX[j*2*In_Row+v] - g;
                         }
                     }
                 }
@@ -127,11 +127,11 @@ namespace FenraLio.Caculate
                 {
                     if(q != 0)
                     {
-                        T_FX[i*2*In_Row+j] = (float)(T_FX[i*2*In_Row+j]/q);
+                        T_FX[i*2*In_Row+j] = T_FX[i*2*In_Row+j]/q;
                     }
                     else
                     {
-                        T_FX[i*2*In_Row+j] = (float)(T_FX[i*2*In_Row+j]/e);
+                        T_FX[i*2*In_Row+j] = T_FX[i*2*In_Row+j]/e;
                     }                    
                 }
            }
@@ -278,9 +278,9 @@ namespace FenraLio.Caculate
             Matrix_Mul(Opp,a,3,3,1,c);          //求矩阵积a0,a1,a2
 
             // The result is reversed to [a2,a1,a0] to match the documented return order.
-            output[0] = (float)c[2];
-            output[1] = (float)c[1];
-            output[2] = (float)c[0];
+            output[0] = c[2];
+            output[1] = c[1];
+            output[2] = c[0];
             return output;
 
         }
