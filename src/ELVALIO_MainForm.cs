@@ -445,10 +445,10 @@ namespace FenraLio
 
         private void OpenAbout_Click(object sender, System.EventArgs e)
         {
-            AboutHelp OpenAboutFrom = new AboutHelp();
-            this.Owner = OpenAboutFrom.Owner;
-            OpenAboutFrom.ShowDialog();
-            if (OpenAboutFrom.DialogResult == DialogResult.Cancel)
+            AboutHelp OpenAboutForm = new AboutHelp();
+            this.Owner = OpenAboutForm.Owner;
+            OpenAboutForm.ShowDialog();
+            if (OpenAboutForm.DialogResult == DialogResult.Cancel)
             {
                 this.Enabled = true;
             }
@@ -1090,14 +1090,14 @@ namespace FenraLio
                             // gives the resistance through a 2000 Ω divider. Solving R = R0(1 +
                             // A·T + B·T²) with R0 = 100 then gives T.
                             uint f2 = (TempDev[n * 4] << 8) | (TempDev[n * 4 + 1]);
-                            float T_I_1_20 = 20.0f;
-                            float R_1_25_1_20 = 5.0f + 80.0f / T_I_1_20;
+                            float GainRes = 20.0f;
+                            float Gain = 5.0f + 80.0f / GainRes;
                             float A = 0.0039083f;
                             float B = -0.0000005775f;
                             float R0 = 100.0f;
                             // Worked example: a count of 1000 gives 1000·3.3/4096/9 + 0.157 ≈
                             // 0.2465 V.
-                            float Temp1 = ((float)f2 * 3.3f) / 4096.0f / R_1_25_1_20 + 0.157f;                            
+                            float Temp1 = ((float)f2 * 3.3f) / 4096.0f / Gain + 0.157f;                            
                             float I1 = (3.3f - Temp1) / 2000.0f;
                             float Uab = Temp1 / I1;
                             float a = B * R0;
@@ -1109,12 +1109,12 @@ namespace FenraLio
                         else if (n == 2)
                         {
                             uint f2 = (TempDev[6] << 8) | (TempDev[7]);
-                            float T_I_1_20 = 20.0f;
-                            float R_1_25_1_20 = 5.0f + 80.0f / T_I_1_20;
+                            float GainRes = 20.0f;
+                            float Gain = 5.0f + 80.0f / GainRes;
                             float A = 0.0039083f;
                             float B = -0.0000005775f;
                             float R0 = 100.0f;
-                            float Temp2 = ((float)f2 * 3.3f) / 4096.0f / R_1_25_1_20 + 0.157f;                            
+                            float Temp2 = ((float)f2 * 3.3f) / 4096.0f / Gain + 0.157f;                            
                             float I2 = (3.3f - Temp2) / 2000.0f;
                             float Usg = Temp2 / I2;
                             float a = B * R0;
@@ -1129,12 +1129,12 @@ namespace FenraLio
                             // Channel 3 uses a gain resistor value of 3.6, so the gain is 5 +
                             // 80/3.6 ≈ 27.2. Channel 4 uses 2.0, so the gain is 45. That gives a
                             // different range per input.
-                            float T_I_1_20 = 3.6f;
-                            float R_1_25_1_20 = 5.0f + 80.0f / T_I_1_20;
+                            float GainRes = 3.6f;
+                            float Gain = 5.0f + 80.0f / GainRes;
                             float A = 0.0039083f;
                             float B = -0.0000005775f;
                             float R0 = 100.0f;
-                            float Temp2 = ((float)f2 * 3.3f) / 4096.0f / R_1_25_1_20 + 0.157f;                            
+                            float Temp2 = ((float)f2 * 3.3f) / 4096.0f / Gain + 0.157f;                            
                             float I2 = (3.3f - Temp2) / 2000.0f;
                             float Usg = Temp2 / I2;
                             float a = B * R0;
@@ -1146,12 +1146,12 @@ namespace FenraLio
                         else if (n == 4)
                         {
                             uint f2 = (TempDev[10] << 8) | (TempDev[11]);
-                            float T_I_1_20 = 2.0f;
-                            float R_1_25_1_20 = 5.0f + 80.0f / T_I_1_20;
+                            float GainRes = 2.0f;
+                            float Gain = 5.0f + 80.0f / GainRes;
                             float A = 0.0039083f;
                             float B = -0.0000005775f;
                             float R0 = 100.0f;
-                            float Temp2 = ((float)f2 * 3.3f) / 4096.0f / R_1_25_1_20 + 0.157f;
+                            float Temp2 = ((float)f2 * 3.3f) / 4096.0f / Gain + 0.157f;
                             float I2 = (3.3f - Temp2) / 2000.0f;
                             float Usg = Temp2 / I2;
                             float a = B * R0;
@@ -1278,10 +1278,10 @@ namespace FenraLio
         }
 
         /// <summary>
-        /// Tread_Data_Solve spins forever and never returns, so calling it blocks the caller's
+        /// Thread_Data_Solve spins forever and never returns, so calling it blocks the caller's
         /// thread.
         /// </summary>
-        public static void Tread_Data_Solve()
+        public static void Thread_Data_Solve()
         {
             while (true)
             {
@@ -1721,14 +1721,14 @@ namespace FenraLio
         private void Mt_Dev_Config_Click(object sender, System.EventArgs e)
         {
             // 系统设置窗口
-            System_Config OpenSysFrom = new System_Config();
+            System_Config OpenSysForm = new System_Config();
 
             this.Enabled = true;
-            OpenSysFrom.ShowDialog();
-            if (OpenSysFrom.DialogResult == DialogResult.Cancel)
+            OpenSysForm.ShowDialog();
+            if (OpenSysForm.DialogResult == DialogResult.Cancel)
             {
                 this.Enabled = true;
-                OpenSysFrom.Close();
+                OpenSysForm.Close();
             }
 
             LogGenFile.WriteLogFile("Mt_Dev_Config_Click");

@@ -37,7 +37,7 @@ namespace FenraLio
             this.MPDevList.Name = "MPDevList";
             this.MPDevList.Size = new System.Drawing.Size(181, 206);
             this.MPDevList.TabIndex = 0;
-            this.MPDevList.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listBox1_MouseDoubleClick);
+            this.MPDevList.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.MPDevList_MouseDoubleClick);
             // 
             // mBDev_Fresh
             // 

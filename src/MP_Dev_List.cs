@@ -72,7 +72,7 @@ namespace FenraLio
         {         
         }
 
-        private void listBox1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void MPDevList_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             try{
             // IndexFromPoint gives -1 when the click lands below the last item. That clears the

@@ -93,7 +93,7 @@ namespace FenraLio.Tests
                     ((Button)Ui.Field(d, "BSerialOk")).PerformClick();
                 });
                 var item = ports.GetItemRectangle(ports.Items.IndexOf(line.PortName));
-                list.GetType().GetMethod("listBox1_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                list.GetType().GetMethod("MPDevList_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(list, new object[] { null, new MouseEventArgs(MouseButtons.Left, 2, item.X + 2, item.Y + 2, 0) });
                 Assert.Equal(line.PortName, Define.SerialPortName);
                 Assert.Equal(115200, Define.SerialPortBaud);

@@ -42,7 +42,7 @@ namespace FenraLio.Caculate
         * 45.矩阵转置
         * 对原矩阵转置
         *******************************************************************/
-        public static void Matrix_Inver(float[] Input_A, UInt16 In_Row, UInt16 In_Line, float[] Output)
+        public static void Matrix_Trans(float[] Input_A, UInt16 In_Row, UInt16 In_Line, float[] Output)
         {
             Int32 i = 0;
             Int32 j = 0;
@@ -50,8 +50,8 @@ namespace FenraLio.Caculate
             {
                 for(j = 0;j < In_Row;j++)
                 {
-                    // Despite its name, this method transposes. The In_Row by In_Line input
-                    // becomes an In_Line by In_Row output; for example, input element (row 0,
+                    // The In_Row by In_Line input becomes an In_Line by In_Row output; for
+                    // example, input element (row 0,
                     // column 2) of a 2x3 matrix lands at output index 2*2+0=4.
                     Output[i * In_Row + j] = Input_A[j * In_Line + i];    //对原矩阵转置   
                 }
