@@ -36,20 +36,20 @@ namespace FenraLio.Users
 
         public static String MagFileRead(String key, String defval)//键，默认值，返回值
         {
-            String str;
+            String path;
             // The file name depends on DevPro.DevNum, so the device number must be set before
             // reading or the wrong device's file is used.
-            str = FileConfig.FileDir + MagConName + DevPro.DevNum + FileConfig.FileStyle;//绝对路径
+            path = FileConfig.FileDir + MagConName + DevPro.DevNum + FileConfig.FileStyle;//绝对路径
             String str1;
-            str1 = OperateIniFile.ReadIniData(MagConInfo, key, defval, str);//通过键读值
+            str1 = OperateIniFile.ReadIniData(MagConInfo, key, defval, path);//通过键读值
             return str1;
         }
 
-        public static bool MagFileWrite(String key, String defval)
+        public static bool MagFileWrite(String key, String value)
         {
-            String str;
-            str= FileConfig.FileDir + MagConName + DevPro.DevNum + FileConfig.FileStyle;
-            return OperateIniFile.WriteIniData(MagConInfo, key, defval, str);
+            String path;
+            path= FileConfig.FileDir + MagConName + DevPro.DevNum + FileConfig.FileStyle;
+            return OperateIniFile.WriteIniData(MagConInfo, key, value, path);
         }
 
         public static void ImportMagFile()
@@ -79,15 +79,15 @@ namespace FenraLio.Users
         public static void ExportMagFile()
         {
             //path
-            System.IO.FileStream FilePath = System.IO.File.Open(FileConfig.FileDir + MagConName + DevPro.DevNum + FileConfig.FileStyle, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
+            System.IO.FileStream MagFile = System.IO.File.Open(FileConfig.FileDir + MagConName + DevPro.DevNum + FileConfig.FileStyle, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.ReadWrite);
             //移动文件指针至文件头
-            FilePath.Seek(0, System.IO.SeekOrigin.Begin);
+            MagFile.Seek(0, System.IO.SeekOrigin.Begin);
 
             //清空
-            FilePath.SetLength(0);
+            MagFile.SetLength(0);
             // Truncating to zero length first drops keys that are no longer in MagCoeStr; the
             // stream is closed before the per-key writes reopen the file by path.
-            FilePath.Close();
+            MagFile.Close();
             for (ushort i = 0; i < MagCalCoe.MagCoeStr.Length; i++)
             {
                 // Convert.ToString is culture-sensitive as well, the mirror of float.Parse on
