@@ -40,9 +40,7 @@ namespace FenraLio.Users
             // The file name depends on DevPro.DevNum, so the device number must be set before
             // reading or the wrong device's file is used.
             path = FileConfig.FileDir + MagConName + DevPro.DevNum + FileConfig.FileStyle;//绝对路径
-            String str1;
-            str1 = OperateIniFile.ReadIniData(MagConInfo, key, defval, path);//通过键读值
-            return str1;
+            return OperateIniFile.ReadIniData(MagConInfo, key, defval, path);//通过键读值
         }
 
         public static bool MagFileWrite(String key, String value)
@@ -55,7 +53,6 @@ namespace FenraLio.Users
         public static void ImportMagFile()
         {
             String str;
-            float form;
             for (ushort i = 0; i < MagCalCoe.MagCoeStr.Length; i++)
             {
                 try
@@ -65,8 +62,7 @@ namespace FenraLio.Users
                     str = MagFileRead(MagCalCoe.MagCoeStr[i], "1");
                     // float.Parse uses the current culture, so a file written under a
                     // comma-decimal locale may fail to parse elsewhere.
-                    form = float.Parse(str);
-                    MagCalCoe.MagCoe[i] = form;
+                    MagCalCoe.MagCoe[i] = float.Parse(str);
                 }
                 catch
                 {
