@@ -22,37 +22,37 @@ namespace FenraLio.Users
 
 
         }
-        private void LoadSysConToSerial()
+        private void SendSelfTest()
         {
 
 
 
             if (Define.SerialConnectFlag == true)
             {
-                byte[] data1 = new byte[1024];
-                ushort Num = 0;//数据长度
-                ushort[] ret = new ushort[1];//存储校验信息
+                byte[] frame = new byte[1024];
+                ushort length = 0;//数据长度
+                ushort[] check = new ushort[1];//存储校验信息
 
 
-                data1[Num++] = 0x5A; //包头
-                data1[Num++] = 0x54; //包头
-                data1[Num++] = 0x01; //设备号
+                frame[length++] = 0x5A; //包头
+                frame[length++] = 0x54; //包头
+                frame[length++] = 0x01; //设备号
 
-                data1[Num++] = 0x02; //命令类型
-                data1[Num++] = 0x21; //命令类型
+                frame[length++] = 0x02; //命令类型
+                frame[length++] = 0x21; //命令类型
 
-                data1[Num++] = 0x00; //命令类型
-                data1[Num++] = 0x00; //命令类型
-                data1[Num++] = 0x00; //命令类型
+                frame[length++] = 0x00; //命令类型
+                frame[length++] = 0x00; //命令类型
+                frame[length++] = 0x00; //命令类型
 
-                data1[Num++] = (byte)(ret[0] >> 8);
-                data1[Num++] = (byte)(ret[0] & 0xff);
+                frame[length++] = (byte)(check[0] >> 8);
+                frame[length++] = (byte)(check[0] & 0xff);
 
                 try
                 {
                     if (ELVALIOForm.MSerialPort1.IsOpen)
                     {
-                        ELVALIOForm.MSerialPort1.Write(data1, 0, Num); //串口发送数据
+                        ELVALIOForm.MSerialPort1.Write(frame, 0, length); //串口发送数据
                     }
                     else
                     {
@@ -73,7 +73,7 @@ namespace FenraLio.Users
         }
         private void SelfSet_Click(object sender, EventArgs e)
         {
-            this.LoadSysConToSerial();
+            this.SendSelfTest();
             Define.CommandInfo.CommandWaitAnswer = true;
         }
 
