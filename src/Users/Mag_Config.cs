@@ -105,20 +105,20 @@ namespace FenraLio.Users
             }
 
             //保存指定的的Mag相关配置文件
-            string ImpName = Mag_File.MagConName + DevPro.DevNum.ToString() + FileConfig.FileStyle;
-            string impFileName = FileConfig.ExportFileDir + ImpName;
+            string MagFileName = Mag_File.MagConName + DevPro.DevNum.ToString() + FileConfig.FileStyle;
+            string exportFileName = FileConfig.ExportFileDir + MagFileName;
             // The source file is the one written by Mag_File.ExportMagFile under
             // FileConfig.FileDir. If Apply or Load has not produced it, the copy fails into the
             // message below.
-            string fileName = FileConfig.FileDir + ImpName;
+            string fileName = FileConfig.FileDir + MagFileName;
             try
             {
                 // An existing file of the same name in the target folder is overwritten.
-                File.Copy(fileName, impFileName, true);
+                File.Copy(fileName, exportFileName, true);
             }
             catch
             {
-                MessageBox.Show("保存" + ImpName + "出错！");
+                MessageBox.Show("保存" + MagFileName + "出错！");
             }
         }
 
