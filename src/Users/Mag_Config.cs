@@ -156,7 +156,7 @@ namespace FenraLio.Users
                 //从DataView中获取计算参数
                 for (ushort indexSend = 0; indexSend < MagCalCoe.MagCoeStr.Length; indexSend++)
                 {
-                    SendData[j] = (float)MagCalCoe.MagCoe[indexSend];
+                    SendData[j] = MagCalCoe.MagCoe[indexSend];
                     j++;
                 }
 
@@ -164,9 +164,8 @@ namespace FenraLio.Users
                 for (int indexSend = 0; indexSend < j; indexSend++)
                 {
                     // Each float goes out as its four raw IEEE-754 bytes in BitConverter's host
-                    // order, lowest byte first on a little-endian PC. Going through ToUInt32 and
-                    // back leaves the bytes unchanged.
-                    StructNum = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(SendData[indexSend]), 0));
+                    // order, lowest byte first on a little-endian PC.
+                    StructNum = BitConverter.GetBytes(SendData[indexSend]);
                     sendBuffer[i] = StructNum[0];
                     i++;
                     sendBuffer[i] = StructNum[1];
@@ -269,7 +268,7 @@ namespace FenraLio.Users
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
                 {
-                    StructNum = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(SendData[indexSend]), 0));
+                    StructNum = BitConverter.GetBytes(SendData[indexSend]);
                     sendBuffer[i] = StructNum[0];
                     i++;
                     sendBuffer[i] = StructNum[1];
@@ -363,7 +362,7 @@ namespace FenraLio.Users
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
                 {
-                    StructNum = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(SendData[indexSend]), 0));
+                    StructNum = BitConverter.GetBytes(SendData[indexSend]);
                     sendBuffer[i] = StructNum[0];
                     i++;
                     sendBuffer[i] = StructNum[1];
@@ -440,7 +439,7 @@ namespace FenraLio.Users
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
                 {
-                    StructNum = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(SendData[indexSend]), 0));
+                    StructNum = BitConverter.GetBytes(SendData[indexSend]);
                     sendBuffer[i] = StructNum[0];
                     i++;
                     sendBuffer[i] = StructNum[1];
@@ -516,7 +515,7 @@ namespace FenraLio.Users
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
                 {
-                    StructNum = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(SendData[indexSend]), 0));
+                    StructNum = BitConverter.GetBytes(SendData[indexSend]);
                     sendBuffer[i] = StructNum[0];
                     i++;
                     sendBuffer[i] = StructNum[1];
@@ -605,7 +604,7 @@ namespace FenraLio.Users
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
                 {
-                    StructNum = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(SendData[indexSend]), 0));
+                    StructNum = BitConverter.GetBytes(SendData[indexSend]);
                     sendBuffer[i] = StructNum[0];
                     i++;
                     sendBuffer[i] = StructNum[1];
@@ -683,7 +682,7 @@ namespace FenraLio.Users
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
                 {
-                    StructNum = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(SendData[indexSend]), 0));
+                    StructNum = BitConverter.GetBytes(SendData[indexSend]);
                     sendBuffer[i] = StructNum[0];
                     i++;
                     sendBuffer[i] = StructNum[1];
@@ -760,7 +759,7 @@ namespace FenraLio.Users
                 byte[] StructNum = new byte[4];
                 for (int indexSend = 0; indexSend < j; indexSend++)
                 {
-                    StructNum = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(SendData[indexSend]), 0));
+                    StructNum = BitConverter.GetBytes(SendData[indexSend]);
                     sendBuffer[i] = StructNum[0];
                     i++;
                     sendBuffer[i] = StructNum[1];
