@@ -74,18 +74,18 @@ namespace FenraLio.Calibration
             FinDevView.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
             FinDevView.AllowUserToAddRows = false;
             FinDevView.Columns[0].ReadOnly = true;
-            ushort num = 0;
+            ushort row = 0;
             // The outer loop runs over sensor types and the inner loop over axes, so row n holds
             // array index n. For example, type 1, axis 2 is row 5 and index 1*3+2 = 5.
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            for (ushort sensor = 0; sensor < 3; sensor += 1)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis += 1)
                 {
                     FinDevView.Rows.Add();
-                    FinDevView.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    FinDevView.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3)].ToString(), new object[0]);
-                    FinDevView.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3)].ToString(), new object[0]);
-                    num += 1;
+                    FinDevView.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
+                    FinDevView.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis)].ToString(), new object[0]);
+                    FinDevView.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis)].ToString(), new object[0]);
+                    row += 1;
                 }
             }
         }
@@ -102,16 +102,16 @@ namespace FenraLio.Calibration
             Dev1View.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
             Dev1View.AllowUserToAddRows = false;
             Dev1View.Columns[0].ReadOnly = true;
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor += 1)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis += 1)
                 {
                     Dev1View.Rows.Add();
-                    Dev1View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    Dev1View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + 9)].ToString(), new object[0]);
-                    Dev1View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + 9)].ToString(), new object[0]);
-                    num += 1;
+                    Dev1View.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
+                    Dev1View.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis + 9)].ToString(), new object[0]);
+                    Dev1View.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis + 9)].ToString(), new object[0]);
+                    row += 1;
                 }
             }
             Dev2View.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -119,16 +119,16 @@ namespace FenraLio.Calibration
             Dev2View.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
             Dev2View.AllowUserToAddRows = false;
             Dev2View.Columns[0].ReadOnly = true;
-            num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor += 1)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis += 1)
                 {
                     Dev2View.Rows.Add();
-                    Dev2View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    Dev2View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + 18)].ToString(), new object[0]);
-                    Dev2View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + 18)].ToString(), new object[0]);
-                    num += 1;
+                    Dev2View.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
+                    Dev2View.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis + 18)].ToString(), new object[0]);
+                    Dev2View.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis + 18)].ToString(), new object[0]);
+                    row += 1;
                 }
             }
         }
@@ -140,31 +140,31 @@ namespace FenraLio.Calibration
         /// </summary>
         private void FinDevRCOk_Click(object sender, EventArgs e)
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor += 1)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis += 1)
                 {
                     try
                     {
                         // float.Parse uses the current culture. The grid text comes from
                         // float.ToString in the same culture, so unedited values parse back to the
                         // same text.
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3)] = float.Parse(FinDevView.Rows[(int)num].Cells[1].Value.ToString());
+                        DevInfo.RC_Null[(int)(sensor * 3 + axis)] = float.Parse(FinDevView.Rows[(int)row].Cells[1].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3)] = 0f;
+                        DevInfo.RC_Null[(int)(sensor * 3 + axis)] = 0f;
                     }
                     try
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3)] = float.Parse(FinDevView.Rows[(int)num].Cells[2].Value.ToString());
+                        DevInfo.RC_SF[(int)(sensor * 3 + axis)] = float.Parse(FinDevView.Rows[(int)row].Cells[2].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3)] = 1f;
+                        DevInfo.RC_SF[(int)(sensor * 3 + axis)] = 1f;
                     }
-                    num += 1;
+                    row += 1;
                 }
             }
             // Saving happens on every apply, even when nothing changed. Values on other tabs are
@@ -177,28 +177,28 @@ namespace FenraLio.Calibration
         /// </summary>
         private void Dev1RCOk_Click(object sender, EventArgs e)
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor += 1)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis += 1)
                 {
                     try
                     {
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = float.Parse(Dev1View.Rows[(int)num].Cells[1].Value.ToString());
+                        DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)] = float.Parse(Dev1View.Rows[(int)row].Cells[1].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = 0f;
+                        DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)] = 0f;
                     }
                     try
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = float.Parse(Dev1View.Rows[(int)num].Cells[2].Value.ToString());
+                        DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)] = float.Parse(Dev1View.Rows[(int)row].Cells[2].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = 1f;
+                        DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)] = 1f;
                     }
-                    num += 1;
+                    row += 1;
                 }
             }
             Cal_File.ExportRCData();
@@ -209,28 +209,28 @@ namespace FenraLio.Calibration
         /// </summary>
         private void Dev2RCOk_Click(object sender, EventArgs e)
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor += 1)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis += 1)
                 {
                     try
                     {
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = float.Parse(Dev2View.Rows[(int)num].Cells[1].Value.ToString());
+                        DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = float.Parse(Dev2View.Rows[(int)row].Cells[1].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = 0f;
+                        DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = 0f;
                     }
                     try
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = float.Parse(Dev2View.Rows[(int)num].Cells[2].Value.ToString());
+                        DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = float.Parse(Dev2View.Rows[(int)row].Cells[2].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = 1f;
+                        DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = 1f;
                     }
-                    num += 1;
+                    row += 1;
                 }
             }
             Cal_File.ExportRCData();
@@ -243,15 +243,15 @@ namespace FenraLio.Calibration
         /// </summary>
         private void FinDevViewRefresh()
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor += 1)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis += 1)
                 {
-                    FinDevView.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    FinDevView.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3)].ToString(), new object[0]);
-                    FinDevView.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3)].ToString(), new object[0]);
-                    num += 1;
+                    FinDevView.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
+                    FinDevView.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis)].ToString(), new object[0]);
+                    FinDevView.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis)].ToString(), new object[0]);
+                    row += 1;
                 }
             }
         }
@@ -262,30 +262,30 @@ namespace FenraLio.Calibration
         /// </summary>
         private void Dev1ViewRefresh()
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor += 1)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis += 1)
                 {
-                    Dev1View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    Dev1View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)].ToString(), new object[0]);
-                    Dev1View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)].ToString(), new object[0]);
-                    num += 1;
+                    Dev1View.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
+                    Dev1View.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)].ToString(), new object[0]);
+                    Dev1View.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)].ToString(), new object[0]);
+                    row += 1;
                 }
             }
         }
 
         private void Dev2ViewRefresh()
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor += 1)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis += 1)
                 {
-                    Dev2View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    Dev2View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)].ToString(), new object[0]);
-                    Dev2View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)].ToString(), new object[0]);
-                    num += 1;
+                    Dev2View.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
+                    Dev2View.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)].ToString(), new object[0]);
+                    Dev2View.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)].ToString(), new object[0]);
+                    row += 1;
                 }
             }
         }
