@@ -82,9 +82,9 @@ namespace FenraLio.Calibration
                 for (ushort axis = 0; axis < 3; axis += 1)
                 {
                     FinDevView.Rows.Add();
-                    FinDevView.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
-                    FinDevView.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis)].ToString(), new object[0]);
-                    FinDevView.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis)].ToString(), new object[0]);
+                    FinDevView.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    FinDevView.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis].ToString();
+                    FinDevView.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis].ToString();
                     row += 1;
                 }
             }
@@ -108,9 +108,9 @@ namespace FenraLio.Calibration
                 for (ushort axis = 0; axis < 3; axis += 1)
                 {
                     Dev1View.Rows.Add();
-                    Dev1View.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
-                    Dev1View.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis + 9)].ToString(), new object[0]);
-                    Dev1View.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis + 9)].ToString(), new object[0]);
+                    Dev1View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    Dev1View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + 9].ToString();
+                    Dev1View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + 9].ToString();
                     row += 1;
                 }
             }
@@ -125,9 +125,9 @@ namespace FenraLio.Calibration
                 for (ushort axis = 0; axis < 3; axis += 1)
                 {
                     Dev2View.Rows.Add();
-                    Dev2View.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
-                    Dev2View.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis + 18)].ToString(), new object[0]);
-                    Dev2View.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis + 18)].ToString(), new object[0]);
+                    Dev2View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    Dev2View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + 18].ToString();
+                    Dev2View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + 18].ToString();
                     row += 1;
                 }
             }
@@ -150,19 +150,19 @@ namespace FenraLio.Calibration
                         // float.Parse uses the current culture. The grid text comes from
                         // float.ToString in the same culture, so unedited values parse back to the
                         // same text.
-                        DevInfo.RC_Null[(int)(sensor * 3 + axis)] = float.Parse(FinDevView.Rows[(int)row].Cells[1].Value.ToString());
+                        DevInfo.RC_Null[sensor * 3 + axis] = float.Parse(FinDevView.Rows[row].Cells[1].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_Null[(int)(sensor * 3 + axis)] = 0f;
+                        DevInfo.RC_Null[sensor * 3 + axis] = 0f;
                     }
                     try
                     {
-                        DevInfo.RC_SF[(int)(sensor * 3 + axis)] = float.Parse(FinDevView.Rows[(int)row].Cells[2].Value.ToString());
+                        DevInfo.RC_SF[sensor * 3 + axis] = float.Parse(FinDevView.Rows[row].Cells[2].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_SF[(int)(sensor * 3 + axis)] = 1f;
+                        DevInfo.RC_SF[sensor * 3 + axis] = 1f;
                     }
                     row += 1;
                 }
@@ -184,19 +184,19 @@ namespace FenraLio.Calibration
                 {
                     try
                     {
-                        DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)] = float.Parse(Dev1View.Rows[(int)row].Cells[1].Value.ToString());
+                        DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE] = float.Parse(Dev1View.Rows[row].Cells[1].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)] = 0f;
+                        DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE] = 0f;
                     }
                     try
                     {
-                        DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)] = float.Parse(Dev1View.Rows[(int)row].Cells[2].Value.ToString());
+                        DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE] = float.Parse(Dev1View.Rows[row].Cells[2].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)] = 1f;
+                        DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE] = 1f;
                     }
                     row += 1;
                 }
@@ -216,19 +216,19 @@ namespace FenraLio.Calibration
                 {
                     try
                     {
-                        DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = float.Parse(Dev2View.Rows[(int)row].Cells[1].Value.ToString());
+                        DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2] = float.Parse(Dev2View.Rows[row].Cells[1].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = 0f;
+                        DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2] = 0f;
                     }
                     try
                     {
-                        DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = float.Parse(Dev2View.Rows[(int)row].Cells[2].Value.ToString());
+                        DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2] = float.Parse(Dev2View.Rows[row].Cells[2].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = 1f;
+                        DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2] = 1f;
                     }
                     row += 1;
                 }
@@ -248,9 +248,9 @@ namespace FenraLio.Calibration
             {
                 for (ushort axis = 0; axis < 3; axis += 1)
                 {
-                    FinDevView.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
-                    FinDevView.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis)].ToString(), new object[0]);
-                    FinDevView.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis)].ToString(), new object[0]);
+                    FinDevView.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    FinDevView.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis].ToString();
+                    FinDevView.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis].ToString();
                     row += 1;
                 }
             }
@@ -267,9 +267,9 @@ namespace FenraLio.Calibration
             {
                 for (ushort axis = 0; axis < 3; axis += 1)
                 {
-                    Dev1View.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
-                    Dev1View.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)].ToString(), new object[0]);
-                    Dev1View.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE)].ToString(), new object[0]);
+                    Dev1View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    Dev1View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE].ToString();
+                    Dev1View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE].ToString();
                     row += 1;
                 }
             }
@@ -282,9 +282,9 @@ namespace FenraLio.Calibration
             {
                 for (ushort axis = 0; axis < 3; axis += 1)
                 {
-                    Dev2View.Rows[(int)row].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)axis] + "轴" + DevInfo.DevValPro.HGAM[(int)sensor], new object[0]);
-                    Dev2View.Rows[(int)row].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)].ToString(), new object[0]);
-                    Dev2View.Rows[(int)row].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2)].ToString(), new object[0]);
+                    Dev2View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    Dev2View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2].ToString();
+                    Dev2View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2].ToString();
                     row += 1;
                 }
             }
