@@ -77,15 +77,15 @@ namespace FenraLio.Calibration
             ushort row = 0;
             // The outer loop runs over sensor types and the inner loop over axes, so row n holds
             // array index n. For example, type 1, axis 2 is row 5 and index 1*3+2 = 5.
-            for (ushort sensor = 0; sensor < 3; sensor += 1)
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort axis = 0; axis < 3; axis += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     FinDevView.Rows.Add();
                     FinDevView.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
                     FinDevView.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis].ToString();
                     FinDevView.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis].ToString();
-                    row += 1;
+                    row++;
                 }
             }
         }
@@ -103,15 +103,15 @@ namespace FenraLio.Calibration
             Dev1View.AllowUserToAddRows = false;
             Dev1View.Columns[0].ReadOnly = true;
             ushort row = 0;
-            for (ushort sensor = 0; sensor < 3; sensor += 1)
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort axis = 0; axis < 3; axis += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     Dev1View.Rows.Add();
                     Dev1View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
                     Dev1View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + 9].ToString();
                     Dev1View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + 9].ToString();
-                    row += 1;
+                    row++;
                 }
             }
             Dev2View.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -120,15 +120,15 @@ namespace FenraLio.Calibration
             Dev2View.AllowUserToAddRows = false;
             Dev2View.Columns[0].ReadOnly = true;
             row = 0;
-            for (ushort sensor = 0; sensor < 3; sensor += 1)
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort axis = 0; axis < 3; axis += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     Dev2View.Rows.Add();
                     Dev2View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
                     Dev2View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + 18].ToString();
                     Dev2View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + 18].ToString();
-                    row += 1;
+                    row++;
                 }
             }
         }
@@ -141,9 +141,9 @@ namespace FenraLio.Calibration
         private void FinDevRCOk_Click(object sender, EventArgs e)
         {
             ushort row = 0;
-            for (ushort sensor = 0; sensor < 3; sensor += 1)
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort axis = 0; axis < 3; axis += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     try
                     {
@@ -164,7 +164,7 @@ namespace FenraLio.Calibration
                     {
                         DevInfo.RC_SF[sensor * 3 + axis] = 1f;
                     }
-                    row += 1;
+                    row++;
                 }
             }
             // Saving happens on every apply, even when nothing changed. Values on other tabs are
@@ -178,9 +178,9 @@ namespace FenraLio.Calibration
         private void Dev1RCOk_Click(object sender, EventArgs e)
         {
             ushort row = 0;
-            for (ushort sensor = 0; sensor < 3; sensor += 1)
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort axis = 0; axis < 3; axis += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     try
                     {
@@ -198,7 +198,7 @@ namespace FenraLio.Calibration
                     {
                         DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE] = 1f;
                     }
-                    row += 1;
+                    row++;
                 }
             }
             Cal_File.ExportRCData();
@@ -210,9 +210,9 @@ namespace FenraLio.Calibration
         private void Dev2RCOk_Click(object sender, EventArgs e)
         {
             ushort row = 0;
-            for (ushort sensor = 0; sensor < 3; sensor += 1)
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort axis = 0; axis < 3; axis += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     try
                     {
@@ -230,7 +230,7 @@ namespace FenraLio.Calibration
                     {
                         DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2] = 1f;
                     }
-                    row += 1;
+                    row++;
                 }
             }
             Cal_File.ExportRCData();
@@ -244,14 +244,14 @@ namespace FenraLio.Calibration
         private void FinDevViewRefresh()
         {
             ushort row = 0;
-            for (ushort sensor = 0; sensor < 3; sensor += 1)
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort axis = 0; axis < 3; axis += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     FinDevView.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
                     FinDevView.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis].ToString();
                     FinDevView.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis].ToString();
-                    row += 1;
+                    row++;
                 }
             }
         }
@@ -263,14 +263,14 @@ namespace FenraLio.Calibration
         private void Dev1ViewRefresh()
         {
             ushort row = 0;
-            for (ushort sensor = 0; sensor < 3; sensor += 1)
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort axis = 0; axis < 3; axis += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     Dev1View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
                     Dev1View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE].ToString();
                     Dev1View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE].ToString();
-                    row += 1;
+                    row++;
                 }
             }
         }
@@ -278,14 +278,14 @@ namespace FenraLio.Calibration
         private void Dev2ViewRefresh()
         {
             ushort row = 0;
-            for (ushort sensor = 0; sensor < 3; sensor += 1)
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort axis = 0; axis < 3; axis += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     Dev2View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
                     Dev2View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2].ToString();
                     Dev2View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2].ToString();
-                    row += 1;
+                    row++;
                 }
             }
         }
