@@ -92,8 +92,7 @@ namespace FenraLio.Calibration
 
         /// <summary>
         /// Fills the first and second channel grids from index offsets 9 and 18 of the same arrays.
-        /// The apply and refresh handlers use SIGLE_DEVICE and SIGLE_DEVICE*2 as these offsets, so
-        /// the two only line up while SIGLE_DEVICE is 9.
+        /// These are SIGLE_DEVICE and SIGLE_DEVICE*2, the offsets the apply and refresh handlers use.
         /// </summary>
         private void DevMode2Dis()
         {
@@ -109,8 +108,8 @@ namespace FenraLio.Calibration
                 {
                     Dev1View.Rows.Add();
                     Dev1View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
-                    Dev1View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + 9].ToString();
-                    Dev1View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + 9].ToString();
+                    Dev1View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE].ToString();
+                    Dev1View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE].ToString();
                     row++;
                 }
             }
@@ -126,8 +125,8 @@ namespace FenraLio.Calibration
                 {
                     Dev2View.Rows.Add();
                     Dev2View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
-                    Dev2View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + 18].ToString();
-                    Dev2View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + 18].ToString();
+                    Dev2View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2].ToString();
+                    Dev2View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2].ToString();
                     row++;
                 }
             }
