@@ -444,9 +444,9 @@ namespace FenraLio.Calibration
                         y[k] = DevError.y_Data[Num, Error_Type, i, k];
                     }
                     Result = Caculate.Matrix_Fun.Polifit_Data(x, y, DevError.Sub_Num[Num, Error_Type, i]);
-                    DevInfo.CR[Num, i, 0] = Result[(int)DevInfo.DevValPro.LMS_A];
-                    DevInfo.CR[Num, i, 1] = Result[(int)DevInfo.DevValPro.LMS_B];
-                    DevInfo.CR[Num, i, 2] = Result[(int)DevInfo.DevValPro.LMS_C];
+                    DevInfo.CR[Num, i, 0] = Result[DevInfo.DevValPro.LMS_A];
+                    DevInfo.CR[Num, i, 1] = Result[DevInfo.DevValPro.LMS_B];
+                    DevInfo.CR[Num, i, 2] = Result[DevInfo.DevValPro.LMS_C];
                 }
             }
             else
@@ -466,19 +466,19 @@ namespace FenraLio.Calibration
                     {
                         case DevError.Temp_Null:
 
-                            DevInfo.TN[Num, 0] = Result[(int)DevInfo.DevValPro.LMS_A];
-                            DevInfo.TN[Num, 1] = Result[(int)DevInfo.DevValPro.LMS_B];
-                            DevInfo.TN[Num, 2] = Result[(int)DevInfo.DevValPro.LMS_C];
+                            DevInfo.TN[Num, 0] = Result[DevInfo.DevValPro.LMS_A];
+                            DevInfo.TN[Num, 1] = Result[DevInfo.DevValPro.LMS_B];
+                            DevInfo.TN[Num, 2] = Result[DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Scale_Factor:
-                            DevInfo.SF[Num, 0] = Result[(int)DevInfo.DevValPro.LMS_A];
-                            DevInfo.SF[Num, 1] = Result[(int)DevInfo.DevValPro.LMS_B];
-                            DevInfo.SF[Num, 2] = Result[(int)DevInfo.DevValPro.LMS_C];
+                            DevInfo.SF[Num, 0] = Result[DevInfo.DevValPro.LMS_A];
+                            DevInfo.SF[Num, 1] = Result[DevInfo.DevValPro.LMS_B];
+                            DevInfo.SF[Num, 2] = Result[DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Temp_Scale_Factor:
-                            DevInfo.TSF[Num, 0] = Result[(int)DevInfo.DevValPro.LMS_A];
-                            DevInfo.TSF[Num, 1] = Result[(int)DevInfo.DevValPro.LMS_B];
-                            DevInfo.TSF[Num, 2] = Result[(int)DevInfo.DevValPro.LMS_C];
+                            DevInfo.TSF[Num, 0] = Result[DevInfo.DevValPro.LMS_A];
+                            DevInfo.TSF[Num, 1] = Result[DevInfo.DevValPro.LMS_B];
+                            DevInfo.TSF[Num, 2] = Result[DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Overall_Accuracy:
                             break;
@@ -667,27 +667,27 @@ namespace FenraLio.Calibration
                             Dev_Model_Mes.Buffer[Error_Type, Num, 2 * i + 1] = DevInfo.RC_SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE];
                             break;
                         case DevError.Temp_Null:
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_A];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_B];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_C];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_A];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_B];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Scale_Factor:
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_A];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_B];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_C];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_A];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_B];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Temp_Scale_Factor:
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_A];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_B];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_C];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_A];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_B];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Cross_Couple:
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, (int)DevInfo.DevValPro.LMS_A];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 1] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, (int)DevInfo.DevValPro.LMS_B];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 2] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, (int)DevInfo.DevValPro.LMS_C];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 3] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, (int)DevInfo.DevValPro.LMS_A];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 4] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, (int)DevInfo.DevValPro.LMS_B];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 5] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, (int)DevInfo.DevValPro.LMS_C];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, DevInfo.DevValPro.LMS_A];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 1] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, DevInfo.DevValPro.LMS_B];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 2] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, DevInfo.DevValPro.LMS_C];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 3] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, DevInfo.DevValPro.LMS_A];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 4] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, DevInfo.DevValPro.LMS_B];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 5] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, DevInfo.DevValPro.LMS_C];
                             break;
                     }
                 }
