@@ -541,11 +541,11 @@ namespace FenraLio.Calibration
                 Read_Buffer[Read_Num] = Convert.ToByte(DevPro.RunMode);
                 Read_Num++;
                 //采样率等
-                Buffer1[Buffer_Num] = (float)DevPro.DataSPS;
+                Buffer1[Buffer_Num] = DevPro.DataSPS;
                 Buffer_Num++;
-                Buffer1[Buffer_Num] = (float)DevPro.DevBaud;
+                Buffer1[Buffer_Num] = DevPro.DevBaud;
                 Buffer_Num++;
-                Buffer1[Buffer_Num] = (float)DevPro.IntegralC;
+                Buffer1[Buffer_Num] = DevPro.IntegralC;
                 Buffer_Num++;
                 byte[] buffer;
                 buffer = new byte[4];       //重新分配内存，值清零
@@ -599,7 +599,7 @@ namespace FenraLio.Calibration
                 Read_Buffer[Read_Num] = Convert.ToByte(DevPro.DevNum / 256);
                 Read_Num++;
                 //写配置信息
-                Read_Buffer[Read_Num] = (byte)1;
+                Read_Buffer[Read_Num] = 1;
                 Read_Num++;
                 //计算长度
                 Read_Buffer[3] = Convert.ToByte((Read_Num + 1) % 256);      //长度
@@ -888,7 +888,7 @@ namespace FenraLio.Calibration
                 Read_Buffer[Read_Num] = Convert.ToByte(Read_Num);      //长度
                 Read_Num++;
 
-                Read_Buffer[Read_Num] = (byte)1;                      //Flash操作
+                Read_Buffer[Read_Num] = 1;                      //Flash操作
                 Read_Num++;
 
                 Read_Buffer[3] = Convert.ToByte((Read_Num + 1) % 256);      //长度

@@ -452,7 +452,7 @@ namespace FenraLio.Calibration
                     for (k = 0; k < 3; k++)   //XYZ
                     {
                         UInt16 Dev_Num = (UInt16)(i * DevInfo.DevValPro.SIGLE_DEVICE + j * 3 + k);
-                        UInt16 Data_Num = (UInt16)DevError.Cross_Couple;
+                        UInt16 Data_Num = DevError.Cross_Couple;
 
                         for (UInt16 kk = 0; kk < 2; kk++)
                         {
@@ -527,7 +527,7 @@ namespace FenraLio.Calibration
 
                             // The ratio only goes into y_Data. R and D are kept in the shared
                             // tempy buffer, which each point overwrites.
-                            DevError.y_Data[Dev_Num, Data_Num, 0, l] = (float)(DevError.tempy[1] / DevError.tempy[0]);
+                            DevError.y_Data[Dev_Num, Data_Num, 0, l] = DevError.tempy[1] / DevError.tempy[0];
                         }
                     }
                 }
