@@ -58,7 +58,7 @@ namespace FenraLio.Calibration
             // saved as DEV_NAME, so the import gets back the same placeholder.
             for (short i = 0; i < DevPro.DevChNum; i++)
             {
-                string Dev_Config = String.Format("UART1_Ch_" + (i + 1));
+                string Dev_Config = "UART1_Ch_" + (i + 1);
                 if (DevPro.DevChPro[i] == null) DevPro.DevChPro[i] =  "DEV_NAME";               //陀螺
                 DevSysWrite(Dev_Config, DevPro.DevChPro[i]);
             }
@@ -95,7 +95,7 @@ namespace FenraLio.Calibration
             DevPro.DevChNum = Convert.ToInt16(DevSysRead("UART1_Ch_Num", "16"));    //内嵌16路
             for (UInt16 i = 0; i < DevPro.DevChNum; i++)
             {
-                string Dev_Config = String.Format("UART1_Ch_" + (i + 1));
+                string Dev_Config = "UART1_Ch_" + (i + 1);
                 // Keeps two forms of each channel: its index in IMU_Key and its raw name. An
                 // unknown name gives index 0.
                 DevPro.DevChName[i] = Find_Channel(DevSysRead(Dev_Config, "DEV_NAME"));
@@ -626,16 +626,16 @@ namespace FenraLio.Calibration
             StreamWriter m_streamWriter = new StreamWriter(fs);
 
             // The header is built as one string and written in one call.
-            string Str = String.Format("//预留报文宏定义\r\n");
+            string Str = "//预留报文宏定义\r\n";
             string Str1 = Str;
-            Str1 += String.Format("#ifndef\t__RESERVE_H__\r\n");
-            Str1 += String.Format("#define\t__RESERVE_H__\r\n");
+            Str1 += "#ifndef\t__RESERVE_H__\r\n";
+            Str1 += "#define\t__RESERVE_H__\r\n";
             for (UInt16 i = 0; i < FileConfig.ResConStr.Length; i++)
             {
-                Str = String.Format("  #define  " + FileConfig.ResConStr[i] + "   " + ResData.Data[i].ToString() + "\r\n");
+                Str = "  #define  " + FileConfig.ResConStr[i] + "   " + ResData.Data[i].ToString() + "\r\n";
                 Str1 += Str;
             }
-            Str1 += String.Format("#endif\r\n");
+            Str1 += "#endif\r\n";
             m_streamWriter.Write(Str1);
 
             m_streamWriter.Close();

@@ -24,7 +24,7 @@ namespace FenraLio.Calibration
                 // Row i is added before indexing, so Rows[i] always exists; rows must stay in
                 // channel order for Apply and OK.
                 this.DevChDataView.Rows.Add();
-                this.DevChDataView.Rows[i].Cells[0].Value = string.Format("通道" + (i + 1));
+                this.DevChDataView.Rows[i].Cells[0].Value = "通道" + (i + 1);
                 // A null name is replaced with the default in the shared store itself, so it stays
                 // set even if the dialog is cancelled.
                 if(DevPro.DevChPro[i]==null) DevPro.DevChPro[i]= "DEV_NAME";
