@@ -315,12 +315,12 @@ namespace FenraLio.Calibration
                 MessageBox.Show("保存" + ExportFile + "出错！");
             }
             //保存标定文件
-            ushort Dev_Num = (ushort)DevPro.DevMode;
+            ushort devnum = (ushort)DevPro.DevMode;
             if (DevPro.DevMode > 1)
             {
-                Dev_Num++;
+                devnum++;
             }
-            for (ushort i = 0; i < Dev_Num; i++)
+            for (ushort i = 0; i < devnum; i++)
             {
                 //粗补偿数据
                 ExportFile = FileConfig.DevRCConName + DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
@@ -499,12 +499,12 @@ namespace FenraLio.Calibration
             // SIGLE_DEVICE entries.
             for (ushort k = 0; k < DevError.ERROR_NUM; k++)
             {
-                ushort Dev_Num = (ushort)DevPro.DevMode;
+                ushort devnum = (ushort)DevPro.DevMode;
                 if (DevPro.DevMode > 1)
                 {
-                    Dev_Num++;
+                    devnum++;
                 }
-                for (ushort j = 0; j < Dev_Num; j++)
+                for (ushort j = 0; j < devnum; j++)
                 {
                     for (ushort i = 0; i < DevInfo.DevValPro.SIGLE_DEVICE; i++)
                     {

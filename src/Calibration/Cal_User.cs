@@ -129,15 +129,15 @@ namespace FenraLio.Calibration
                     {
 
                     }
-                    ushort num;
+                    ushort devnum;
                     //提取波门数
-                    num = (ushort)DevPro.DevMode;
+                    devnum = (ushort)DevPro.DevMode;
                     //提取第二复工作模式
                     if (DevPro.DevMode > 1)
                     {
-                        num++;
+                        devnum++;
                     }
-                    for (ushort i = 0; i < num; i++)
+                    for (ushort i = 0; i < devnum; i++)
                     {
                         //导入复位备份
                         SourceName = FileConfig.DevRCConName + DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;

@@ -21,12 +21,12 @@ namespace FenraLio.Calibration
             // Modes above 1 are shifted up by one before the switch, so mode 2 becomes 3. Only the
             // shifted values 1 and 3 are handled; any other mode keeps every tab and fills no grid
             // from the store.
-            ushort DevMode = (ushort)DevPro.DevMode;
+            ushort devnum = (ushort)DevPro.DevMode;
             if (DevPro.DevMode > 1)
             {
-                DevMode++;
+                devnum++;
             }
-            switch (DevMode)
+            switch (devnum)
             {
                 // Mode 1 keeps only the combined-device tab and the "Others" tab.
                 case 1:
