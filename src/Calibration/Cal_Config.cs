@@ -938,49 +938,49 @@ namespace FenraLio.Calibration
                         LoadFilterToSerial();
                         break;
                     case 3:
-                        LoadCalToSerial(0, 0);
+                        LoadCalToSerial(DevError.Rough, 0);
                         break;
                     case 4:
-                        LoadCalToSerial(0, 1);
+                        LoadCalToSerial(DevError.Rough, 1);
                         break;
                     case 5:
-                        LoadCalToSerial(0, 2);
+                        LoadCalToSerial(DevError.Rough, 2);
                         break;
                     case 6:
-                        LoadCalToSerial(1, 0);
+                        LoadCalToSerial(DevError.Temp_Null, 0);
                         break;
                     case 7:
-                        LoadCalToSerial(1, 1);
+                        LoadCalToSerial(DevError.Temp_Null, 1);
                         break;
                     case 8:
-                        LoadCalToSerial(1, 2);
+                        LoadCalToSerial(DevError.Temp_Null, 2);
                         break;
                     case 9:
-                        LoadCalToSerial(2, 0);
+                        LoadCalToSerial(DevError.Scale_Factor, 0);
                         break;
                     case 10:
-                        LoadCalToSerial(2, 1);
+                        LoadCalToSerial(DevError.Scale_Factor, 1);
                         break;
                     case 11:
-                        LoadCalToSerial(2, 2);
+                        LoadCalToSerial(DevError.Scale_Factor, 2);
                         break;
                     case 12:
-                        LoadCalToSerial(3, 0);
+                        LoadCalToSerial(DevError.Temp_SF, 0);
                         break;
                     case 13:
-                        LoadCalToSerial(3, 1);
+                        LoadCalToSerial(DevError.Temp_SF, 1);
                         break;
                     case 14:
-                        LoadCalToSerial(3, 2);
+                        LoadCalToSerial(DevError.Temp_SF, 2);
                         break;
                     case 15:
-                        LoadCalToSerial(4, 0);
+                        LoadCalToSerial(DevError.Cross_Couple, 0);
                         break;
                     case 16:
-                        LoadCalToSerial(4, 1);
+                        LoadCalToSerial(DevError.Cross_Couple, 1);
                         break;
                     case 17:
-                        LoadCalToSerial(4, 2);
+                        LoadCalToSerial(DevError.Cross_Couple, 2);
                         break;
                     case 18:
                         LoadFlashOpToSerial();
