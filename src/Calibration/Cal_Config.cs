@@ -1065,7 +1065,6 @@ namespace FenraLio.Calibration
 
         private void TabControl_IndexChange(object sender, EventArgs e)
         {
-            var SelIndex = CalConTabControl.SelectedIndex;
         }
 
         protected override void Dispose(bool disposing)
