@@ -254,23 +254,23 @@ namespace FenraLio.Calibration
 
         private void OpenCoeRC_Click(object sender, EventArgs e)
         {
-            Calibration.Coe_RC CoeRCFrom = new Calibration.Coe_RC();
-            CoeRCFrom.Text = DevError.ErrorNameStr[DevError.Rough];
-            CoeRCFrom.Show();
+            Calibration.Coe_RC CoeRCForm = new Calibration.Coe_RC();
+            CoeRCForm.Text = DevError.ErrorNameStr[DevError.Rough];
+            CoeRCForm.Show();
         }
 
         private void OpenCoeTempNull_Click(object sender, EventArgs e)
         {
-            Calibration.Coe_Template CoeTNFrom = new Calibration.Coe_Template();
-            CoeTNFrom.Text = DevError.ErrorNameStr[DevError.Temp_Null];
-            CoeTNFrom.Show();
+            Calibration.Coe_Template CoeTNForm = new Calibration.Coe_Template();
+            CoeTNForm.Text = DevError.ErrorNameStr[DevError.Temp_Null];
+            CoeTNForm.Show();
         }
 
         private void OpenCoeLinear_Click(object sender, EventArgs e)
         {
-            Calibration.Coe_Template CoeLinerFrom = new Calibration.Coe_Template();
-            CoeLinerFrom.Text = DevError.ErrorNameStr[DevError.Scale_Factor];
-            CoeLinerFrom.Show();
+            Calibration.Coe_Template CoeLinearForm = new Calibration.Coe_Template();
+            CoeLinearForm.Text = DevError.ErrorNameStr[DevError.Scale_Factor];
+            CoeLinearForm.Show();
         }
 
         private void OpenCoeCross_Click(object sender, EventArgs e)
