@@ -637,7 +637,7 @@ namespace FenraLio.Calibration
                 ushort Buffer_Num = 0;
                 byte SUMCheck = 0;
                 float[] Buffer1 = new float[1024];
-                ushort NUM_Temp = 0;
+                ushort Coe_Num = 0;
                 //校准参数
                 Read_Buffer[0] = 0X55;
                 Read_Num++;
@@ -698,22 +698,22 @@ namespace FenraLio.Calibration
                         // per axis: 2 for Rough, 3 for the fitted types and 6 for Cross_Couple.
                         // The values 18, 27 and 54 therefore match a SIGLE_DEVICE of 9. If
                         // SIGLE_DEVICE changes, these counts must change with it.
-                        NUM_Temp = 18;
+                        Coe_Num = 18;
                         break;
                     case DevError.Temp_Null:
-                        NUM_Temp = 27;
+                        Coe_Num = 27;
                         break;
                     case DevError.Scale_Factor:
-                        NUM_Temp = 27;
+                        Coe_Num = 27;
                         break;
                     case DevError.Temp_Scale_Factor:
-                        NUM_Temp = 27;
+                        Coe_Num = 27;
                         break;
                     case DevError.Cross_Couple:
-                        NUM_Temp = 54;
+                        Coe_Num = 54;
                         break;
                 }
-                for (ushort i = 0; i < NUM_Temp; i++)
+                for (ushort i = 0; i < Coe_Num; i++)
                 {
                     Buffer1[Buffer_Num] = Dev_Model_Mes.Buffer[Error_Type, Num, i];
                     Buffer_Num++;
