@@ -70,15 +70,15 @@ namespace FenraLio.Calibration
         /// </summary>
         public static short Find_Channel(string Str)
         {
-            short i, Tmp=0;
+            short i, Index=0;
             for (i = 0; i < DevOutName.IMU_Key.Length; i++)
             {
                 if (Str == DevOutName.IMU_Key[i])
                 {
-                    Tmp = i;
+                    Index = i;
                 }
             }
-            return Tmp;
+            return Index;
         }
 
         /// <summary>
