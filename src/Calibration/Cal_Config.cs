@@ -254,23 +254,23 @@ namespace FenraLio.Calibration
 
         private void OpenCoeRC_Click(object sender, EventArgs e)
         {
-            Calibration.Coe_RC CoeRCFrom = new Calibration.Coe_RC();
-            CoeRCFrom.Text = DevError.ErrorNameStr[DevError.Rough];
-            CoeRCFrom.Show();
+            Calibration.Coe_RC CoeRCForm = new Calibration.Coe_RC();
+            CoeRCForm.Text = DevError.ErrorNameStr[DevError.Rough];
+            CoeRCForm.Show();
         }
 
         private void OpenCoeTempNull_Click(object sender, EventArgs e)
         {
-            Calibration.Coe_Template CoeTNFrom = new Calibration.Coe_Template();
-            CoeTNFrom.Text = DevError.ErrorNameStr[DevError.Temp_Null];
-            CoeTNFrom.Show();
+            Calibration.Coe_Template CoeTNForm = new Calibration.Coe_Template();
+            CoeTNForm.Text = DevError.ErrorNameStr[DevError.Temp_Null];
+            CoeTNForm.Show();
         }
 
         private void OpenCoeLinear_Click(object sender, EventArgs e)
         {
-            Calibration.Coe_Template CoeLinerFrom = new Calibration.Coe_Template();
-            CoeLinerFrom.Text = DevError.ErrorNameStr[DevError.Scale_Factor];
-            CoeLinerFrom.Show();
+            Calibration.Coe_Template CoeLinearForm = new Calibration.Coe_Template();
+            CoeLinearForm.Text = DevError.ErrorNameStr[DevError.Scale_Factor];
+            CoeLinearForm.Show();
         }
 
         private void OpenCoeCross_Click(object sender, EventArgs e)
@@ -315,12 +315,12 @@ namespace FenraLio.Calibration
                 MessageBox.Show("保存" + ExportFile + "出错！");
             }
             //保存标定文件
-            ushort Dev_Num = (ushort)DevPro.DevMode;
+            ushort devnum = (ushort)DevPro.DevMode;
             if (DevPro.DevMode > 1)
             {
-                Dev_Num++;
+                devnum++;
             }
-            for (ushort i = 0; i < Dev_Num; i++)
+            for (ushort i = 0; i < devnum; i++)
             {
                 //粗补偿数据
                 ExportFile = FileConfig.DevRCConName + DevPro.DevNum.ToString() + "_" + i + FileConfig.FileStyle;
@@ -444,9 +444,9 @@ namespace FenraLio.Calibration
                         y[k] = DevError.y_Data[Num, Error_Type, i, k];
                     }
                     Result = Caculate.Matrix_Fun.Polifit_Data(x, y, DevError.Sub_Num[Num, Error_Type, i]);
-                    DevInfo.CR[Num, i, 0] = Result[(int)DevInfo.DevValPro.LMS_A];
-                    DevInfo.CR[Num, i, 1] = Result[(int)DevInfo.DevValPro.LMS_B];
-                    DevInfo.CR[Num, i, 2] = Result[(int)DevInfo.DevValPro.LMS_C];
+                    DevInfo.CR[Num, i, 0] = Result[DevInfo.DevValPro.LMS_A];
+                    DevInfo.CR[Num, i, 1] = Result[DevInfo.DevValPro.LMS_B];
+                    DevInfo.CR[Num, i, 2] = Result[DevInfo.DevValPro.LMS_C];
                 }
             }
             else
@@ -466,19 +466,19 @@ namespace FenraLio.Calibration
                     {
                         case DevError.Temp_Null:
 
-                            DevInfo.TN[Num, 0] = Result[(int)DevInfo.DevValPro.LMS_A];
-                            DevInfo.TN[Num, 1] = Result[(int)DevInfo.DevValPro.LMS_B];
-                            DevInfo.TN[Num, 2] = Result[(int)DevInfo.DevValPro.LMS_C];
+                            DevInfo.TN[Num, 0] = Result[DevInfo.DevValPro.LMS_A];
+                            DevInfo.TN[Num, 1] = Result[DevInfo.DevValPro.LMS_B];
+                            DevInfo.TN[Num, 2] = Result[DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Scale_Factor:
-                            DevInfo.SF[Num, 0] = Result[(int)DevInfo.DevValPro.LMS_A];
-                            DevInfo.SF[Num, 1] = Result[(int)DevInfo.DevValPro.LMS_B];
-                            DevInfo.SF[Num, 2] = Result[(int)DevInfo.DevValPro.LMS_C];
+                            DevInfo.SF[Num, 0] = Result[DevInfo.DevValPro.LMS_A];
+                            DevInfo.SF[Num, 1] = Result[DevInfo.DevValPro.LMS_B];
+                            DevInfo.SF[Num, 2] = Result[DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Temp_Scale_Factor:
-                            DevInfo.TSF[Num, 0] = Result[(int)DevInfo.DevValPro.LMS_A];
-                            DevInfo.TSF[Num, 1] = Result[(int)DevInfo.DevValPro.LMS_B];
-                            DevInfo.TSF[Num, 2] = Result[(int)DevInfo.DevValPro.LMS_C];
+                            DevInfo.TSF[Num, 0] = Result[DevInfo.DevValPro.LMS_A];
+                            DevInfo.TSF[Num, 1] = Result[DevInfo.DevValPro.LMS_B];
+                            DevInfo.TSF[Num, 2] = Result[DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Overall_Accuracy:
                             break;
@@ -499,12 +499,12 @@ namespace FenraLio.Calibration
             // SIGLE_DEVICE entries.
             for (ushort k = 0; k < DevError.ERROR_NUM; k++)
             {
-                ushort Dev_Num = (ushort)DevPro.DevMode;
+                ushort devnum = (ushort)DevPro.DevMode;
                 if (DevPro.DevMode > 1)
                 {
-                    Dev_Num++;
+                    devnum++;
                 }
-                for (ushort j = 0; j < Dev_Num; j++)
+                for (ushort j = 0; j < devnum; j++)
                 {
                     for (ushort i = 0; i < DevInfo.DevValPro.SIGLE_DEVICE; i++)
                     {
@@ -541,11 +541,11 @@ namespace FenraLio.Calibration
                 Read_Buffer[Read_Num] = Convert.ToByte(DevPro.RunMode);
                 Read_Num++;
                 //采样率等
-                Buffer1[Buffer_Num] = (float)DevPro.DataSPS;
+                Buffer1[Buffer_Num] = DevPro.DataSPS;
                 Buffer_Num++;
-                Buffer1[Buffer_Num] = (float)DevPro.DevBaud;
+                Buffer1[Buffer_Num] = DevPro.DevBaud;
                 Buffer_Num++;
-                Buffer1[Buffer_Num] = (float)DevPro.IntegralC;
+                Buffer1[Buffer_Num] = DevPro.IntegralC;
                 Buffer_Num++;
                 byte[] buffer;
                 buffer = new byte[4];       //重新分配内存，值清零
@@ -599,7 +599,7 @@ namespace FenraLio.Calibration
                 Read_Buffer[Read_Num] = Convert.ToByte(DevPro.DevNum / 256);
                 Read_Num++;
                 //写配置信息
-                Read_Buffer[Read_Num] = (byte)1;
+                Read_Buffer[Read_Num] = 1;
                 Read_Num++;
                 //计算长度
                 Read_Buffer[3] = Convert.ToByte((Read_Num + 1) % 256);      //长度
@@ -637,7 +637,7 @@ namespace FenraLio.Calibration
                 ushort Buffer_Num = 0;
                 byte SUMCheck = 0;
                 float[] Buffer1 = new float[1024];
-                ushort NUM_Temp = 0;
+                ushort Coe_Num = 0;
                 //校准参数
                 Read_Buffer[0] = 0X55;
                 Read_Num++;
@@ -667,27 +667,27 @@ namespace FenraLio.Calibration
                             Dev_Model_Mes.Buffer[Error_Type, Num, 2 * i + 1] = DevInfo.RC_SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE];
                             break;
                         case DevError.Temp_Null:
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_A];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_B];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_C];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_A];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_B];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.TN[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Scale_Factor:
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_A];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_B];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_C];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_A];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_B];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Temp_Scale_Factor:
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_A];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_B];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, (int)DevInfo.DevValPro.LMS_C];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_A];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_B];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_C];
                             break;
                         case DevError.Cross_Couple:
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, (int)DevInfo.DevValPro.LMS_A];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 1] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, (int)DevInfo.DevValPro.LMS_B];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 2] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, (int)DevInfo.DevValPro.LMS_C];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 3] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, (int)DevInfo.DevValPro.LMS_A];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 4] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, (int)DevInfo.DevValPro.LMS_B];
-                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 5] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, (int)DevInfo.DevValPro.LMS_C];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, DevInfo.DevValPro.LMS_A];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 1] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, DevInfo.DevValPro.LMS_B];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 2] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 0, DevInfo.DevValPro.LMS_C];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 3] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, DevInfo.DevValPro.LMS_A];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 4] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, DevInfo.DevValPro.LMS_B];
+                            Dev_Model_Mes.Buffer[Error_Type, Num, 6 * i + 5] = DevInfo.CR[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, 1, DevInfo.DevValPro.LMS_C];
                             break;
                     }
                 }
@@ -698,22 +698,22 @@ namespace FenraLio.Calibration
                         // per axis: 2 for Rough, 3 for the fitted types and 6 for Cross_Couple.
                         // The values 18, 27 and 54 therefore match a SIGLE_DEVICE of 9. If
                         // SIGLE_DEVICE changes, these counts must change with it.
-                        NUM_Temp = 18;
+                        Coe_Num = 18;
                         break;
                     case DevError.Temp_Null:
-                        NUM_Temp = 27;
+                        Coe_Num = 27;
                         break;
                     case DevError.Scale_Factor:
-                        NUM_Temp = 27;
+                        Coe_Num = 27;
                         break;
                     case DevError.Temp_Scale_Factor:
-                        NUM_Temp = 27;
+                        Coe_Num = 27;
                         break;
                     case DevError.Cross_Couple:
-                        NUM_Temp = 54;
+                        Coe_Num = 54;
                         break;
                 }
-                for (ushort i = 0; i < NUM_Temp; i++)
+                for (ushort i = 0; i < Coe_Num; i++)
                 {
                     Buffer1[Buffer_Num] = Dev_Model_Mes.Buffer[Error_Type, Num, i];
                     Buffer_Num++;
@@ -888,7 +888,7 @@ namespace FenraLio.Calibration
                 Read_Buffer[Read_Num] = Convert.ToByte(Read_Num);      //长度
                 Read_Num++;
 
-                Read_Buffer[Read_Num] = (byte)1;                      //Flash操作
+                Read_Buffer[Read_Num] = 1;                      //Flash操作
                 Read_Num++;
 
                 Read_Buffer[3] = Convert.ToByte((Read_Num + 1) % 256);      //长度
@@ -938,49 +938,49 @@ namespace FenraLio.Calibration
                         LoadFilterToSerial();
                         break;
                     case 3:
-                        LoadCalToSerial(0, 0);
+                        LoadCalToSerial(DevError.Rough, 0);
                         break;
                     case 4:
-                        LoadCalToSerial(0, 1);
+                        LoadCalToSerial(DevError.Rough, 1);
                         break;
                     case 5:
-                        LoadCalToSerial(0, 2);
+                        LoadCalToSerial(DevError.Rough, 2);
                         break;
                     case 6:
-                        LoadCalToSerial(1, 0);
+                        LoadCalToSerial(DevError.Temp_Null, 0);
                         break;
                     case 7:
-                        LoadCalToSerial(1, 1);
+                        LoadCalToSerial(DevError.Temp_Null, 1);
                         break;
                     case 8:
-                        LoadCalToSerial(1, 2);
+                        LoadCalToSerial(DevError.Temp_Null, 2);
                         break;
                     case 9:
-                        LoadCalToSerial(2, 0);
+                        LoadCalToSerial(DevError.Scale_Factor, 0);
                         break;
                     case 10:
-                        LoadCalToSerial(2, 1);
+                        LoadCalToSerial(DevError.Scale_Factor, 1);
                         break;
                     case 11:
-                        LoadCalToSerial(2, 2);
+                        LoadCalToSerial(DevError.Scale_Factor, 2);
                         break;
                     case 12:
-                        LoadCalToSerial(3, 0);
+                        LoadCalToSerial(DevError.Temp_SF, 0);
                         break;
                     case 13:
-                        LoadCalToSerial(3, 1);
+                        LoadCalToSerial(DevError.Temp_SF, 1);
                         break;
                     case 14:
-                        LoadCalToSerial(3, 2);
+                        LoadCalToSerial(DevError.Temp_SF, 2);
                         break;
                     case 15:
-                        LoadCalToSerial(4, 0);
+                        LoadCalToSerial(DevError.Cross_Couple, 0);
                         break;
                     case 16:
-                        LoadCalToSerial(4, 1);
+                        LoadCalToSerial(DevError.Cross_Couple, 1);
                         break;
                     case 17:
-                        LoadCalToSerial(4, 2);
+                        LoadCalToSerial(DevError.Cross_Couple, 2);
                         break;
                     case 18:
                         LoadFlashOpToSerial();
@@ -1065,7 +1065,6 @@ namespace FenraLio.Calibration
 
         private void TabControl_IndexChange(object sender, EventArgs e)
         {
-            var SelIndex = CalConTabControl.SelectedIndex;
         }
 
         protected override void Dispose(bool disposing)

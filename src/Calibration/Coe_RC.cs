@@ -21,12 +21,12 @@ namespace FenraLio.Calibration
             // Modes above 1 are shifted up by one before the switch, so mode 2 becomes 3. Only the
             // shifted values 1 and 3 are handled; any other mode keeps every tab and fills no grid
             // from the store.
-            ushort DevMode = (ushort)DevPro.DevMode;
+            ushort devnum = (ushort)DevPro.DevMode;
             if (DevPro.DevMode > 1)
             {
-                DevMode++;
+                devnum++;
             }
-            switch (DevMode)
+            switch (devnum)
             {
                 // Mode 1 keeps only the combined-device tab and the "Others" tab.
                 case 1:
@@ -74,26 +74,25 @@ namespace FenraLio.Calibration
             FinDevView.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
             FinDevView.AllowUserToAddRows = false;
             FinDevView.Columns[0].ReadOnly = true;
-            ushort num = 0;
+            ushort row = 0;
             // The outer loop runs over sensor types and the inner loop over axes, so row n holds
             // array index n. For example, type 1, axis 2 is row 5 and index 1*3+2 = 5.
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     FinDevView.Rows.Add();
-                    FinDevView.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    FinDevView.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3)].ToString(), new object[0]);
-                    FinDevView.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3)].ToString(), new object[0]);
-                    num += 1;
+                    FinDevView.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    FinDevView.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis].ToString();
+                    FinDevView.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis].ToString();
+                    row++;
                 }
             }
         }
 
         /// <summary>
         /// Fills the first and second channel grids from index offsets 9 and 18 of the same arrays.
-        /// The apply and refresh handlers use SIGLE_DEVICE and SIGLE_DEVICE*2 as these offsets, so
-        /// the two only line up while SIGLE_DEVICE is 9.
+        /// These are SIGLE_DEVICE and SIGLE_DEVICE*2, the offsets the apply and refresh handlers use.
         /// </summary>
         private void DevMode2Dis()
         {
@@ -102,16 +101,16 @@ namespace FenraLio.Calibration
             Dev1View.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
             Dev1View.AllowUserToAddRows = false;
             Dev1View.Columns[0].ReadOnly = true;
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     Dev1View.Rows.Add();
-                    Dev1View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    Dev1View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + 9)].ToString(), new object[0]);
-                    Dev1View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + 9)].ToString(), new object[0]);
-                    num += 1;
+                    Dev1View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    Dev1View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE].ToString();
+                    Dev1View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE].ToString();
+                    row++;
                 }
             }
             Dev2View.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
@@ -119,16 +118,16 @@ namespace FenraLio.Calibration
             Dev2View.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
             Dev2View.AllowUserToAddRows = false;
             Dev2View.Columns[0].ReadOnly = true;
-            num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     Dev2View.Rows.Add();
-                    Dev2View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    Dev2View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + 18)].ToString(), new object[0]);
-                    Dev2View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + 18)].ToString(), new object[0]);
-                    num += 1;
+                    Dev2View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    Dev2View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2].ToString();
+                    Dev2View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2].ToString();
+                    row++;
                 }
             }
         }
@@ -140,31 +139,31 @@ namespace FenraLio.Calibration
         /// </summary>
         private void FinDevRCOk_Click(object sender, EventArgs e)
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     try
                     {
                         // float.Parse uses the current culture. The grid text comes from
                         // float.ToString in the same culture, so unedited values parse back to the
                         // same text.
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3)] = float.Parse(FinDevView.Rows[(int)num].Cells[1].Value.ToString());
+                        DevInfo.RC_Null[sensor * 3 + axis] = float.Parse(FinDevView.Rows[row].Cells[1].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3)] = 0f;
+                        DevInfo.RC_Null[sensor * 3 + axis] = 0f;
                     }
                     try
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3)] = float.Parse(FinDevView.Rows[(int)num].Cells[2].Value.ToString());
+                        DevInfo.RC_SF[sensor * 3 + axis] = float.Parse(FinDevView.Rows[row].Cells[2].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3)] = 1f;
+                        DevInfo.RC_SF[sensor * 3 + axis] = 1f;
                     }
-                    num += 1;
+                    row++;
                 }
             }
             // Saving happens on every apply, even when nothing changed. Values on other tabs are
@@ -177,28 +176,28 @@ namespace FenraLio.Calibration
         /// </summary>
         private void Dev1RCOk_Click(object sender, EventArgs e)
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     try
                     {
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = float.Parse(Dev1View.Rows[(int)num].Cells[1].Value.ToString());
+                        DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE] = float.Parse(Dev1View.Rows[row].Cells[1].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = 0f;
+                        DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE] = 0f;
                     }
                     try
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = float.Parse(Dev1View.Rows[(int)num].Cells[2].Value.ToString());
+                        DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE] = float.Parse(Dev1View.Rows[row].Cells[2].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)] = 1f;
+                        DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE] = 1f;
                     }
-                    num += 1;
+                    row++;
                 }
             }
             Cal_File.ExportRCData();
@@ -209,28 +208,28 @@ namespace FenraLio.Calibration
         /// </summary>
         private void Dev2RCOk_Click(object sender, EventArgs e)
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
                     try
                     {
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = float.Parse(Dev2View.Rows[(int)num].Cells[1].Value.ToString());
+                        DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2] = float.Parse(Dev2View.Rows[row].Cells[1].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = 0f;
+                        DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2] = 0f;
                     }
                     try
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = float.Parse(Dev2View.Rows[(int)num].Cells[2].Value.ToString());
+                        DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2] = float.Parse(Dev2View.Rows[row].Cells[2].Value.ToString());
                     }
                     catch
                     {
-                        DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)] = 1f;
+                        DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2] = 1f;
                     }
-                    num += 1;
+                    row++;
                 }
             }
             Cal_File.ExportRCData();
@@ -243,15 +242,15 @@ namespace FenraLio.Calibration
         /// </summary>
         private void FinDevViewRefresh()
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
-                    FinDevView.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    FinDevView.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3)].ToString(), new object[0]);
-                    FinDevView.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3)].ToString(), new object[0]);
-                    num += 1;
+                    FinDevView.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    FinDevView.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis].ToString();
+                    FinDevView.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis].ToString();
+                    row++;
                 }
             }
         }
@@ -262,30 +261,30 @@ namespace FenraLio.Calibration
         /// </summary>
         private void Dev1ViewRefresh()
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
-                    Dev1View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    Dev1View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)].ToString(), new object[0]);
-                    Dev1View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE)].ToString(), new object[0]);
-                    num += 1;
+                    Dev1View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    Dev1View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE].ToString();
+                    Dev1View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE].ToString();
+                    row++;
                 }
             }
         }
 
         private void Dev2ViewRefresh()
         {
-            ushort num = 0;
-            for (ushort num2 = 0; num2 < 3; num2 += 1)
+            ushort row = 0;
+            for (ushort sensor = 0; sensor < 3; sensor++)
             {
-                for (ushort num3 = 0; num3 < 3; num3 += 1)
+                for (ushort axis = 0; axis < 3; axis++)
                 {
-                    Dev2View.Rows[(int)num].Cells[0].Value = string.Format(DevInfo.DevValPro.XYZ[(int)num3] + "轴" + DevInfo.DevValPro.HGAM[(int)num2], new object[0]);
-                    Dev2View.Rows[(int)num].Cells[1].Value = string.Format(DevInfo.RC_Null[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)].ToString(), new object[0]);
-                    Dev2View.Rows[(int)num].Cells[2].Value = string.Format(DevInfo.RC_SF[(int)(num2 * 3 + num3 + DevInfo.DevValPro.SIGLE_DEVICE * 2)].ToString(), new object[0]);
-                    num += 1;
+                    Dev2View.Rows[row].Cells[0].Value = DevInfo.DevValPro.XYZ[axis] + "轴" + DevInfo.DevValPro.HGAM[sensor];
+                    Dev2View.Rows[row].Cells[1].Value = DevInfo.RC_Null[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2].ToString();
+                    Dev2View.Rows[row].Cells[2].Value = DevInfo.RC_SF[sensor * 3 + axis + DevInfo.DevValPro.SIGLE_DEVICE * 2].ToString();
+                    row++;
                 }
             }
         }
