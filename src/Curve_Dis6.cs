@@ -66,10 +66,10 @@ namespace FenraLio
             myPane.Title.Text = Define.Curve_Config_Type;
             myPane.XAxis.Title.Text = PicSet.ChxLabel[Num];
             myPane.YAxis.Title.Text = PicSet.ChyLabel[Num];
-            FontSpec specific = new FontSpec("黑体", 12f, Color.Red, false, false, false);
-            myPane.Title.FontSpec = specific;
-            myPane.XAxis.Title.FontSpec = specific;
-            myPane.YAxis.Title.FontSpec = specific;
+            FontSpec fs = new FontSpec("黑体", 12f, Color.Red, false, false, false);
+            myPane.Title.FontSpec = fs;
+            myPane.XAxis.Title.FontSpec = fs;
+            myPane.YAxis.Title.FontSpec = fs;
             // Curves beyond index 5 fall back to list1 and red.
             for (ushort i = 0; i < PicSet.ChCount[Num]; i = (ushort) (i + 1))
             {

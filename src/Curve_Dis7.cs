@@ -69,10 +69,10 @@ namespace FenraLio
             // lookup is indexed by it.
             myPane.XAxis.Title.Text = PicSet.ChxLabel[Num];
             myPane.YAxis.Title.Text = PicSet.ChyLabel[Num];
-            FontSpec specific = new FontSpec("黑体", 12f, Color.Red, false, false, false);
-            myPane.Title.FontSpec = specific;
-            myPane.XAxis.Title.FontSpec = specific;
-            myPane.YAxis.Title.FontSpec = specific;
+            FontSpec fs = new FontSpec("黑体", 12f, Color.Red, false, false, false);
+            myPane.Title.FontSpec = fs;
+            myPane.XAxis.Title.FontSpec = fs;
+            myPane.YAxis.Title.FontSpec = fs;
             // Only the first six indices get their own list and color. Higher indices keep the
             // defaults, so their curves share list1 and draw in red.
             for (ushort i = 0; i < PicSet.ChCount[Num]; i = (ushort) (i + 1))
