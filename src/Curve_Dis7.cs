@@ -158,14 +158,14 @@ namespace FenraLio
             this.zedCurveDis.ScrollMinX = 0.0;
             this.zedCurveDis.ScrollMinY = 0.0;
             this.zedCurveDis.ScrollMinY2 = 0.0;
-            this.zedCurveDis.Size = new Size(0x252, 0x13f);
+            this.zedCurveDis.Size = new Size(594, 319);
             this.zedCurveDis.TabIndex = 0;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
-            base.ClientSize = new Size(0x252, 0x13f);
+            base.ClientSize = new Size(594, 319);
             base.Controls.Add(this.zedCurveDis);
-            this.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.Name = "Curve_Dis7";
             this.Text = "Curve_Dis";
