@@ -52,7 +52,7 @@ namespace FenraLio
         private void Curve_Dis_Load(object sender, EventArgs e)
         {
             Num = Define.WindowStatus.CurveDisNum;
-            this.Text = (string)Config.PicSet.Title.GetValue(Num);
+            this.Text = Config.PicSet.Title[Num];
             Define.WindowStatus.CDFlag2 = true;
             // The timer is started only if the serial link is already up when the window loads;
             // nothing in this class starts it later.
@@ -72,8 +72,8 @@ namespace FenraLio
         {
             GraphPane myPane = zgc.GraphPane;
             myPane.Title.Text = Define.Curve_Config_Type;
-            myPane.XAxis.Title.Text = (string)Config.PicSet.ChxLabel.GetValue(Num);
-            myPane.YAxis.Title.Text = (string)Config.PicSet.ChyLabel.GetValue(Num);
+            myPane.XAxis.Title.Text = Config.PicSet.ChxLabel[Num];
+            myPane.YAxis.Title.Text = Config.PicSet.ChyLabel[Num];
 
             FontSpec fs = new FontSpec("黑体",12,System.Drawing.Color.Red,false,false,false);
             myPane.Title.FontSpec = fs;     //更改标题的样式
@@ -96,7 +96,7 @@ namespace FenraLio
                 }
                 // This adds curves on every call, so calling createPane more than once on the same
                 // pane would duplicate them.
-                myPane.AddCurve((string)Config.PicSet.ChName.GetValue(Num, i), list, color, SymbolType.None);   //绘制曲线
+                myPane.AddCurve(Config.PicSet.ChName[Num, i], list, color, SymbolType.None);   //绘制曲线
             }
             myPane.Fill = new Fill(System.Drawing.Color.White, System.Drawing.Color.Transparent, 45);
             myPane.XAxis.Scale.MaxAuto = true;
@@ -300,7 +300,7 @@ namespace FenraLio
         private void Curve_Dis_Load(object sender, EventArgs e)
         {
             Num = Define.WindowStatus.CurveDisNum;
-            this.Text = (string)Config.PicSet.Title.GetValue(Num);
+            this.Text = Config.PicSet.Title[Num];
             Define.WindowStatus.CDFlag3 = true;
             // The timer runs only when the serial link is up at load.
             if (Define.SerialConnectFlag == true)   //串口连接成功才使能数据接收定时器
@@ -317,8 +317,8 @@ namespace FenraLio
         {
             GraphPane myPane = zgc.GraphPane;
             myPane.Title.Text = Define.Curve_Config_Type;
-            myPane.XAxis.Title.Text = (string)Config.PicSet.ChxLabel.GetValue(Num);
-            myPane.YAxis.Title.Text = (string)Config.PicSet.ChyLabel.GetValue(Num);
+            myPane.XAxis.Title.Text = Config.PicSet.ChxLabel[Num];
+            myPane.YAxis.Title.Text = Config.PicSet.ChyLabel[Num];
 
             FontSpec fs = new FontSpec("黑体", 12, System.Drawing.Color.Red, false, false, false);
             myPane.Title.FontSpec = fs;     //更改标题的样式
@@ -338,7 +338,7 @@ namespace FenraLio
                     case 5: color = System.Drawing.Color.Gray; list = list6; break;
                 }
                 // Curves are added on each call; createPane is meant to run once per pane.
-                myPane.AddCurve((string)Config.PicSet.ChName.GetValue(Num, i), list, color, SymbolType.None);   //绘制曲线
+                myPane.AddCurve(Config.PicSet.ChName[Num, i], list, color, SymbolType.None);   //绘制曲线
             }
             myPane.Fill = new Fill(System.Drawing.Color.White, System.Drawing.Color.Transparent, 45);
             myPane.XAxis.Scale.MaxAuto = true;
@@ -525,7 +525,7 @@ namespace FenraLio
         private void Curve_Dis_Load(object sender, EventArgs e)
         {
             Num = Define.WindowStatus.CurveDisNum;
-            this.Text = (string)Config.PicSet.Title.GetValue(Num);
+            this.Text = Config.PicSet.Title[Num];
             Define.WindowStatus.CDFlag4 = true;
             // The timer is enabled only if the serial link is connected at load.
             if (Define.SerialConnectFlag == true)   //串口连接成功才使能数据接收定时器
@@ -542,8 +542,8 @@ namespace FenraLio
         {
             GraphPane myPane = zgc.GraphPane;
             myPane.Title.Text = Define.Curve_Config_Type;
-            myPane.XAxis.Title.Text = (string)Config.PicSet.ChxLabel.GetValue(Num);
-            myPane.YAxis.Title.Text = (string)Config.PicSet.ChyLabel.GetValue(Num);
+            myPane.XAxis.Title.Text = Config.PicSet.ChxLabel[Num];
+            myPane.YAxis.Title.Text = Config.PicSet.ChyLabel[Num];
 
             FontSpec fs = new FontSpec("黑体", 12, System.Drawing.Color.Red, false, false, false);
             myPane.Title.FontSpec = fs;     //更改标题的样式
@@ -563,7 +563,7 @@ namespace FenraLio
                     case 5: color = System.Drawing.Color.Gray; list = list6; break;
                 }
                 // Curves are added on every call, so createPane should run only once per pane.
-                myPane.AddCurve((string)Config.PicSet.ChName.GetValue(Num, i), list, color, SymbolType.None);   //绘制曲线
+                myPane.AddCurve(Config.PicSet.ChName[Num, i], list, color, SymbolType.None);   //绘制曲线
             }
             myPane.Fill = new Fill(System.Drawing.Color.White, System.Drawing.Color.Transparent, 45);
             myPane.XAxis.Scale.MaxAuto = true;
