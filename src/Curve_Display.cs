@@ -178,12 +178,12 @@ namespace FenraLio
                 {
                     switch (i)
                     {
-                        case 0:list1.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 1:list2.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 2:list3.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 3:list4.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 4:list5.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 5:list6.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 0:list1.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 1:list2.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 2:list3.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 3:list4.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 4:list5.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 5:list6.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
                         // Only six point lists exist, so channels beyond the sixth get no points.
                         default: break;
                     }
@@ -406,12 +406,12 @@ namespace FenraLio
                 {
                     switch (i)
                     {
-                        case 0: list1.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 1: list2.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 2: list3.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 3: list4.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 4: list5.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 5: list6.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 0: list1.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 1: list2.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 2: list3.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 3: list4.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 4: list5.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 5: list6.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
                         default: break;
                     }
                 }
@@ -630,12 +630,12 @@ namespace FenraLio
                 {
                     switch (i)
                     {
-                        case 0: list1.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 1: list2.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 2: list3.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 3: list4.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 4: list5.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
-                        case 5: list6.Add((double)Define.DevOputData[TimeChannel], (double)Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 0: list1.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 1: list2.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 2: list3.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 3: list4.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 4: list5.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
+                        case 5: list6.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]); break;
                         default: break;
                     }
                 }
