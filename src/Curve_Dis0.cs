@@ -124,13 +124,12 @@ namespace FenraLio
 
                 // The curve keeps a reference to the list, so later Add and Clear calls on it show
                 // up on the next refresh.
-                LineItem myCurve = myPane.AddCurve(Config.PicSet.ChName[Num, i],
+                myPane.AddCurve(Config.PicSet.ChName[Num, i],
                      list, color, SymbolType.None);
             }
 
             //设置图像绘制区域为白色
-            ZedGraph.Fill fill = new ZedGraph.Fill(Color.White, Color.Transparent, 45f);
-            myPane.Fill = fill;
+            myPane.Fill = new ZedGraph.Fill(Color.White, Color.Transparent, 45f);
             //X坐标随数据更新而变化
             myPane.XAxis.Scale.MaxAuto = true;
             //Y坐标随数据更新而变化
