@@ -196,7 +196,7 @@ namespace FenraLio
                                 break;
 
                             case 2:
-                                list3.Clear(); ;
+                                list3.Clear();
                                 break;
 
                             case 3:
