@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Threading;
 using System.Drawing;
 
 namespace FenraLio
