@@ -183,29 +183,29 @@ namespace FenraLio
                 // per curve.
                 if (DataDisCount > Define.Setting.RemovePointTre)
                 {
-                    for (ushort i1 = 0; i1 < Config.PicSet.ChCount[Num]; i1++)
+                    for (ushort i = 0; i < Config.PicSet.ChCount[Num]; i++)
                     {
-                        if (i1 == 0)
+                        if (i == 0)
                         {
                             list1.Clear();
                         }
-                        else if (i1 == 1)
+                        else if (i == 1)
                         {
                             list2.Clear();
                         }
-                        else if (i1 == 2)
+                        else if (i == 2)
                         {
                             list3.Clear();
                         }
-                        else if (i1 == 3)
+                        else if (i == 3)
                         {
                             list4.Clear();
                         }
-                        else if (i1 == 4)
+                        else if (i == 4)
                         {
                             list5.Clear();
                         }
-                        else if (i1 == 5)
+                        else if (i == 5)
                         {
                             list6.Clear();
                         }
@@ -220,31 +220,31 @@ namespace FenraLio
 
                 // Points are appended after any clear in the same tick, so a fresh plot starts
                 // with one point rather than none.
-                for (ushort i2 = 0; i2 < Config.PicSet.ChCount[Num]; i2++)
+                for (ushort i = 0; i < Config.PicSet.ChCount[Num]; i++)
                 {
-                    if (i2 == 0)
+                    if (i == 0)
                     {
-                        list1.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num,i2]]);
+                        list1.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num,i]]);
                     }
-                    else if (i2 == 1)
+                    else if (i == 1)
                     {
-                        list2.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i2]]);
+                        list2.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]);
                     }
-                    else if (i2 == 2)
+                    else if (i == 2)
                     {
-                        list3.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i2]]);
+                        list3.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]);
                     }
-                    else if (i2 == 3)
+                    else if (i == 3)
                     {
-                        list4.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i2]]);
+                        list4.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]);
                     }
-                    else if (i2 == 4)
+                    else if (i == 4)
                     {
-                        list5.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i2]]);
+                        list5.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]);
                     }
-                    else if (i2 == 5)
+                    else if (i == 5)
                     {
-                        list6.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i2]]);
+                        list6.Add(Define.DevOputData[TimeChannel], Define.DevOputData[Config.PicSet.ChNum[Num, i]]);
                     }
                 }
                 // AxisChange must follow the adds so auto-scaled Y picks up the new values before
