@@ -12,7 +12,7 @@ namespace FenraLio
             mForm = f;
 			InitializeComponent();
             // Subscribed to the main form's event until this window closes (Form_Close).
-            f.MyEvent += new ELVALIO_MainForm.MyDelegate(b_MyEvent);
+            f.MyEvent += new ELVALIO_MainForm.MyDelegate(MainForm_MyEvent);
             createPane(zedGPSCurve);
         }
 
@@ -54,7 +54,7 @@ namespace FenraLio
         private void GPS_Pos_Load(object sender, System.EventArgs e)
         {
         }
-        private void b_MyEvent()
+        private void MainForm_MyEvent()
         {
             ZedGraph.GraphPane pane = this.zedGPSCurve.GraphPane;
 
@@ -103,7 +103,7 @@ namespace FenraLio
         /// </summary>
         private void Form_Close(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            mForm.MyEvent -= new ELVALIO_MainForm.MyDelegate(b_MyEvent);
+            mForm.MyEvent -= new ELVALIO_MainForm.MyDelegate(MainForm_MyEvent);
             // Resetting the shared counter makes a reopened window start a full 100-event cycle.
             Define.DataDisGPSCount = 0;
 
