@@ -89,9 +89,9 @@ namespace FenraLio
                             Define.DevBufferData[i, 11] = Define.DevBufferData[i - 1, 11];
                         }
                     }
-                    double t = Define.DevBufferData[i, 11];     //x坐标
-                        double c = Define.DevBufferData[i, 12];     //y坐标
-                        list1.Add(t, c);
+                    double x = Define.DevBufferData[i, 11];     //x坐标
+                    double y = Define.DevBufferData[i, 12];     //y坐标
+                    list1.Add(x, y);
                 }
             }
             zedGPSCurve.AxisChange();
