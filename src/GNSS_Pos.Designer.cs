@@ -53,7 +53,7 @@ namespace FenraLio
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "GNSS经纬度显示";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Close);
-            this.Load += new System.EventHandler(this.GPS_Pos_Load);
+            this.Load += new System.EventHandler(this.GNSS_Pos_Load);
             this.ResumeLayout(false);
         }
 

@@ -46,7 +46,7 @@ namespace FenraLio
             zgc.AxisChange();
             this.Refresh();
         }
-        private void GPS_Pos_Load(object sender, EventArgs e)
+        private void GNSS_Pos_Load(object sender, EventArgs e)
         {
             GNSSTimer1.Enabled = true;
         }
