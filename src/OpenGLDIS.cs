@@ -91,9 +91,9 @@ namespace FenraLio
         private void Timer1_Tick(object sender, EventArgs e)
         {
             // This reads slots 4, 5 and 6, so the output data must hold at least seven entries.
-            _x = Define.DevOputData[(int)DevOutName.GX_R];
-            _y = Define.DevOputData [(int)DevOutName.GY_R ];
-            _z = Define.DevOputData[(int)DevOutName.GZ_R];
+            _x = Define.DevOputData[DevOutName.GX_R];
+            _y = Define.DevOputData[DevOutName.GY_R];
+            _z = Define.DevOputData[DevOutName.GZ_R];
         }
         /// <summary>
         /// 窗口关闭，停止timer

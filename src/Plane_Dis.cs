@@ -29,9 +29,9 @@ namespace FenraLio
 
         private void PDTimer_Tick(object sender, EventArgs e)
         {
-            _roll = Define.DevOputData[(int)DevOutName.GX_R];
-            _pitch = Define.DevOputData[(int)DevOutName.GY_R];
-            _yaw = Define.DevOputData[(int)DevOutName.GZ_R];
+            _roll = Define.DevOputData[DevOutName.GX_R];
+            _pitch = Define.DevOputData[DevOutName.GY_R];
+            _yaw = Define.DevOputData[DevOutName.GZ_R];
             RollValue.Text = _roll.ToString("F2");
             PitchValue.Text = _pitch.ToString("F2");
             YawValue.Text = _yaw.ToString("F2");
