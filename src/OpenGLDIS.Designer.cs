@@ -32,7 +32,7 @@ namespace FenraLio
             this.openGLCtrl1.Name = "openGLCtrl1";
             this.openGLCtrl1.Size = new System.Drawing.Size(458, 373);
             this.openGLCtrl1.TabIndex = 0;
-            this.openGLCtrl1.OpenGLDraw += new System.Windows.Forms.PaintEventHandler(this.openGLControl1_OpenGLDraw);
+            this.openGLCtrl1.OpenGLDraw += new System.Windows.Forms.PaintEventHandler(this.openGLCtrl1_OpenGLDraw);
             // 
             // OPenTimer
             // 

@@ -38,7 +38,7 @@ namespace FenraLio
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void openGLControl1_OpenGLDraw(object sender, System.Windows.Forms.PaintEventArgs e)
+        private void openGLCtrl1_OpenGLDraw(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             //正面       
             OpenGL m_openGL = openGLCtrl1.OpenGL;
