@@ -378,7 +378,7 @@ namespace FenraLio.Tests
                     .Invoke(pdr, new object[] { map, new MouseEventArgs(MouseButtons.Left, 1, 100, 50, 0) });
                 c.Send(Ui.Frame(new float[11].Concat(new[] { 20f, -10f }).ToArray()));
                 Ui.Click(pdr, "StartNav_Click");
-                var track = (System.Drawing.Point[])Ui.Field(pdr, "temps");
+                var track = (System.Drawing.Point[])Ui.Field(pdr, "TrackPoints");
                 Assert.True(Ui.Until(() => (uint)Ui.Field(pdr, "PointCount") > 1));
                 Assert.Equal(new System.Drawing.Point(100, 50), track[0]);
                 Assert.Equal(new System.Drawing.Point(120, 40), track[1]);

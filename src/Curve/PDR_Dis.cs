@@ -16,7 +16,7 @@ namespace FenraLio.Curve
             public static float Y;
         }
         Point ZeroPoint;                      //不同敷设情况下的原点(和系数相关，重置后由初始点改变)
-        Point[] temps = new Point[10000];     //记录PDR设备点坐标,最大值10000
+        Point[] TrackPoints = new Point[10000];     //记录PDR设备点坐标,最大值10000
         UInt32 PointCount;                    //已记录的点数
         float XscaleValue = 1;                //x比例
         float YscaleValue = 1;                
@@ -37,7 +37,7 @@ namespace FenraLio.Curve
         {
             Graphics g = e.Graphics;
             Pen p = new Pen(pencolor, 2);
-            // When navigation is stopped, only the start marker at temps[0] is drawn and any drawn
+            // When navigation is stopped, only the start marker at TrackPoints[0] is drawn and any drawn
             // path is cleared.
             if (Define.PDR.StartPDRFlag == false)
             {
@@ -45,24 +45,24 @@ namespace FenraLio.Curve
                 {
                     g.Clear(this.BackColor);
                 }
-                Rectangle rec = new Rectangle(temps[0], new Size(10, 10));
+                Rectangle rec = new Rectangle(TrackPoints[0], new Size(10, 10));
                 g.DrawRectangle(p, rec);
             }
             else
             {
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
-                Rectangle rec = new Rectangle(temps[0], new Size(10, 10));
+                Rectangle rec = new Rectangle(TrackPoints[0], new Size(10, 10));
                 g.DrawRectangle(p, rec);
                 if (PointCount > 0)
                 {
                     // The circle marks the latest sample, and the square drawn above marks the
                     // start.
-                    g.DrawEllipse(p, temps[PointCount - 1].X, temps[PointCount - 1].Y, 10, 10);
+                    g.DrawEllipse(p, TrackPoints[PointCount - 1].X, TrackPoints[PointCount - 1].Y, 10, 10);
                     // PointCount is unsigned, so this loop runs only when PointCount is at least
                     // 1; the check above guarantees that.
                     for (int i = 0; i < (PointCount - 1); i++)
                     {
-                        g.DrawLine(p, temps[i], temps[i + 1]);
+                        g.DrawLine(p, TrackPoints[i], TrackPoints[i + 1]);
                     }
                 }
             }
@@ -103,8 +103,8 @@ namespace FenraLio.Curve
                 // Each sample is the chosen channel's value minus the zero captured from it at the
                 // last stop, times the scale, plus the clicked origin. Example: raw 25, zero 20,
                 // scale 3, origin 100 gives pixel 115.
-                temps[PointCount].X = (int)((Define.DevOputData[x - 1] - DevZeroPoint.X) * XscaleValue) + ZeroPoint.X;
-                temps[PointCount].Y = (int)((Define.DevOputData[y - 1] - DevZeroPoint.Y) * YscaleValue) + ZeroPoint.Y;
+                TrackPoints[PointCount].X = (int)((Define.DevOputData[x - 1] - DevZeroPoint.X) * XscaleValue) + ZeroPoint.X;
+                TrackPoints[PointCount].Y = (int)((Define.DevOputData[y - 1] - DevZeroPoint.Y) * YscaleValue) + ZeroPoint.Y;
                 PointCount++;
                 // The track buffer is reused from index 0 after 10000 samples, so older points are
                 // overwritten.
@@ -127,7 +127,7 @@ namespace FenraLio.Curve
                 if (Define.PDR.StartPDRFlag == false)
                 {
                     start = e.Location;          //记录鼠标起点(用于地图匹配，显示PDR图形标准坐标)         
-                    temps[0] = start;            //PDR显示起点
+                    TrackPoints[0] = start;            //PDR显示起点
                     ZeroPoint = start;           //PDR零点
                     PointCount = 1;
                 }
