@@ -79,9 +79,9 @@ namespace FenraLio.Curve
             OpenMap.FilterIndex = 1;
             if (OpenMap.ShowDialog() == DialogResult.OK)
             {
-                Bitmap abc = new Bitmap(OpenMap.FileName.ToString());
+                Bitmap map = new Bitmap(OpenMap.FileName);
                 if (MapPicture.Image != null) MapPicture.Image.Dispose();   //释放上一张地图及其文件
-                MapPicture.Image = abc;
+                MapPicture.Image = map;
             }
         }
         /*********************************************************
