@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using FenraLio.Caculate;
-using FenraLio.Curve;
 
 namespace FenraLio.Curve
 {
