@@ -554,9 +554,9 @@ namespace FenraLio
                     {// 已打开2D窗口，但定时器关闭时
                         PDForm.PDTimer.Enabled = true;
                     }
-                    if (TDDis.OPenTimer.Enabled == false && Define.WindowStatus.ThreeDisFlag)
+                    if (TDDis.OpenGLTimer.Enabled == false && Define.WindowStatus.ThreeDisFlag)
                     {// 已打开3D窗口，但定时器关闭时
-                        TDDis.OPenTimer.Enabled = true;
+                        TDDis.OpenGLTimer.Enabled = true;
                     }
                     if (PDRForm.PDRTimer.Enabled == false && Define.WindowStatus.PDRDisFlag)
                     {// 已打开PDR窗口，但定时器关闭时
@@ -660,9 +660,9 @@ namespace FenraLio
                     {// 串口关闭2D窗口定时器无效
                         PDForm.PDTimer.Enabled = false;
                     }
-                    if (TDDis.OPenTimer.Enabled == true)
+                    if (TDDis.OpenGLTimer.Enabled == true)
                     {// 串口关闭3d窗口定时器无效
-                        TDDis.OPenTimer.Enabled = false;
+                        TDDis.OpenGLTimer.Enabled = false;
                     }
                     if (PDRForm.PDRTimer.Enabled == true)
                     {// 串口关闭PDR窗口定时器无效

@@ -19,7 +19,7 @@ namespace FenraLio
         {
             this.components = new System.ComponentModel.Container();
             this.openGLCtrl1 = new SharpGL.OpenGLCtrl();
-            this.OPenTimer = new System.Windows.Forms.Timer(this.components);
+            this.OpenGLTimer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // openGLCtrl1
@@ -34,9 +34,9 @@ namespace FenraLio
             this.openGLCtrl1.TabIndex = 0;
             this.openGLCtrl1.OpenGLDraw += new System.Windows.Forms.PaintEventHandler(this.openGLCtrl1_OpenGLDraw);
             // 
-            // OPenTimer
+            // OpenGLTimer
             // 
-            this.OPenTimer.Tick += new System.EventHandler(this.Timer1_Tick);
+            this.OpenGLTimer.Tick += new System.EventHandler(this.Timer1_Tick);
             // 
             // OpenGLDIS
             // 
@@ -55,6 +55,6 @@ namespace FenraLio
         #endregion
 
         private SharpGL.OpenGLCtrl openGLCtrl1;
-        public System.Windows.Forms.Timer OPenTimer;
+        public System.Windows.Forms.Timer OpenGLTimer;
     }
 }

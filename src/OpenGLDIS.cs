@@ -21,13 +21,13 @@ namespace FenraLio
         {
             // 20 ms gives 50 readings per second, while the GL control redraws at 10 frames per
             // second, so about five readings are replaced per drawn frame.
-            OPenTimer.Interval = 20;
-		    OPenTimer.Tick += new EventHandler(Timer1_Tick);
-             // The timer starts only if a port is connected at load time. OPenTimer is public, so
+            OpenGLTimer.Interval = 20;
+		    OpenGLTimer.Tick += new EventHandler(Timer1_Tick);
+             // The timer starts only if a port is connected at load time. OpenGLTimer is public, so
              // enabling it later is left to the caller.
              if (Define.SerialConnectFlag)
             {
-                OPenTimer.Enabled = true; 
+                OpenGLTimer.Enabled = true; 
             } 
         }
             
@@ -105,9 +105,9 @@ namespace FenraLio
              // Closing reports Cancel to a ShowDialog caller and stops the timer, so no ticks
              // arrive after close.
              this.DialogResult = DialogResult.Cancel;
-             if (OPenTimer.Enabled)
+             if (OpenGLTimer.Enabled)
              {
-                 OPenTimer.Enabled = false;
+                 OpenGLTimer.Enabled = false;
              }
 
         }
