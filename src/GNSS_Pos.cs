@@ -61,8 +61,6 @@ namespace FenraLio
         }
         private void GNSSTimer1_Tick(object sender, EventArgs e)
         {
-            GraphPane gp = zedGPSCurve.GraphPane;
-
             Define.DataDisGNSSCount++;
 
 

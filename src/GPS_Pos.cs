@@ -56,8 +56,6 @@ namespace FenraLio
         }
         private void MainForm_MyEvent()
         {
-            ZedGraph.GraphPane pane = this.zedGPSCurve.GraphPane;
-
             // Shared global counter: every 100th event clears the track and skips drawing, so the
             // track holds at most 99 batches of BUFFERNUM points.
             Define.DataDisGPSCount++;
