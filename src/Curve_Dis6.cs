@@ -66,10 +66,10 @@ namespace FenraLio
             myPane.Title.Text = Define.Curve_Config_Type;
             myPane.XAxis.Title.Text = PicSet.ChxLabel[Num];
             myPane.YAxis.Title.Text = PicSet.ChyLabel[Num];
-            FontSpec specific = new FontSpec("黑体", 12f, Color.Red, false, false, false);
-            myPane.Title.FontSpec = specific;
-            myPane.XAxis.Title.FontSpec = specific;
-            myPane.YAxis.Title.FontSpec = specific;
+            FontSpec fs = new FontSpec("黑体", 12f, Color.Red, false, false, false);
+            myPane.Title.FontSpec = fs;
+            myPane.XAxis.Title.FontSpec = fs;
+            myPane.YAxis.Title.FontSpec = fs;
             // Curves beyond index 5 fall back to list1 and red.
             for (ushort i = 0; i < PicSet.ChCount[Num]; i = (ushort) (i + 1))
             {
@@ -152,14 +152,14 @@ namespace FenraLio
             this.zedCurveDis.ScrollMinX = 0.0;
             this.zedCurveDis.ScrollMinY = 0.0;
             this.zedCurveDis.ScrollMinY2 = 0.0;
-            this.zedCurveDis.Size = new Size(0x252, 0x13f);
+            this.zedCurveDis.Size = new Size(594, 319);
             this.zedCurveDis.TabIndex = 0;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
-            base.ClientSize = new Size(0x252, 0x13f);
+            base.ClientSize = new Size(594, 319);
             base.Controls.Add(this.zedCurveDis);
-            this.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.Name = "Curve_Dis";
             this.Text = "Curve_Dis";

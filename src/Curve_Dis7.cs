@@ -69,10 +69,10 @@ namespace FenraLio
             // lookup is indexed by it.
             myPane.XAxis.Title.Text = PicSet.ChxLabel[Num];
             myPane.YAxis.Title.Text = PicSet.ChyLabel[Num];
-            FontSpec specific = new FontSpec("黑体", 12f, Color.Red, false, false, false);
-            myPane.Title.FontSpec = specific;
-            myPane.XAxis.Title.FontSpec = specific;
-            myPane.YAxis.Title.FontSpec = specific;
+            FontSpec fs = new FontSpec("黑体", 12f, Color.Red, false, false, false);
+            myPane.Title.FontSpec = fs;
+            myPane.XAxis.Title.FontSpec = fs;
+            myPane.YAxis.Title.FontSpec = fs;
             // Only the first six indices get their own list and color. Higher indices keep the
             // defaults, so their curves share list1 and draw in red.
             for (ushort i = 0; i < PicSet.ChCount[Num]; i = (ushort) (i + 1))
@@ -158,14 +158,14 @@ namespace FenraLio
             this.zedCurveDis.ScrollMinX = 0.0;
             this.zedCurveDis.ScrollMinY = 0.0;
             this.zedCurveDis.ScrollMinY2 = 0.0;
-            this.zedCurveDis.Size = new Size(0x252, 0x13f);
+            this.zedCurveDis.Size = new Size(594, 319);
             this.zedCurveDis.TabIndex = 0;
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
-            base.ClientSize = new Size(0x252, 0x13f);
+            base.ClientSize = new Size(594, 319);
             base.Controls.Add(this.zedCurveDis);
-            this.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.Font = new Font("宋体", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
             base.FormBorderStyle = FormBorderStyle.FixedSingle;
             base.Name = "Curve_Dis7";
             this.Text = "Curve_Dis";

@@ -12,7 +12,7 @@ namespace FenraLio
             mForm = f;
 			InitializeComponent();
             // Subscribed to the main form's event until this window closes (Form_Close).
-            f.MyEvent += new ELVALIO_MainForm.MyDelegate(b_MyEvent);
+            f.MyEvent += new ELVALIO_MainForm.MyDelegate(MainForm_MyEvent);
             createPane(zedGPSCurve);
         }
 
@@ -54,10 +54,8 @@ namespace FenraLio
         private void GPS_Pos_Load(object sender, System.EventArgs e)
         {
         }
-        private void b_MyEvent()
+        private void MainForm_MyEvent()
         {
-            ZedGraph.GraphPane pane = this.zedGPSCurve.GraphPane;
-
             // Shared global counter: every 100th event clears the track and skips drawing, so the
             // track holds at most 99 batches of BUFFERNUM points.
             Define.DataDisGPSCount++;
@@ -89,9 +87,9 @@ namespace FenraLio
                             Define.DevBufferData[i, 11] = Define.DevBufferData[i - 1, 11];
                         }
                     }
-                    double t = Define.DevBufferData[i, 11];     //x坐标
-                        double c = Define.DevBufferData[i, 12];     //y坐标
-                        list1.Add(t, c);
+                    double x = Define.DevBufferData[i, 11];     //x坐标
+                    double y = Define.DevBufferData[i, 12];     //y坐标
+                    list1.Add(x, y);
                 }
             }
             zedGPSCurve.AxisChange();
@@ -103,7 +101,7 @@ namespace FenraLio
         /// </summary>
         private void Form_Close(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            mForm.MyEvent -= new ELVALIO_MainForm.MyDelegate(b_MyEvent);
+            mForm.MyEvent -= new ELVALIO_MainForm.MyDelegate(MainForm_MyEvent);
             // Resetting the shared counter makes a reopened window start a full 100-event cycle.
             Define.DataDisGPSCount = 0;
 

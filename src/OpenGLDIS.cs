@@ -21,13 +21,13 @@ namespace FenraLio
         {
             // 20 ms gives 50 readings per second, while the GL control redraws at 10 frames per
             // second, so about five readings are replaced per drawn frame.
-            OPenTimer.Interval = 20;
-		    OPenTimer.Tick += new EventHandler(Timer1_Tick);
-             // The timer starts only if a port is connected at load time. OPenTimer is public, so
+            OpenGLTimer.Interval = 20;
+		    OpenGLTimer.Tick += new EventHandler(Timer1_Tick);
+             // The timer starts only if a port is connected at load time. OpenGLTimer is public, so
              // enabling it later is left to the caller.
              if (Define.SerialConnectFlag)
             {
-                OPenTimer.Enabled = true; 
+                OpenGLTimer.Enabled = true; 
             } 
         }
             
@@ -38,7 +38,7 @@ namespace FenraLio
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void openGLControl1_OpenGLDraw(object sender, System.Windows.Forms.PaintEventArgs e)
+        private void openGLCtrl1_OpenGLDraw(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             //正面       
             OpenGL m_openGL = openGLCtrl1.OpenGL;
@@ -91,9 +91,9 @@ namespace FenraLio
         private void Timer1_Tick(object sender, EventArgs e)
         {
             // This reads slots 4, 5 and 6, so the output data must hold at least seven entries.
-            _x = Define.DevOputData[(int)DevOutName.GX_R];
-            _y = Define.DevOputData [(int)DevOutName.GY_R ];
-            _z = Define.DevOputData[(int)DevOutName.GZ_R];
+            _x = Define.DevOputData[DevOutName.GX_R];
+            _y = Define.DevOputData[DevOutName.GY_R];
+            _z = Define.DevOputData[DevOutName.GZ_R];
         }
         /// <summary>
         /// 窗口关闭，停止timer
@@ -105,9 +105,9 @@ namespace FenraLio
              // Closing reports Cancel to a ShowDialog caller and stops the timer, so no ticks
              // arrive after close.
              this.DialogResult = DialogResult.Cancel;
-             if (OPenTimer.Enabled)
+             if (OpenGLTimer.Enabled)
              {
-                 OPenTimer.Enabled = false;
+                 OpenGLTimer.Enabled = false;
              }
 
         }
