@@ -404,7 +404,6 @@ namespace FenraLio
         public const ushort Temp_SF = Scale_Factor + 1;                         //交叉耦合标定		
         public const ushort Cross_Couple = Temp_SF + 1;                         //温度线性度标定	
         public const ushort Axis_Sensitive = Cross_Couple + 1;                      //敏感效应标定	
-        public const ushort Temp_Scale_Factor = Temp_SF;                         //温度线性度标定（TS数据）
         public const ushort Overall_Accuracy = Axis_Sensitive + 1;                   //综合精度标定
 
         /// <summary>

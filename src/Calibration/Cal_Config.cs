@@ -475,7 +475,7 @@ namespace FenraLio.Calibration
                             DevInfo.SF[Num, 1] = Result[DevInfo.DevValPro.LMS_B];
                             DevInfo.SF[Num, 2] = Result[DevInfo.DevValPro.LMS_C];
                             break;
-                        case DevError.Temp_Scale_Factor:
+                        case DevError.Temp_SF:
                             DevInfo.TSF[Num, 0] = Result[DevInfo.DevValPro.LMS_A];
                             DevInfo.TSF[Num, 1] = Result[DevInfo.DevValPro.LMS_B];
                             DevInfo.TSF[Num, 2] = Result[DevInfo.DevValPro.LMS_C];
@@ -676,7 +676,7 @@ namespace FenraLio.Calibration
                             Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_B];
                             Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.SF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_C];
                             break;
-                        case DevError.Temp_Scale_Factor:
+                        case DevError.Temp_SF:
                             Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_A];
                             Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 1] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_B];
                             Dev_Model_Mes.Buffer[Error_Type, Num, 3 * i + 2] = DevInfo.TSF[i + Num * DevInfo.DevValPro.SIGLE_DEVICE, DevInfo.DevValPro.LMS_C];
@@ -706,7 +706,7 @@ namespace FenraLio.Calibration
                     case DevError.Scale_Factor:
                         Coe_Num = 27;
                         break;
-                    case DevError.Temp_Scale_Factor:
+                    case DevError.Temp_SF:
                         Coe_Num = 27;
                         break;
                     case DevError.Cross_Couple:
