@@ -82,7 +82,7 @@ namespace FenraLio
         /// Unlike the tick handler, columns here are appended without clearing, and the whole view,
         /// columns included, is cleared after drawing.
         /// </summary>
-        private void b_MyEvent()
+        private void MainForm_MyEvent()
         {
             try
             {
