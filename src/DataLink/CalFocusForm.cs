@@ -50,12 +50,12 @@ namespace FenraLio.DataLink
 
 
             //专业矫正-------SF
-            CaliSF califs = new CaliSF(ELVALIOForm);
-            califs.TopLevel = false;
-            califs.FormBorderStyle = FormBorderStyle.None;
-            califs.WindowState = FormWindowState.Maximized;
-            this.SFPanel.Controls.Add(califs);
-            califs.Show();
+            CaliSF calisf = new CaliSF(ELVALIOForm);
+            calisf.TopLevel = false;
+            calisf.FormBorderStyle = FormBorderStyle.None;
+            calisf.WindowState = FormWindowState.Maximized;
+            this.SFPanel.Controls.Add(calisf);
+            calisf.Show();
 
 
             //专业矫正-------CR
@@ -149,12 +149,12 @@ namespace FenraLio.DataLink
                 case 1:        //Fir滤波
                     if (TabStatus.FirSetTab == false)
                     {
-                        CaliFIR caluirfir = new CaliFIR(ELVALIOForm);
-                        caluirfir.TopLevel = false;
-                        caluirfir.FormBorderStyle = FormBorderStyle.None;
-                        caluirfir.WindowState = FormWindowState.Maximized;
-                        this.FIRPanel.Controls.Add(caluirfir);
-                        caluirfir.Show();
+                        CaliFIR califir = new CaliFIR(ELVALIOForm);
+                        califir.TopLevel = false;
+                        califir.FormBorderStyle = FormBorderStyle.None;
+                        califir.WindowState = FormWindowState.Maximized;
+                        this.FIRPanel.Controls.Add(califir);
+                        califir.Show();
                         TabStatus.FirSetTab = true;
                     }
                     break;
