@@ -60,7 +60,7 @@ namespace FenraLio.Tests
         [InlineData(typeof(CaliTSF), "DataView", "ButtonApply", "55 15 02 00 12", 3, "DE")]
         [InlineData(typeof(CaliGA), "GADataView", "ButtonGAApply", "55 16 02 00 1E", 6, "EB")]
         [InlineData(typeof(CaliPAR), "PARDataView", "ButtonPARApply", "55 17 02 00 62", 23, "30")]   // PAR_NUM values, any Cali_Num
-        [InlineData(typeof(UserData), "UserDataView", "ButtonCRApply", "55 31 01 00 22", 7, "09")]   // D10: 34 bytes
+        [InlineData(typeof(UserData), "UserDataView", "ButtonApply", "55 31 01 00 22", 7, "09")]   // D10: 34 bytes
         public void SendWritesTheWindowsFrame(Type type, string view, string apply, string header, int floats, string sum)
         {
             using (TestDir.Enter())
@@ -94,7 +94,7 @@ namespace FenraLio.Tests
         [InlineData(typeof(CaliRC), "DataView", "ButtonApply", 0, null)]
         [InlineData(typeof(CaliGA), "GADataView", "ButtonGAApply", 1, null)]
         [InlineData(typeof(CaliPAR), "PARDataView", "ButtonPARApply", 0, "abc")]
-        [InlineData(typeof(UserData), "UserDataView", "ButtonCRApply", 0, null)]
+        [InlineData(typeof(UserData), "UserDataView", "ButtonApply", 0, null)]
         [InlineData(typeof(CaliKalman), "KalmanDataView", "ButtonKalmanApply", 0, null)]
         [InlineData(typeof(WorkSetting), "SetDataView", "ButtonApply", 12, "300")]
         public void ApplyWithABadCellSaysSoAndSavesNothing(Type type, string view, string apply, int row, string value)

@@ -28,7 +28,7 @@ namespace FenraLio.DataLink
             this.RefreshButton = new System.Windows.Forms.Button();
             this.IniRead = new System.Windows.Forms.Button();
             this.SendData = new System.Windows.Forms.Button();
-            this.ButtonCRApply = new System.Windows.Forms.Button();
+            this.ButtonApply = new System.Windows.Forms.Button();
             this.UserDataView = new System.Windows.Forms.DataGridView();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -75,17 +75,17 @@ namespace FenraLio.DataLink
             this.SendData.UseVisualStyleBackColor = true;
             this.SendData.Click += new System.EventHandler(this.SendData_Click);
             // 
-            // ButtonCRApply
+            // ButtonApply
             // 
-            this.ButtonCRApply.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            this.ButtonCRApply.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.ButtonCRApply.Location = new System.Drawing.Point(145, 341);
-            this.ButtonCRApply.Name = "ButtonCRApply";
-            this.ButtonCRApply.Size = new System.Drawing.Size(50, 26);
-            this.ButtonCRApply.TabIndex = 5;
-            this.ButtonCRApply.Text = "Apply";
-            this.ButtonCRApply.UseVisualStyleBackColor = true;
-            this.ButtonCRApply.Click += new System.EventHandler(this.ButtonCRApply_Click);
+            this.ButtonApply.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.ButtonApply.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.ButtonApply.Location = new System.Drawing.Point(145, 341);
+            this.ButtonApply.Name = "ButtonApply";
+            this.ButtonApply.Size = new System.Drawing.Size(50, 26);
+            this.ButtonApply.TabIndex = 5;
+            this.ButtonApply.Text = "Apply";
+            this.ButtonApply.UseVisualStyleBackColor = true;
+            this.ButtonApply.Click += new System.EventHandler(this.ButtonApply_Click);
             // 
             // UserDataView
             // 
@@ -186,7 +186,7 @@ namespace FenraLio.DataLink
             this.Controls.Add(this.RefreshButton);
             this.Controls.Add(this.IniRead);
             this.Controls.Add(this.SendData);
-            this.Controls.Add(this.ButtonCRApply);
+            this.Controls.Add(this.ButtonApply);
             this.Name = "UserData";
             this.Text = "用户参数设置";
             this.Load += new System.EventHandler(this.UserData_Load);
@@ -197,7 +197,7 @@ namespace FenraLio.DataLink
         private System.Windows.Forms.Button RefreshButton;
         private System.Windows.Forms.Button IniRead;
         private System.Windows.Forms.Button SendData;
-        private System.Windows.Forms.Button ButtonCRApply;
+        private System.Windows.Forms.Button ButtonApply;
         private System.Windows.Forms.DataGridView UserDataView;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;

@@ -76,7 +76,7 @@ namespace FenraLio.DataLink
         /// Copies the edited values back into Coe using the same row and cell mapping used to fill
         /// the grid, then writes them out.
         /// </summary>
-        private void ButtonCRApply_Click(object sender, EventArgs e)
+        private void ButtonApply_Click(object sender, EventArgs e)
         {
             ushort Num = Dev_Con_Info.Dev_Par.PAR_NUM;
             ushort TableColumns = 3; //表格列数
