@@ -493,81 +493,81 @@ namespace FenraLio.DataLink
         //FIR
         static public void ImportFIRData(string path, ushort channel)
         {
-            StreamReader Res = File.OpenText(path);
+            StreamReader reader = File.OpenText(path);
             string line;
             bool Coe_start = false;
             channel--;
             CoeNum = 0;
-            while ((line = Res.ReadLine()) != null)
+            while ((line = reader.ReadLine()) != null)
             {
-                char[] temp = line.ToCharArray();
+                char[] chars = line.ToCharArray();
                 if (Coe_start == false)
                 {
                     // The header is matched by fixed character positions: a ':' at column 20, with
                     // 'F' and 'L' at columns 2 and 9. The order digits start at column 22 and run
                     // to a space or the line end.
-                    if (temp.Length > 22 && temp[20] == ':')
+                    if (chars.Length > 22 && chars[20] == ':')
                     {
-                        if (temp[2] == 'F' && temp[9] == 'L')
+                        if (chars[2] == 'F' && chars[9] == 'L')
                         {
                             //滤波阶数
                             Dev_Filter_Info.Fir_Filter_Info.Order[channel] = ushort.Parse(line.Substring(22).Split(' ')[0]);
                         }
                     }
 
-                    else if (temp.Length > 8 && temp[0] == 'N' && temp[9] == ':')
+                    else if (chars.Length > 8 && chars[0] == 'N' && chars[9] == ':')
                     {
                         Coe_start = true;
                     }
                 }
                 else if (Coe_start == true)
                 {
-                    LineDataSolve(temp, channel);
+                    LineDataSolve(chars, channel);
                 }
             }
-            Res.Close();
+            reader.Close();
         }
         /// <summary>
-        /// Splits one text line into coefficients. Marker positions are collected in num: the start
+        /// Splits one text line into coefficients. Marker positions are collected in marks: the start
         /// of a token (space followed by neither a space nor a '-'), any '-', any '.', and the last
         /// character of a token. The markers are then read in groups of three per value.
         /// </summary>
-        static public void LineDataSolve(char[] temp, ushort channel)
+        static public void LineDataSolve(char[] chars, ushort channel)
         {
             ushort i;
             // At most 200 marker positions fit in a line; longer lines throw
             // IndexOutOfRangeException.
-            ushort[] num = new ushort[200];
+            ushort[] marks = new ushort[200];
             ushort len = 0;
 
-            for (i = 0; i < temp.Length; i++)
+            for (i = 0; i < chars.Length; i++)
             {
-                if (i < temp.Length - 1)
+                if (i < chars.Length - 1)
                 {
-                    if (temp[i] == 0x20 && temp[i + 1] != 0x20 && temp[i + 1] != 0x2D)
+                    if (chars[i] == 0x20 && chars[i + 1] != 0x20 && chars[i + 1] != 0x2D)
                     {
-                        num[len] = i;
+                        marks[len] = i;
                         len++;
                     }
-                    else if (temp[i] == 0x2D)
+                    else if (chars[i] == 0x2D)
                     {
-                        num[len] = i;
+                        marks[len] = i;
                         len++;
                     }
-                    else if (temp[i] == 0x2E)
+                    else if (chars[i] == 0x2E)
                     {
-                        num[len] = i;
+                        marks[len] = i;
                         len++;
                     }
-                    else if (temp[i] != 0x20 && temp[i + 1] == 0x20)
+                    else if (chars[i] != 0x20 && chars[i + 1] == 0x20)
                     {
-                        num[len] = i;
+                        marks[len] = i;
                         len++;
                     }
                 }
-                else if (i == temp.Length - 1 && temp[i] != 0x20)
+                else if (i == chars.Length - 1 && chars[i] != 0x20)
                 {
-                    num[len] = i;
+                    marks[len] = i;
                     len++;
                 }
             }
@@ -577,28 +577,27 @@ namespace FenraLio.DataLink
             // group count is len / 3, so leftover markers are dropped.
             for (i = 0; i < len / size; i++)
             {
-                float Left = 0;
+                float fraction = 0;
                 ushort exp = 1;
-                float Left_H = 0;
+                float whole = 0;
 
                 // Adds the fraction digits after the '.' up to the token's last character. Digit k
                 // is weighted by 10^-k, so ".25" becomes 0.2 + 0.05.
-                for (int j = num[i * size + 1] + 1; j <= num[i * size + 2]; j++)
+                for (int j = marks[i * size + 1] + 1; j <= marks[i * size + 2]; j++)
                 {
-                    double denominator = Convert.ToDouble(temp[j] - 0x30);
-                    double str = Convert.ToDouble(exp);
-                    Left += (float)(denominator * 1 / (float)Math.Pow(10, str));
+                    double digit = Convert.ToDouble(chars[j] - 0x30);
+                    fraction += (float)(digit / (float)Math.Pow(10, exp));
                     exp++;
                 }
 
                 // The integer digits run from after the first marker up to the '.'.
-                for (int j = num[i * size] + 1; j < num[i * size + 1]; j++)
-                    Left_H = Left_H * 10 + temp[j] - 0x30;
+                for (int j = marks[i * size] + 1; j < marks[i * size + 1]; j++)
+                    whole = whole * 10 + chars[j] - 0x30;
                 // The sign is negative only when the first marker is '-'.
-                if (temp[num[i * size]] != 0x2D)
-                    Dev_Filter_Info.Fir_Filter_Info.Coe[channel, CoeNum] = (Left_H + Left);
-                else if (temp[num[i * size]] == 0x2D)
-                    Dev_Filter_Info.Fir_Filter_Info.Coe[channel, CoeNum] = -(Left_H + Left);
+                if (chars[marks[i * size]] != 0x2D)
+                    Dev_Filter_Info.Fir_Filter_Info.Coe[channel, CoeNum] = (whole + fraction);
+                else if (chars[marks[i * size]] == 0x2D)
+                    Dev_Filter_Info.Fir_Filter_Info.Coe[channel, CoeNum] = -(whole + fraction);
                 // CoeNum is shared across lines, so the coefficients from every line of one file
                 // are stored one after another in that channel's row.
                 CoeNum++;
