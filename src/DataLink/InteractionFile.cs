@@ -50,7 +50,7 @@ namespace FenraLio.DataLink
             // Output_Ch_1.
             for (short i = 0; i < Dev_Set_Info.Output_Ch_Num; i++)
             {
-                string tempkey = string.Format("Output_Ch_" + (i + 1));
+                string tempkey = "Output_Ch_" + (i + 1);
                 // A channel with no name is stored as "DEV_NAME", and the in-memory array is
                 // filled with that same value, so a later export and an import both see a string.
                 if (Dev_Set_Info.Ouput_Ch_str[i] == null)
@@ -114,7 +114,7 @@ namespace FenraLio.DataLink
                 // Ouput_Ch throws first, so the rewrite keeps the count the arrays hold.
                 for (ushort i = 0; i < Ch_Num; i++)
                 {
-                    string tempkey = string.Format("Output_Ch_" + (i + 1));
+                    string tempkey = "Output_Ch_" + (i + 1);
                     // The same key is read twice: once for the index from the lookup table and
                     // once for the raw name kept for the next export.
                     Dev_Set_Info.Ouput_Ch[i] = Find_Channel(DevSysRead(tempkey, "DEV_NAME"));
