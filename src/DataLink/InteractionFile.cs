@@ -68,15 +68,15 @@ namespace FenraLio.DataLink
         static public ushort Find_Channel(string Str)
         {
             ushort i;
-            ushort temp = 0;
+            ushort index = 0;
             for (i = 0; i < DevOutName.IMU_Key.Length; i++)
             {
                 if (Str == DevOutName.IMU_Key[i])
                 {
-                    temp = i;
+                    index = i;
                 }
             }
-            return temp;
+            return index;
         }
         /// <summary>
         /// Loads run settings from the device file. Any missing key falls back to the default shown
