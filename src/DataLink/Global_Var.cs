@@ -87,7 +87,7 @@ namespace FenraLio.DataLink
         /// Held as float; 921600 is exact in a float, but a baud rate above 2^24 would round.
         /// </summary>
         public static float Output_Baud = 921600;
-        public static float Intege_C = 1;
+        public static float Integral_C = 1;
 
         public static ushort Dev_Mode = 0;
         public static ushort Cali_Mode = 0;

@@ -36,7 +36,7 @@ namespace FenraLio.DataLink
             DevSysWrite("Run_Mode", Dev_Set_Info.Run_Mode.ToString());
             DevSysWrite("Output_SPS", Dev_Set_Info.Output_SPS.ToString());
             DevSysWrite("Output_Baud", Dev_Set_Info.Output_Baud.ToString());
-            DevSysWrite("Integral_C", Dev_Set_Info.Intege_C.ToString());
+            DevSysWrite("Integral_C", Dev_Set_Info.Integral_C.ToString());
             DevSysWrite("Dev_Mode", Dev_Set_Info.Dev_Mode.ToString());
             DevSysWrite("Cali_Mode", Dev_Set_Info.Cali_Mode.ToString());
             DevSysWrite("Cali_Num", Dev_Set_Info.Cali_Num.ToString());
@@ -94,7 +94,7 @@ namespace FenraLio.DataLink
                 // decimal separator may fail to parse under another and trigger the rewrite.
                 Dev_Set_Info.Output_SPS = float.Parse(DevSysRead("Output_SPS", "5"));
                 Dev_Set_Info.Output_Baud = float.Parse(DevSysRead("Output_Baud", "921600"));
-                Dev_Set_Info.Intege_C = float.Parse(DevSysRead("Integral_C", "1"));
+                Dev_Set_Info.Integral_C = float.Parse(DevSysRead("Integral_C", "1"));
 
                 Dev_Set_Info.Dev_Mode = ushort.Parse(DevSysRead("Dev_Mode", "0"));
                 Dev_Set_Info.Cali_Mode = ushort.Parse(DevSysRead("Cali_Mode", "0"));

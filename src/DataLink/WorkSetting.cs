@@ -57,7 +57,7 @@ namespace FenraLio.DataLink
         private void FillView()
         {
             object[] SetValue = { Dev_Set_Info.Run_Mode, Dev_Set_Info.Output_SPS, Dev_Set_Info.Output_Baud,
-                Dev_Set_Info.Intege_C, Dev_Set_Info.Dev_Mode, Dev_Set_Info.Cali_Mode, Dev_Set_Info.Cali_Num,
+                Dev_Set_Info.Integral_C, Dev_Set_Info.Dev_Mode, Dev_Set_Info.Cali_Mode, Dev_Set_Info.Cali_Num,
                 Dev_Set_Info.Align_Mode, Dev_Set_Info.Att_Cal_Mode, Dev_Set_Info.Vector_Sample_Num,
                 Dev_Set_Info.Output_Prot_Mode, Dev_Set_Info.Output_Data_Mode, Dev_Set_Info.Output_Ch_Num };
             SetDataView.Rows.Clear();
@@ -86,7 +86,7 @@ namespace FenraLio.DataLink
                 Dev_Set_Info.Run_Mode = ushort.Parse(SetCell(0));
                 Dev_Set_Info.Output_SPS = float.Parse(SetCell(1));
                 Dev_Set_Info.Output_Baud = float.Parse(SetCell(2));
-                Dev_Set_Info.Intege_C = float.Parse(SetCell(3));
+                Dev_Set_Info.Integral_C = float.Parse(SetCell(3));
                 Dev_Set_Info.Dev_Mode = ushort.Parse(SetCell(4));
                 Dev_Set_Info.Cali_Mode = ushort.Parse(SetCell(5));
                 Dev_Set_Info.Cali_Num = ushort.Parse(SetCell(6));
