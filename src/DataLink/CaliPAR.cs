@@ -62,8 +62,8 @@ namespace FenraLio.DataLink
                     this.PARDataView.Rows[i - 1].Cells[0].Value = ((i - 1) * RowNum).ToString();
                 else
                     this.PARDataView.Rows[i - 1].Cells[0].Value = (((i - 1) * RowNum).ToString() + "-" + ((i - 1) * RowNum + PAR_NUM % RowNum - 1).ToString());
-                for (ushort i_1 = 0; i_1 < PAR_NUM % RowNum; i_1++)
-                    this.PARDataView.Rows[i - 1].Cells[1 + i_1].Value = Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[full_row * RowNum + i_1];
+                for (ushort j = 0; j < PAR_NUM % RowNum; j++)
+                    this.PARDataView.Rows[i - 1].Cells[1 + j].Value = Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[full_row * RowNum + j];
             }
         }
         /// <summary>
@@ -290,8 +290,8 @@ namespace FenraLio.DataLink
                     this.PARDataView.Rows[i - 1].Cells[0].Value = ((i - 1) * RowNum).ToString();
                 else
                     this.PARDataView.Rows[i - 1].Cells[0].Value = (((i - 1) * RowNum).ToString() + "-" + ((i - 1) * RowNum + PAR_NUM % RowNum - 1).ToString());
-                for (ushort i_1 = 0; i_1 < PAR_NUM % RowNum; i_1++)
-                    this.PARDataView.Rows[i - 1].Cells[1 + i_1].Value = Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[full_row * RowNum + i_1];
+                for (ushort j = 0; j < PAR_NUM % RowNum; j++)
+                    this.PARDataView.Rows[i - 1].Cells[1 + j].Value = Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[full_row * RowNum + j];
             }
         }
 
