@@ -122,9 +122,9 @@ namespace FenraLio.DataLink
             if (Define.SerialConnectFlag)
             {
                 // The buffer holds 200 bytes and data_Send holds 100 values. A frame with n values
-                // needs 5 + 4n + 1 bytes, so beyond 48 values ReadTemp overflows before data_Send
+                // needs 5 + 4n + 1 bytes, so beyond 48 values the frame overflows before data_Send
                 // does.
-                byte[] ReadTemp = new byte[200];
+                byte[] frame = new byte[200];
                 float[] data_Send = new float[100];
                 ushort frame_index = 0;
                 ushort num_index = 0;
@@ -134,15 +134,15 @@ namespace FenraLio.DataLink
                 ushort Compenstation = 1;//因为Compenstation不是数组类型所以尽量不要动这个
                 ushort PAR_NUM = Dev_Compenstation_Info.Dev_Err_Info.PAR_NUM;
 
-                ReadTemp[0] = 0x55;
+                frame[0] = 0x55;
                 frame_index++;
-                ReadTemp[1] = 0x17;//命令编号
+                frame[1] = 0x17;//命令编号
                 frame_index++;
-                ReadTemp[2] = 0x02;
+                frame[2] = 0x02;
                 frame_index++;
-                ReadTemp[frame_index] = System.Convert.ToByte(frame_index);
+                frame[frame_index] = System.Convert.ToByte(frame_index);
                 frame_index++;
-                ReadTemp[frame_index] = System.Convert.ToByte(frame_index);
+                frame[frame_index] = System.Convert.ToByte(frame_index);
                 frame_index++;
                 // Index i runs from 0 up to Compenstation × PAR_NUM − 1, so PAR_Data must hold at
                 // least that many values.
@@ -151,33 +151,33 @@ namespace FenraLio.DataLink
                     data_Send[num_index] = Dev_Compenstation_Info.Dev_Err_Info.PAR_Data[i];
                     num_index++;
                 }
-                byte[] Data1 = new byte[4];
+                byte[] bytes = new byte[4];
                 for (ushort Index = 0; Index < num_index; Index++)
                 {
                     // The detour through UInt32 leaves the bytes unchanged. The float's IEEE 754
                     // bit pattern is sent as is, not a converted number.
-                    Data1 = System.BitConverter.GetBytes(System.BitConverter.ToUInt32(System.BitConverter.GetBytes(data_Send[Index]), 0));
-                    ReadTemp[frame_index] = Data1[0];
+                    bytes = System.BitConverter.GetBytes(System.BitConverter.ToUInt32(System.BitConverter.GetBytes(data_Send[Index]), 0));
+                    frame[frame_index] = bytes[0];
                     frame_index++;
-                    ReadTemp[frame_index] = Data1[1];
+                    frame[frame_index] = bytes[1];
                     frame_index++;
-                    ReadTemp[frame_index] = Data1[2];
+                    frame[frame_index] = bytes[2];
                     frame_index++;
-                    ReadTemp[frame_index] = Data1[3];
+                    frame[frame_index] = bytes[3];
                     frame_index++;
                 }
                 // Length counts the whole frame including the trailing checksum byte. Example:
                 // with 10 values, frame_index is 5 + 40 = 45, so the stored length is 46, high
                 // byte 0 and low byte 46.
-                ReadTemp[3] = System.Convert.ToByte((frame_index + 1) >> 8);//数据区长度高
-                ReadTemp[4] = System.Convert.ToByte((frame_index + 1) % 256);//数据区长度低
+                frame[3] = System.Convert.ToByte((frame_index + 1) >> 8);//数据区长度高
+                frame[4] = System.Convert.ToByte((frame_index + 1) % 256);//数据区长度低
                 // The checksum is the byte sum, wrapping modulo 256, of every byte before it. That
                 // includes the length bytes, so it must run after they are written.
                 for (int i = 0; i < frame_index; i++)
                 {
-                    sum += ReadTemp[i];//求头尾+校验码
+                    sum += frame[i];//求头尾+校验码
                 }
-                ReadTemp[frame_index] = sum;
+                frame[frame_index] = sum;
                 frame_index++;
                 // Any exception from the write shows a retry message. Nothing is logged, and
                 // nothing is resent automatically.
@@ -185,7 +185,7 @@ namespace FenraLio.DataLink
                 {
                     if (this.ELVALIOForm.MSerialPort1.IsOpen)
                     {
-                        this.ELVALIOForm.MSerialPort1.Write(ReadTemp, 0, frame_index);
+                        this.ELVALIOForm.MSerialPort1.Write(frame, 0, frame_index);
                     }
                     else
                     {
