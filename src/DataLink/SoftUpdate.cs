@@ -32,8 +32,7 @@ namespace FenraLio.DataLink
             DialogResult result = OpenFile.ShowDialog();
             if (result == DialogResult.OK)
             {
-                string localFilePath = OpenFile.FileName.ToString();
-                FilePath.Text = localFilePath;
+                FilePath.Text = OpenFile.FileName;
             }
             else if (result == DialogResult.Cancel)
             {
