@@ -120,10 +120,10 @@ namespace FenraLio.DataLink
             {
                 string path = FileConfig.FileDir + FileConfig.UserDataConName + DevPro.DevNum.ToString() + FileConfig.FileStyle;
                 Process proc = new Process();
-                string targetDir = "notepad.exe";
+                string exeName = "notepad.exe";
                 proc.StartInfo.UseShellExecute = false;
                 proc.StartInfo.RedirectStandardOutput = true;
-                proc.StartInfo.FileName = targetDir;
+                proc.StartInfo.FileName = exeName;
                 proc.StartInfo.CreateNoWindow = true;
                 proc.EnableRaisingEvents = true;
                 proc.Exited += new EventHandler(Ini_proc_Exited);
