@@ -42,24 +42,24 @@ namespace FenraLio.DataLink
         private void ButtonGAApply_Click(object sender, EventArgs e)
         {
             UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
-            UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+            UInt16 Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
             try
             {
                 for (UInt16 i = 0; i < Dev_Num; i++)
                 {
                     // Row i*2 holds coefficients 0 to 2 and row i*2+1 holds coefficients 3 to 5 of
                     // device i, so six slots per device are filled.
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num] =
                         float.Parse(GADataView.Rows[i * 2].Cells[1].Value.ToString());
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 1] =
                         float.Parse(GADataView.Rows[i * 2].Cells[2].Value.ToString());
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 2] =
                         float.Parse(GADataView.Rows[i * 2].Cells[3].Value.ToString());
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 3] =
                         float.Parse(GADataView.Rows[i * 2 + 1].Cells[1].Value.ToString());
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 4] =
                         float.Parse(GADataView.Rows[i * 2 + 1].Cells[2].Value.ToString());
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 5] =
                         float.Parse(GADataView.Rows[i * 2 + 1].Cells[3].Value.ToString());
                 }
             }
@@ -93,7 +93,7 @@ namespace FenraLio.DataLink
             // Loads the settings file into the shared data before the grid is filled from it.
             InteractionFile.ImportGAData();
 
-            UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+            UInt16 Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
 
             for (UInt16 i = 0; i < Dev_Num; i++)
             {
@@ -101,13 +101,13 @@ namespace FenraLio.DataLink
                 // Only the first row of each pair carries the device name. The second row's name
                 // cell stays empty.
                 GADataView.Rows[i * 2].Cells[0].Value = Dev_Compenstation_Info.Dev_Name[i];
-                GADataView.Rows[i * 2].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num];
-                GADataView.Rows[i * 2].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1];
-                GADataView.Rows[i * 2].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2];
+                GADataView.Rows[i * 2].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num];
+                GADataView.Rows[i * 2].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 1];
+                GADataView.Rows[i * 2].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 2];
                 GADataView.Rows.Add();
-                GADataView.Rows[i * 2 + 1].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3];
-                GADataView.Rows[i * 2 + 1].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4];
-                GADataView.Rows[i * 2 + 1].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5];
+                GADataView.Rows[i * 2 + 1].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 3];
+                GADataView.Rows[i * 2 + 1].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 4];
+                GADataView.Rows[i * 2 + 1].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 5];
             }
         }
 
@@ -136,7 +136,7 @@ namespace FenraLio.DataLink
                 Byte sumCheck = 0;
 
                 UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
-                UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+                UInt16 Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
 
                 tempByte[0] = 0x55;
                 ByteQue += 1;
@@ -153,7 +153,7 @@ namespace FenraLio.DataLink
 
                 // Coefficients are copied in GA_Data order, device by device. The 1024-byte buffer
                 // holds at most 254 floats after the 5-byte header and the checksum.
-                for (UInt16 i = 0; i < (Dev_Num * Axle_Num); i++)
+                for (UInt16 i = 0; i < (Dev_Num * Par_Num); i++)
                 {
                     temp[ByteLen] = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i];
                     ByteLen += 1;
@@ -261,7 +261,7 @@ namespace FenraLio.DataLink
 
             InteractionFile.ImportGAData();
 
-            UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+            UInt16 Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
             // Rows are cleared first because the loop addresses rows by index i*2. Rows left over
             // would shift every device.
             GADataView.Rows.Clear();
@@ -269,13 +269,13 @@ namespace FenraLio.DataLink
             {
                 GADataView.Rows.Add();
                 GADataView.Rows[i * 2].Cells[0].Value = Dev_Compenstation_Info.Dev_Name[i];
-                GADataView.Rows[i * 2].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num];
-                GADataView.Rows[i * 2].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1];
-                GADataView.Rows[i * 2].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2];
+                GADataView.Rows[i * 2].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num];
+                GADataView.Rows[i * 2].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 1];
+                GADataView.Rows[i * 2].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 2];
                 GADataView.Rows.Add();
-                GADataView.Rows[i * 2 + 1].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3];
-                GADataView.Rows[i * 2 + 1].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4];
-                GADataView.Rows[i * 2 + 1].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5];
+                GADataView.Rows[i * 2 + 1].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 3];
+                GADataView.Rows[i * 2 + 1].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 4];
+                GADataView.Rows[i * 2 + 1].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 5];
             }
         }
 
