@@ -129,71 +129,71 @@ namespace FenraLio.DataLink
         {
             if (Define.SerialConnectFlag)
             {
-                Byte[] tempByte = new Byte[1024];
-                float[] temp = new float[1024];
+                Byte[] frame = new Byte[1024];
+                float[] values = new float[1024];
                 UInt16 ByteQue = 0;
-                UInt16 ByteLen = 0;
+                UInt16 ValueNum = 0;
                 Byte sumCheck = 0;
 
                 UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
                 UInt16 Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
 
-                tempByte[0] = 0x55;
+                frame[0] = 0x55;
                 ByteQue += 1;
-                tempByte[1] = 0x16;
+                frame[1] = 0x16;
                 ByteQue += 1;
-                tempByte[2] = 0x02;
+                frame[2] = 0x02;
                 ByteQue += 1;
                 // Bytes 3 and 4 only reserve the length field here. They are overwritten once the
                 // payload size is known.
-                tempByte[ByteQue] = Convert.ToByte(ByteQue);
+                frame[ByteQue] = Convert.ToByte(ByteQue);
                 ByteQue += 1;
-                tempByte[ByteQue] = Convert.ToByte(ByteQue);
+                frame[ByteQue] = Convert.ToByte(ByteQue);
                 ByteQue += 1;
 
                 // Coefficients are copied in GA_Data order, device by device. The 1024-byte buffer
                 // holds at most 254 floats after the 5-byte header and the checksum.
                 for (UInt16 i = 0; i < (Dev_Num * Par_Num); i++)
                 {
-                    temp[ByteLen] = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i];
-                    ByteLen += 1;
+                    values[ValueNum] = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i];
+                    ValueNum += 1;
                 }
 
-                Byte[] tempByteBuff = new Byte[4];
-                for (UInt16 i = 0; i < ByteLen; i++)
+                Byte[] bytes = new Byte[4];
+                for (UInt16 i = 0; i < ValueNum; i++)
                 {
                     // Each float goes out as its IEEE 754 bit pattern, in BitConverter's machine
                     // byte order.
-                    tempByteBuff = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(temp[i]), 0));
-                    tempByte[ByteQue] = tempByteBuff[0];
+                    bytes = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(values[i]), 0));
+                    frame[ByteQue] = bytes[0];
                     ByteQue += 1;
-                    tempByte[ByteQue] = tempByteBuff[1];
+                    frame[ByteQue] = bytes[1];
                     ByteQue += 1;
-                    tempByte[ByteQue] = tempByteBuff[2];
+                    frame[ByteQue] = bytes[2];
                     ByteQue += 1;
-                    tempByte[ByteQue] = tempByteBuff[3];
+                    frame[ByteQue] = bytes[3];
                     ByteQue += 1;
                 }
 
                 // The +1 counts the checksum byte that is not appended yet, so the length covers
                 // the whole frame.
-                tempByte[3] = Convert.ToByte((ByteQue + 1) >> 8);
-                tempByte[4] = Convert.ToByte((ByteQue + 1) % 256);
+                frame[3] = Convert.ToByte((ByteQue + 1) >> 8);
+                frame[4] = Convert.ToByte((ByteQue + 1) % 256);
 
                 // The length must be written before this sum, because the sum covers every byte
                 // from the header through the last payload byte. It is kept mod 256 by the Byte
                 // overflow.
                 for (int i = 0; i < ByteQue; i++)
                 {
-                    sumCheck += tempByte[i];
+                    sumCheck += frame[i];
                 }
-                tempByte[ByteQue] = sumCheck;
+                frame[ByteQue] = sumCheck;
                 ByteQue += 1;
 
                 try
                 {
                     if (ELVALIOForm.MSerialPort1.IsOpen)
-                        ELVALIOForm.MSerialPort1.Write(tempByte, 0, ByteQue);
+                        ELVALIOForm.MSerialPort1.Write(frame, 0, ByteQue);
                     else
                         MessageBox.Show("请打开串口1！");
                 }
