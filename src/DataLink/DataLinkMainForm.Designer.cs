@@ -234,11 +234,11 @@ namespace FenraLio.DataLink
         {
             if (!Panel_Status.CaliTNFormFlag)
             {
-                CaliTN Form = new CaliTN(ELVALIOForm);
+                CaliTN TNForm = new CaliTN(ELVALIOForm);
 
-                Form.TopLevel = false;
-                this.panel1.Controls.Add(Form);
-                Form.Show();
+                TNForm.TopLevel = false;
+                this.panel1.Controls.Add(TNForm);
+                TNForm.Show();
 
                 Panel_Status.CaliTNFormFlag = true;
 
@@ -314,11 +314,11 @@ namespace FenraLio.DataLink
         {
             if (!Panel_Status.CaliGAFormFlag)
             {
-                CaliGA Form = new CaliGA(ELVALIOForm);
+                CaliGA GAForm = new CaliGA(ELVALIOForm);
 
-                Form.TopLevel = false;
-                this.panel1.Controls.Add(Form);
-                Form.Show();
+                GAForm.TopLevel = false;
+                this.panel1.Controls.Add(GAForm);
+                GAForm.Show();
 
                 Panel_Status.CaliGAFormFlag = true;
 
@@ -334,11 +334,11 @@ namespace FenraLio.DataLink
         {
             if (!Panel_Status.CaliPARFormFlag)
             {
-                CaliPAR Form = new CaliPAR(ELVALIOForm);
+                CaliPAR PARForm = new CaliPAR(ELVALIOForm);
 
-                Form.TopLevel = false;
-                this.panel1.Controls.Add(Form);
-                Form.Show();
+                PARForm.TopLevel = false;
+                this.panel1.Controls.Add(PARForm);
+                PARForm.Show();
 
                 Panel_Status.CaliPARFormFlag = true;
 
@@ -355,11 +355,11 @@ namespace FenraLio.DataLink
         {
             if (!Panel_Status.CaliFIRFormFlag)
             {
-                CaliFIR Form = new CaliFIR(ELVALIOForm);
+                CaliFIR FIRForm = new CaliFIR(ELVALIOForm);
 
-                Form.TopLevel = false;
-                this.panel1.Controls.Add(Form);
-                Form.Show();
+                FIRForm.TopLevel = false;
+                this.panel1.Controls.Add(FIRForm);
+                FIRForm.Show();
 
                 Panel_Status.CaliFIRFormFlag = true;
 
@@ -375,11 +375,11 @@ namespace FenraLio.DataLink
         {
             if (!Panel_Status.CaliKalmanFormFlag)
             {
-                CaliKalman Form = new CaliKalman(ELVALIOForm);
+                CaliKalman KalmanForm = new CaliKalman(ELVALIOForm);
 
-                Form.TopLevel = false;
-                this.panel1.Controls.Add(Form);
-                Form.Show();
+                KalmanForm.TopLevel = false;
+                this.panel1.Controls.Add(KalmanForm);
+                KalmanForm.Show();
 
                 Panel_Status.CaliKalmanFormFlag = true;
 
@@ -629,22 +629,22 @@ namespace FenraLio.DataLink
 
         private void UpdateSoft_Click(object sender, EventArgs e)
         {
-            SoftUpdate Form = new SoftUpdate(ELVALIOForm);
+            SoftUpdate UpdateForm = new SoftUpdate(ELVALIOForm);
 
-            Form.TopLevel = false;
-            this.panel1.Controls.Add(Form);
-            Form.Show();
+            UpdateForm.TopLevel = false;
+            this.panel1.Controls.Add(UpdateForm);
+            UpdateForm.Show();
         }
 
         private void IRParSet_Click(object sender, EventArgs e)
         {
             if (!Panel_Status.IRSetFlag)
             {
-                IRSetting Form = new IRSetting(ELVALIOForm);
+                IRSetting IRForm = new IRSetting(ELVALIOForm);
 
-                Form.TopLevel = false;
-                this.panel1.Controls.Add(Form);
-                Form.Show();
+                IRForm.TopLevel = false;
+                this.panel1.Controls.Add(IRForm);
+                IRForm.Show();
 
                 Panel_Status.IRSetFlag = true;
 
