@@ -164,11 +164,11 @@ namespace FenraLio.DataLink
         /// </summary>
         static public void ImportRCData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.RC_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     Dev_Compenstation_Info.Dev_Err_Info.RC_Data[i * Par_Num + 0] = float.Parse(DevRCRead(Dev_Compenstation_Info.Dev_Name[i] + "_NULL", "0"));
                     // The scale factor defaults to 1 while the offset defaults to 0, so a missing
@@ -190,9 +190,9 @@ namespace FenraLio.DataLink
             fs1.Close();
 
 
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.RC_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevRCWrite(Dev_Compenstation_Info.Dev_Name[i] + "_NULL", Dev_Compenstation_Info.Dev_Err_Info.RC_Data[i * Par_Num + 0].ToString());
                 DevRCWrite(Dev_Compenstation_Info.Dev_Name[i] + "_SF", Dev_Compenstation_Info.Dev_Err_Info.RC_Data[i * Par_Num + 1].ToString());
@@ -211,11 +211,11 @@ namespace FenraLio.DataLink
         }
         static public void ImportTNData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.TN_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     // Keys run from the highest power down: suffix _3 goes to slot 0 and _0 to
                     // slot 3. Export uses the same mapping, so the two must be kept in step.
@@ -237,9 +237,9 @@ namespace FenraLio.DataLink
             fs1.Seek(0, SeekOrigin.Begin);
             fs1.SetLength(0);
             fs1.Close();
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.TN_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevTNWrite(Dev_Compenstation_Info.Dev_Name[i] + "_3", Dev_Compenstation_Info.Dev_Err_Info.TN_Data[i * Par_Num + 0].ToString());
                 DevTNWrite(Dev_Compenstation_Info.Dev_Name[i] + "_2", Dev_Compenstation_Info.Dev_Err_Info.TN_Data[i * Par_Num + 1].ToString());
@@ -259,11 +259,11 @@ namespace FenraLio.DataLink
         }
         static public void ImportSFData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.SF_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     Dev_Compenstation_Info.Dev_Err_Info.SF_Data[i * Par_Num + 0] = float.Parse(DevSFRead(Dev_Compenstation_Info.Dev_Name[i] + "_2", "0"));
                     Dev_Compenstation_Info.Dev_Err_Info.SF_Data[i * Par_Num + 1] = float.Parse(DevSFRead(Dev_Compenstation_Info.Dev_Name[i] + "_1", "0"));
@@ -283,9 +283,9 @@ namespace FenraLio.DataLink
             fs1.SetLength(0);
             fs1.Close();
 
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.SF_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevSFWrite(Dev_Compenstation_Info.Dev_Name[i] + "_2", Dev_Compenstation_Info.Dev_Err_Info.SF_Data[i * Par_Num + 0].ToString());
                 DevSFWrite(Dev_Compenstation_Info.Dev_Name[i] + "_1", Dev_Compenstation_Info.Dev_Err_Info.SF_Data[i * Par_Num + 1].ToString());
@@ -303,11 +303,11 @@ namespace FenraLio.DataLink
         }
         static public void ImportCRData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.CR_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     Dev_Compenstation_Info.Dev_Err_Info.CR_Data[i * Par_Num + 0] = float.Parse(DevCRRead(Dev_Compenstation_Info.Dev_Name[i] + "_5", "0"));
                     Dev_Compenstation_Info.Dev_Err_Info.CR_Data[i * Par_Num + 1] = float.Parse(DevCRRead(Dev_Compenstation_Info.Dev_Name[i] + "_4", "0"));
@@ -330,9 +330,9 @@ namespace FenraLio.DataLink
             fs1.SetLength(0);
             fs1.Close();
 
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.CR_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevCRWrite(Dev_Compenstation_Info.Dev_Name[i] + "_5", Dev_Compenstation_Info.Dev_Err_Info.CR_Data[i * Par_Num + 0].ToString());
                 DevCRWrite(Dev_Compenstation_Info.Dev_Name[i] + "_4", Dev_Compenstation_Info.Dev_Err_Info.CR_Data[i * Par_Num + 1].ToString());
@@ -355,11 +355,11 @@ namespace FenraLio.DataLink
         }
         static public void ImportTSFData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.TSF_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     Dev_Compenstation_Info.Dev_Err_Info.TSF_Data[i * Par_Num + 0] = float.Parse(DevTSFRead(Dev_Compenstation_Info.Dev_Name[i] + "_2", "0"));
                     Dev_Compenstation_Info.Dev_Err_Info.TSF_Data[i * Par_Num + 1] = float.Parse(DevTSFRead(Dev_Compenstation_Info.Dev_Name[i] + "_1", "0"));
@@ -379,9 +379,9 @@ namespace FenraLio.DataLink
             fs1.SetLength(0);
             fs1.Close();
 
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.TSF_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevTSFWrite(Dev_Compenstation_Info.Dev_Name[i] + "_2", Dev_Compenstation_Info.Dev_Err_Info.TSF_Data[i * Par_Num + 0].ToString());
                 DevTSFWrite(Dev_Compenstation_Info.Dev_Name[i] + "_1", Dev_Compenstation_Info.Dev_Err_Info.TSF_Data[i * Par_Num + 1].ToString());
@@ -400,13 +400,13 @@ namespace FenraLio.DataLink
         }
         static public void ImportGAData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             // The stride here is CR_PAR_NUM, while ExportGAData uses GA_PAR_NUM. Both read and
             // write six values per item.
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.CR_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 0] = float.Parse(DevGARead(Dev_Compenstation_Info.Dev_Name[i] + "_5", "0"));
                     Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 1] = float.Parse(DevGARead(Dev_Compenstation_Info.Dev_Name[i] + "_4", "0"));
@@ -429,9 +429,9 @@ namespace FenraLio.DataLink
             fs1.SetLength(0);
             fs1.Close();
 
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevGAWrite(Dev_Compenstation_Info.Dev_Name[i] + "_5", Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 0].ToString());
                 DevGAWrite(Dev_Compenstation_Info.Dev_Name[i] + "_4", Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 1].ToString());
@@ -620,10 +620,10 @@ namespace FenraLio.DataLink
         {
             // The Kalman keys come from CoeStr, so CoeStr and Coe must each hold at least PAR_NUM
             // entries.
-            ushort num = Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM;
+            ushort Par_Num = Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Par_Num; i++)
                 {
                     Dev_Filter_Info.Kalman_Filter_Info.Coe[i]
                        = float.Parse(DevKalmanRead(Dev_Filter_Info.Kalman_Filter_Info.CoeStr[i], "0"));
@@ -643,8 +643,8 @@ namespace FenraLio.DataLink
             fs1.SetLength(0);
             fs1.Close();
 
-            ushort num = Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            ushort Par_Num = Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM;
+            for (ushort i = 0; i < Par_Num; i++)
             {
                 DevKalmanWrite(Dev_Filter_Info.Kalman_Filter_Info.CoeStr[i],
                     Dev_Filter_Info.Kalman_Filter_Info.Coe[i].ToString());
@@ -668,11 +668,11 @@ namespace FenraLio.DataLink
             // User parameters use the same layout: keys come from CoeStr[i] and values go to
             // Coe[i], with PAR_NUM entries each. Any failure rewrites the file from the values in
             // memory.
-            ushort num = Dev_Con_Info.Dev_Par.PAR_NUM;
+            ushort Par_Num = Dev_Con_Info.Dev_Par.PAR_NUM;
 
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Par_Num; i++)
                 {
                     Dev_Con_Info.Dev_Par.Coe[i] = float.Parse(DevUserRead(Dev_Con_Info.Dev_Par.CoeStr[i], "0"));
                 }
@@ -692,9 +692,9 @@ namespace FenraLio.DataLink
             fs1.Close();
 
 
-            ushort num = Dev_Con_Info.Dev_Par.PAR_NUM;
+            ushort Par_Num = Dev_Con_Info.Dev_Par.PAR_NUM;
 
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Par_Num; i++)
             {
                 DevUserWrite(Dev_Con_Info.Dev_Par.CoeStr[i], Dev_Con_Info.Dev_Par.Coe[i].ToString());
             }
