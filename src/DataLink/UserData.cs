@@ -47,10 +47,10 @@ namespace FenraLio.DataLink
             ushort cnt = 0; //实际读参指针
             // For example, PAR_NUM = 8 gives 2 full rows plus a third row holding parameters 6 and
             // 7 in cells 0 to 3, with cells 4 and 5 left empty.
-            ushort RowColumn = (ushort)(Num / TableColumns);//所需行数
+            ushort FullRows = (ushort)(Num / TableColumns);//所需行数
             ushort RemColumn = (ushort)(Num % TableColumns);//最后一行参数个数
             
-            for (ushort i = 0; i < RowColumn; i++)
+            for (ushort i = 0; i < FullRows; i++)
             {
                 UserDataView.Rows.Add();
                 UserDataView.Rows[cnt].Cells[0].Value = Dev_Con_Info.Dev_Par.CoeStr[i * TableColumns];
@@ -66,8 +66,8 @@ namespace FenraLio.DataLink
                 UserDataView.Rows.Add();
                 for (ushort j = 0; j < RemColumn; j++)
                 {
-                    UserDataView.Rows[cnt].Cells[j * 2].Value = Dev_Con_Info.Dev_Par.CoeStr[RowColumn * TableColumns + j];
-                    UserDataView.Rows[cnt].Cells[j * 2 + 1].Value = Dev_Con_Info.Dev_Par.Coe[RowColumn * TableColumns + j];
+                    UserDataView.Rows[cnt].Cells[j * 2].Value = Dev_Con_Info.Dev_Par.CoeStr[FullRows * TableColumns + j];
+                    UserDataView.Rows[cnt].Cells[j * 2 + 1].Value = Dev_Con_Info.Dev_Par.Coe[FullRows * TableColumns + j];
                 }
             }
         }
@@ -80,12 +80,12 @@ namespace FenraLio.DataLink
         {
             ushort Num = Dev_Con_Info.Dev_Par.PAR_NUM;
             ushort TableColumns = 3; //表格列数
-            ushort RowColumn = (ushort)(Num / TableColumns);//所需行数
+            ushort FullRows = (ushort)(Num / TableColumns);//所需行数
             ushort RemColumn = (ushort)(Num % TableColumns);//最后一行参数个数
 
             try
             {
-                for (ushort i = 0; i < RowColumn; i++)
+                for (ushort i = 0; i < FullRows; i++)
                 {
                     // float.Parse uses the current culture. An empty cell (null Value) or non-numeric
                     // text throws here; the catch reads Coe back from the file and exports nothing.
@@ -97,8 +97,8 @@ namespace FenraLio.DataLink
                 // The trailing row has only RemColumn pairs, so only its odd cells 1, 3, ... are read.
                 for (ushort i = 0; i < RemColumn; i++)
                 {
-                    Dev_Con_Info.Dev_Par.Coe[RowColumn * TableColumns + i] = 
-                        float.Parse(UserDataView.Rows[RowColumn].Cells[i * 2 + 1].Value.ToString());
+                    Dev_Con_Info.Dev_Par.Coe[FullRows * TableColumns + i] = 
+                        float.Parse(UserDataView.Rows[FullRows].Cells[i * 2 + 1].Value.ToString());
                 }
             }
             catch
@@ -162,12 +162,12 @@ namespace FenraLio.DataLink
             ushort Num = Dev_Con_Info.Dev_Par.PAR_NUM;
             ushort TableColumns = 3; //表格列数
             ushort cnt = 0; //实际读参指针
-            ushort RowColumn = (ushort)(Num / TableColumns);//所需行数
+            ushort FullRows = (ushort)(Num / TableColumns);//所需行数
             ushort RemColumn = (ushort)(Num % TableColumns);//最后一行参数个数
             // Rows are cleared first because the loop uses indices from 0; without this, new rows
             // would be appended after the old ones.
             UserDataView.Rows.Clear();
-            for (ushort i = 0; i < RowColumn; i++)
+            for (ushort i = 0; i < FullRows; i++)
             {
                 UserDataView.Rows.Add();
                 UserDataView.Rows[cnt].Cells[0].Value = Dev_Con_Info.Dev_Par.CoeStr[i * TableColumns ];
@@ -183,8 +183,8 @@ namespace FenraLio.DataLink
                 UserDataView.Rows.Add();
                 for (ushort j = 0; j < RemColumn; j++)
                 {
-                    UserDataView.Rows[cnt].Cells[j * 2 ].Value = Dev_Con_Info.Dev_Par.CoeStr[RowColumn * TableColumns + j];
-                    UserDataView.Rows[cnt].Cells[j * 2 + 1].Value = Dev_Con_Info.Dev_Par.Coe[RowColumn * TableColumns + j];
+                    UserDataView.Rows[cnt].Cells[j * 2 ].Value = Dev_Con_Info.Dev_Par.CoeStr[FullRows * TableColumns + j];
+                    UserDataView.Rows[cnt].Cells[j * 2 + 1].Value = Dev_Con_Info.Dev_Par.Coe[FullRows * TableColumns + j];
                 }
             }
         }
