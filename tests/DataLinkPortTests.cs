@@ -10,7 +10,7 @@ using Xunit;
 
 namespace FenraLio.Tests
 {
-    /// <summary>Data link jobs that need the port or the editor: D2/D4, D3, D7, D8, D9, D10 (shared/JOBS.md §3).</summary>
+    /// <summary>Data link jobs that need the port or the editor.</summary>
     [Collection("SerialPort")]
     public class DataLinkPortTests
     {
@@ -60,7 +60,7 @@ namespace FenraLio.Tests
         [InlineData(typeof(CaliTSF), "DataView", "ButtonApply", "55 15 02 00 12", 3, "DE")]
         [InlineData(typeof(CaliGA), "GADataView", "ButtonGAApply", "55 16 02 00 1E", 6, "EB")]
         [InlineData(typeof(CaliPAR), "PARDataView", "ButtonPARApply", "55 17 02 00 62", 23, "30")]   // PAR_NUM values, any Cali_Num
-        [InlineData(typeof(UserData), "UserDataView", "ButtonApply", "55 31 01 00 22", 7, "09")]   // D10: 34 bytes
+        [InlineData(typeof(UserData), "UserDataView", "ButtonApply", "55 31 01 00 22", 7, "09")]   // 34 bytes
         public void SendWritesTheWindowsFrame(Type type, string view, string apply, string header, int floats, string sum)
         {
             using (TestDir.Enter())
@@ -88,7 +88,7 @@ namespace FenraLio.Tests
             }
         }
 
-        // D1, D3, D6, D10: 应用 with an empty or non-numeric cell, or more output channels than the list holds,
+        // 应用 with an empty or non-numeric cell, or more output channels than the list holds,
         // says so and saves nothing (no file is written).
         [Theory]
         [InlineData(typeof(CaliRC), "DataView", "ButtonApply", 0, null)]
@@ -119,7 +119,7 @@ namespace FenraLio.Tests
             }
         }
 
-        // D7: IR→参数配置 opens IRSetting in the panel once, as 配置界面 does CaliTN.
+        // IR→参数配置 opens IRSetting in the panel once, as 配置界面 does CaliTN.
         [Theory]
         [InlineData("CaliTNGraphMenu", typeof(CaliTN))]
         [InlineData("IRParSet", typeof(IRSetting))]
@@ -148,7 +148,7 @@ namespace FenraLio.Tests
             Assert.Equal(1, open);
         }
 
-        // D8: 程序升级 opens SoftUpdate in the panel; 更新应用程序 sends 55 60 01, the length, the RC
+        // 程序升级 opens SoftUpdate in the panel; 更新应用程序 sends 55 60 01, the length, the RC
         // coefficients of Cali_Num devices (2.5, 1) and the sum: 55+60+01+00+0E + 20+40 + 80+3F = 0x1E3 -> E3.
         [Fact]
         public void UpdateOpensInThePanelAndSendsTheRcCoefficients()
@@ -173,7 +173,7 @@ namespace FenraLio.Tests
             }
         }
 
-        // D2/D4: the 配置文件 item starts the editor (stubs/notepad, here running a script that changes the
+        // The 配置文件 item starts the editor (stubs/notepad, here running a script that changes the
         // file it was given after a second); a second click meanwhile is refused; the editor's exit re-imports.
         [Fact]
         public void IniItemOpensTheEditorAndReimportsOnItsExit()
@@ -210,7 +210,7 @@ namespace FenraLio.Tests
             }
         }
 
-        // D3: the window's INI starts the editor (here a script that changes the file); once it exits the grid
+        // The window's INI starts the editor (here a script that changes the file); once it exits the grid
         // shows the file again, so 应用 keeps the edit.
         [Fact]
         public void ApplyAfterTheWindowsEditorKeepsItsEdit()
@@ -242,7 +242,7 @@ namespace FenraLio.Tests
             }
         }
 
-        // D9: the workspace's data list shows what the device streams; coming back to 系统设置 adds no second WorkSetting.
+        // The workspace's data list shows what the device streams; coming back to 系统设置 adds no second WorkSetting.
         [Fact]
         public void WorkspaceListFillsWhileTheDeviceStreams()
         {

@@ -82,7 +82,7 @@ namespace FenraLio.Tests
             });
         }
 
-        // D1: a settings file counting more output channels than the list holds still opens; its rewrite keeps
+        // A settings file counting more output channels than the list holds still opens; its rewrite keeps
         // the other settings and a count the list holds.
         [Fact]
         public void WorkSettingOpensAFileWithTooManyChannels()
