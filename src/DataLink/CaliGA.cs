@@ -42,24 +42,24 @@ namespace FenraLio.DataLink
         private void ButtonGAApply_Click(object sender, EventArgs e)
         {
             UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
-            UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+            UInt16 Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
             try
             {
                 for (UInt16 i = 0; i < Dev_Num; i++)
                 {
                     // Row i*2 holds coefficients 0 to 2 and row i*2+1 holds coefficients 3 to 5 of
                     // device i, so six slots per device are filled.
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num] =
                         float.Parse(GADataView.Rows[i * 2].Cells[1].Value.ToString());
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 1] =
                         float.Parse(GADataView.Rows[i * 2].Cells[2].Value.ToString());
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 2] =
                         float.Parse(GADataView.Rows[i * 2].Cells[3].Value.ToString());
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 3] =
                         float.Parse(GADataView.Rows[i * 2 + 1].Cells[1].Value.ToString());
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 4] =
                         float.Parse(GADataView.Rows[i * 2 + 1].Cells[2].Value.ToString());
-                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5] =
+                    Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 5] =
                         float.Parse(GADataView.Rows[i * 2 + 1].Cells[3].Value.ToString());
                 }
             }
@@ -93,7 +93,7 @@ namespace FenraLio.DataLink
             // Loads the settings file into the shared data before the grid is filled from it.
             InteractionFile.ImportGAData();
 
-            UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+            UInt16 Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
 
             for (UInt16 i = 0; i < Dev_Num; i++)
             {
@@ -101,13 +101,13 @@ namespace FenraLio.DataLink
                 // Only the first row of each pair carries the device name. The second row's name
                 // cell stays empty.
                 GADataView.Rows[i * 2].Cells[0].Value = Dev_Compenstation_Info.Dev_Name[i];
-                GADataView.Rows[i * 2].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num];
-                GADataView.Rows[i * 2].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1];
-                GADataView.Rows[i * 2].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2];
+                GADataView.Rows[i * 2].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num];
+                GADataView.Rows[i * 2].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 1];
+                GADataView.Rows[i * 2].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 2];
                 GADataView.Rows.Add();
-                GADataView.Rows[i * 2 + 1].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3];
-                GADataView.Rows[i * 2 + 1].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4];
-                GADataView.Rows[i * 2 + 1].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5];
+                GADataView.Rows[i * 2 + 1].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 3];
+                GADataView.Rows[i * 2 + 1].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 4];
+                GADataView.Rows[i * 2 + 1].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 5];
             }
         }
 
@@ -129,71 +129,71 @@ namespace FenraLio.DataLink
         {
             if (Define.SerialConnectFlag)
             {
-                Byte[] tempByte = new Byte[1024];
-                float[] temp = new float[1024];
+                Byte[] frame = new Byte[1024];
+                float[] values = new float[1024];
                 UInt16 ByteQue = 0;
-                UInt16 ByteLen = 0;
+                UInt16 ValueNum = 0;
                 Byte sumCheck = 0;
 
                 UInt16 Dev_Num = Dev_Set_Info.Cali_Num;
-                UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+                UInt16 Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
 
-                tempByte[0] = 0x55;
+                frame[0] = 0x55;
                 ByteQue += 1;
-                tempByte[1] = 0x16;
+                frame[1] = 0x16;
                 ByteQue += 1;
-                tempByte[2] = 0x02;
+                frame[2] = 0x02;
                 ByteQue += 1;
                 // Bytes 3 and 4 only reserve the length field here. They are overwritten once the
                 // payload size is known.
-                tempByte[ByteQue] = Convert.ToByte(ByteQue);
+                frame[ByteQue] = Convert.ToByte(ByteQue);
                 ByteQue += 1;
-                tempByte[ByteQue] = Convert.ToByte(ByteQue);
+                frame[ByteQue] = Convert.ToByte(ByteQue);
                 ByteQue += 1;
 
                 // Coefficients are copied in GA_Data order, device by device. The 1024-byte buffer
                 // holds at most 254 floats after the 5-byte header and the checksum.
-                for (UInt16 i = 0; i < (Dev_Num * Axle_Num); i++)
+                for (UInt16 i = 0; i < (Dev_Num * Par_Num); i++)
                 {
-                    temp[ByteLen] = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i];
-                    ByteLen += 1;
+                    values[ValueNum] = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i];
+                    ValueNum += 1;
                 }
 
-                Byte[] tempByteBuff = new Byte[4];
-                for (UInt16 i = 0; i < ByteLen; i++)
+                Byte[] bytes = new Byte[4];
+                for (UInt16 i = 0; i < ValueNum; i++)
                 {
                     // Each float goes out as its IEEE 754 bit pattern, in BitConverter's machine
                     // byte order.
-                    tempByteBuff = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(temp[i]), 0));
-                    tempByte[ByteQue] = tempByteBuff[0];
+                    bytes = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(values[i]), 0));
+                    frame[ByteQue] = bytes[0];
                     ByteQue += 1;
-                    tempByte[ByteQue] = tempByteBuff[1];
+                    frame[ByteQue] = bytes[1];
                     ByteQue += 1;
-                    tempByte[ByteQue] = tempByteBuff[2];
+                    frame[ByteQue] = bytes[2];
                     ByteQue += 1;
-                    tempByte[ByteQue] = tempByteBuff[3];
+                    frame[ByteQue] = bytes[3];
                     ByteQue += 1;
                 }
 
                 // The +1 counts the checksum byte that is not appended yet, so the length covers
                 // the whole frame.
-                tempByte[3] = Convert.ToByte((ByteQue + 1) >> 8);
-                tempByte[4] = Convert.ToByte((ByteQue + 1) % 256);
+                frame[3] = Convert.ToByte((ByteQue + 1) >> 8);
+                frame[4] = Convert.ToByte((ByteQue + 1) % 256);
 
                 // The length must be written before this sum, because the sum covers every byte
                 // from the header through the last payload byte. It is kept mod 256 by the Byte
                 // overflow.
                 for (int i = 0; i < ByteQue; i++)
                 {
-                    sumCheck += tempByte[i];
+                    sumCheck += frame[i];
                 }
-                tempByte[ByteQue] = sumCheck;
+                frame[ByteQue] = sumCheck;
                 ByteQue += 1;
 
                 try
                 {
                     if (ELVALIOForm.MSerialPort1.IsOpen)
-                        ELVALIOForm.MSerialPort1.Write(tempByte, 0, ByteQue);
+                        ELVALIOForm.MSerialPort1.Write(frame, 0, ByteQue);
                     else
                         MessageBox.Show("请打开串口1！");
                 }
@@ -261,7 +261,7 @@ namespace FenraLio.DataLink
 
             InteractionFile.ImportGAData();
 
-            UInt16 Axle_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
+            UInt16 Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
             // Rows are cleared first because the loop addresses rows by index i*2. Rows left over
             // would shift every device.
             GADataView.Rows.Clear();
@@ -269,13 +269,13 @@ namespace FenraLio.DataLink
             {
                 GADataView.Rows.Add();
                 GADataView.Rows[i * 2].Cells[0].Value = Dev_Compenstation_Info.Dev_Name[i];
-                GADataView.Rows[i * 2].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num];
-                GADataView.Rows[i * 2].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 1];
-                GADataView.Rows[i * 2].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 2];
+                GADataView.Rows[i * 2].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num];
+                GADataView.Rows[i * 2].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 1];
+                GADataView.Rows[i * 2].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 2];
                 GADataView.Rows.Add();
-                GADataView.Rows[i * 2 + 1].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 3];
-                GADataView.Rows[i * 2 + 1].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 4];
-                GADataView.Rows[i * 2 + 1].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Axle_Num + 5];
+                GADataView.Rows[i * 2 + 1].Cells[1].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 3];
+                GADataView.Rows[i * 2 + 1].Cells[2].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 4];
+                GADataView.Rows[i * 2 + 1].Cells[3].Value = Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 5];
             }
         }
 

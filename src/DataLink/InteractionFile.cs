@@ -36,7 +36,7 @@ namespace FenraLio.DataLink
             DevSysWrite("Run_Mode", Dev_Set_Info.Run_Mode.ToString());
             DevSysWrite("Output_SPS", Dev_Set_Info.Output_SPS.ToString());
             DevSysWrite("Output_Baud", Dev_Set_Info.Output_Baud.ToString());
-            DevSysWrite("Integral_C", Dev_Set_Info.Intege_C.ToString());
+            DevSysWrite("Integral_C", Dev_Set_Info.Integral_C.ToString());
             DevSysWrite("Dev_Mode", Dev_Set_Info.Dev_Mode.ToString());
             DevSysWrite("Cali_Mode", Dev_Set_Info.Cali_Mode.ToString());
             DevSysWrite("Cali_Num", Dev_Set_Info.Cali_Num.ToString());
@@ -50,7 +50,7 @@ namespace FenraLio.DataLink
             // Output_Ch_1.
             for (short i = 0; i < Dev_Set_Info.Output_Ch_Num; i++)
             {
-                string tempkey = string.Format("Output_Ch_" + (i + 1));
+                string tempkey = "Output_Ch_" + (i + 1);
                 // A channel with no name is stored as "DEV_NAME", and the in-memory array is
                 // filled with that same value, so a later export and an import both see a string.
                 if (Dev_Set_Info.Ouput_Ch_str[i] == null)
@@ -68,15 +68,15 @@ namespace FenraLio.DataLink
         static public ushort Find_Channel(string Str)
         {
             ushort i;
-            ushort temp = 0;
+            ushort index = 0;
             for (i = 0; i < DevOutName.IMU_Key.Length; i++)
             {
                 if (Str == DevOutName.IMU_Key[i])
                 {
-                    temp = i;
+                    index = i;
                 }
             }
-            return temp;
+            return index;
         }
         /// <summary>
         /// Loads run settings from the device file. Any missing key falls back to the default shown
@@ -94,7 +94,7 @@ namespace FenraLio.DataLink
                 // decimal separator may fail to parse under another and trigger the rewrite.
                 Dev_Set_Info.Output_SPS = float.Parse(DevSysRead("Output_SPS", "5"));
                 Dev_Set_Info.Output_Baud = float.Parse(DevSysRead("Output_Baud", "921600"));
-                Dev_Set_Info.Intege_C = float.Parse(DevSysRead("Integral_C", "1"));
+                Dev_Set_Info.Integral_C = float.Parse(DevSysRead("Integral_C", "1"));
 
                 Dev_Set_Info.Dev_Mode = ushort.Parse(DevSysRead("Dev_Mode", "0"));
                 Dev_Set_Info.Cali_Mode = ushort.Parse(DevSysRead("Cali_Mode", "0"));
@@ -114,7 +114,7 @@ namespace FenraLio.DataLink
                 // Ouput_Ch throws first, so the rewrite keeps the count the arrays hold.
                 for (ushort i = 0; i < Ch_Num; i++)
                 {
-                    string tempkey = string.Format("Output_Ch_" + (i + 1));
+                    string tempkey = "Output_Ch_" + (i + 1);
                     // The same key is read twice: once for the index from the lookup table and
                     // once for the raw name kept for the next export.
                     Dev_Set_Info.Ouput_Ch[i] = Find_Channel(DevSysRead(tempkey, "DEV_NAME"));
@@ -164,11 +164,11 @@ namespace FenraLio.DataLink
         /// </summary>
         static public void ImportRCData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.RC_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     Dev_Compenstation_Info.Dev_Err_Info.RC_Data[i * Par_Num + 0] = float.Parse(DevRCRead(Dev_Compenstation_Info.Dev_Name[i] + "_NULL", "0"));
                     // The scale factor defaults to 1 while the offset defaults to 0, so a missing
@@ -190,9 +190,9 @@ namespace FenraLio.DataLink
             fs1.Close();
 
 
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.RC_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevRCWrite(Dev_Compenstation_Info.Dev_Name[i] + "_NULL", Dev_Compenstation_Info.Dev_Err_Info.RC_Data[i * Par_Num + 0].ToString());
                 DevRCWrite(Dev_Compenstation_Info.Dev_Name[i] + "_SF", Dev_Compenstation_Info.Dev_Err_Info.RC_Data[i * Par_Num + 1].ToString());
@@ -211,11 +211,11 @@ namespace FenraLio.DataLink
         }
         static public void ImportTNData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.TN_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     // Keys run from the highest power down: suffix _3 goes to slot 0 and _0 to
                     // slot 3. Export uses the same mapping, so the two must be kept in step.
@@ -237,9 +237,9 @@ namespace FenraLio.DataLink
             fs1.Seek(0, SeekOrigin.Begin);
             fs1.SetLength(0);
             fs1.Close();
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.TN_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevTNWrite(Dev_Compenstation_Info.Dev_Name[i] + "_3", Dev_Compenstation_Info.Dev_Err_Info.TN_Data[i * Par_Num + 0].ToString());
                 DevTNWrite(Dev_Compenstation_Info.Dev_Name[i] + "_2", Dev_Compenstation_Info.Dev_Err_Info.TN_Data[i * Par_Num + 1].ToString());
@@ -259,11 +259,11 @@ namespace FenraLio.DataLink
         }
         static public void ImportSFData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.SF_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     Dev_Compenstation_Info.Dev_Err_Info.SF_Data[i * Par_Num + 0] = float.Parse(DevSFRead(Dev_Compenstation_Info.Dev_Name[i] + "_2", "0"));
                     Dev_Compenstation_Info.Dev_Err_Info.SF_Data[i * Par_Num + 1] = float.Parse(DevSFRead(Dev_Compenstation_Info.Dev_Name[i] + "_1", "0"));
@@ -283,9 +283,9 @@ namespace FenraLio.DataLink
             fs1.SetLength(0);
             fs1.Close();
 
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.SF_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevSFWrite(Dev_Compenstation_Info.Dev_Name[i] + "_2", Dev_Compenstation_Info.Dev_Err_Info.SF_Data[i * Par_Num + 0].ToString());
                 DevSFWrite(Dev_Compenstation_Info.Dev_Name[i] + "_1", Dev_Compenstation_Info.Dev_Err_Info.SF_Data[i * Par_Num + 1].ToString());
@@ -303,11 +303,11 @@ namespace FenraLio.DataLink
         }
         static public void ImportCRData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.CR_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     Dev_Compenstation_Info.Dev_Err_Info.CR_Data[i * Par_Num + 0] = float.Parse(DevCRRead(Dev_Compenstation_Info.Dev_Name[i] + "_5", "0"));
                     Dev_Compenstation_Info.Dev_Err_Info.CR_Data[i * Par_Num + 1] = float.Parse(DevCRRead(Dev_Compenstation_Info.Dev_Name[i] + "_4", "0"));
@@ -330,9 +330,9 @@ namespace FenraLio.DataLink
             fs1.SetLength(0);
             fs1.Close();
 
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.CR_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevCRWrite(Dev_Compenstation_Info.Dev_Name[i] + "_5", Dev_Compenstation_Info.Dev_Err_Info.CR_Data[i * Par_Num + 0].ToString());
                 DevCRWrite(Dev_Compenstation_Info.Dev_Name[i] + "_4", Dev_Compenstation_Info.Dev_Err_Info.CR_Data[i * Par_Num + 1].ToString());
@@ -355,11 +355,11 @@ namespace FenraLio.DataLink
         }
         static public void ImportTSFData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.TSF_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     Dev_Compenstation_Info.Dev_Err_Info.TSF_Data[i * Par_Num + 0] = float.Parse(DevTSFRead(Dev_Compenstation_Info.Dev_Name[i] + "_2", "0"));
                     Dev_Compenstation_Info.Dev_Err_Info.TSF_Data[i * Par_Num + 1] = float.Parse(DevTSFRead(Dev_Compenstation_Info.Dev_Name[i] + "_1", "0"));
@@ -379,9 +379,9 @@ namespace FenraLio.DataLink
             fs1.SetLength(0);
             fs1.Close();
 
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.TSF_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevTSFWrite(Dev_Compenstation_Info.Dev_Name[i] + "_2", Dev_Compenstation_Info.Dev_Err_Info.TSF_Data[i * Par_Num + 0].ToString());
                 DevTSFWrite(Dev_Compenstation_Info.Dev_Name[i] + "_1", Dev_Compenstation_Info.Dev_Err_Info.TSF_Data[i * Par_Num + 1].ToString());
@@ -400,13 +400,13 @@ namespace FenraLio.DataLink
         }
         static public void ImportGAData()
         {
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             // The stride here is CR_PAR_NUM, while ExportGAData uses GA_PAR_NUM. Both read and
             // write six values per item.
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.CR_PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Dev_Num; i++)
                 {
                     Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 0] = float.Parse(DevGARead(Dev_Compenstation_Info.Dev_Name[i] + "_5", "0"));
                     Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 1] = float.Parse(DevGARead(Dev_Compenstation_Info.Dev_Name[i] + "_4", "0"));
@@ -429,9 +429,9 @@ namespace FenraLio.DataLink
             fs1.SetLength(0);
             fs1.Close();
 
-            ushort num = Dev_Set_Info.Cali_Num;
+            ushort Dev_Num = Dev_Set_Info.Cali_Num;
             ushort Par_Num = Dev_Compenstation_Info.Dev_Err_Info.GA_PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Dev_Num; i++)
             {
                 DevGAWrite(Dev_Compenstation_Info.Dev_Name[i] + "_5", Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 0].ToString());
                 DevGAWrite(Dev_Compenstation_Info.Dev_Name[i] + "_4", Dev_Compenstation_Info.Dev_Err_Info.GA_Data[i * Par_Num + 1].ToString());
@@ -493,81 +493,81 @@ namespace FenraLio.DataLink
         //FIR
         static public void ImportFIRData(string path, ushort channel)
         {
-            StreamReader Res = File.OpenText(path);
+            StreamReader reader = File.OpenText(path);
             string line;
             bool Coe_start = false;
             channel--;
             CoeNum = 0;
-            while ((line = Res.ReadLine()) != null)
+            while ((line = reader.ReadLine()) != null)
             {
-                char[] temp = line.ToCharArray();
+                char[] chars = line.ToCharArray();
                 if (Coe_start == false)
                 {
                     // The header is matched by fixed character positions: a ':' at column 20, with
                     // 'F' and 'L' at columns 2 and 9. The order digits start at column 22 and run
                     // to a space or the line end.
-                    if (temp.Length > 22 && temp[20] == ':')
+                    if (chars.Length > 22 && chars[20] == ':')
                     {
-                        if (temp[2] == 'F' && temp[9] == 'L')
+                        if (chars[2] == 'F' && chars[9] == 'L')
                         {
                             //滤波阶数
                             Dev_Filter_Info.Fir_Filter_Info.Order[channel] = ushort.Parse(line.Substring(22).Split(' ')[0]);
                         }
                     }
 
-                    else if (temp.Length > 8 && temp[0] == 'N' && temp[9] == ':')
+                    else if (chars.Length > 8 && chars[0] == 'N' && chars[9] == ':')
                     {
                         Coe_start = true;
                     }
                 }
                 else if (Coe_start == true)
                 {
-                    LineDataSolve(temp, channel);
+                    LineDataSolve(chars, channel);
                 }
             }
-            Res.Close();
+            reader.Close();
         }
         /// <summary>
-        /// Splits one text line into coefficients. Marker positions are collected in num: the start
+        /// Splits one text line into coefficients. Marker positions are collected in marks: the start
         /// of a token (space followed by neither a space nor a '-'), any '-', any '.', and the last
         /// character of a token. The markers are then read in groups of three per value.
         /// </summary>
-        static public void LineDataSolve(char[] temp, ushort channel)
+        static public void LineDataSolve(char[] chars, ushort channel)
         {
             ushort i;
             // At most 200 marker positions fit in a line; longer lines throw
             // IndexOutOfRangeException.
-            ushort[] num = new ushort[200];
+            ushort[] marks = new ushort[200];
             ushort len = 0;
 
-            for (i = 0; i < temp.Length; i++)
+            for (i = 0; i < chars.Length; i++)
             {
-                if (i < temp.Length - 1)
+                if (i < chars.Length - 1)
                 {
-                    if (temp[i] == 0x20 && temp[i + 1] != 0x20 && temp[i + 1] != 0x2D)
+                    if (chars[i] == 0x20 && chars[i + 1] != 0x20 && chars[i + 1] != 0x2D)
                     {
-                        num[len] = i;
+                        marks[len] = i;
                         len++;
                     }
-                    else if (temp[i] == 0x2D)
+                    else if (chars[i] == 0x2D)
                     {
-                        num[len] = i;
+                        marks[len] = i;
                         len++;
                     }
-                    else if (temp[i] == 0x2E)
+                    else if (chars[i] == 0x2E)
                     {
-                        num[len] = i;
+                        marks[len] = i;
                         len++;
                     }
-                    else if (temp[i] != 0x20 && temp[i + 1] == 0x20)
+                    else if (chars[i] != 0x20 && chars[i + 1] == 0x20)
                     {
-                        num[len] = i;
+                        marks[len] = i;
                         len++;
                     }
                 }
-                else if (i == temp.Length - 1 && temp[i] != 0x20)
+                else if (i == chars.Length - 1 && chars[i] != 0x20)
                 {
-                    num[len] = i;
+                    marks[len] = i;
                     len++;
                 }
             }
@@ -577,28 +577,27 @@ namespace FenraLio.DataLink
             // group count is len / 3, so leftover markers are dropped.
             for (i = 0; i < len / size; i++)
             {
-                float Left = 0;
+                float fraction = 0;
                 ushort exp = 1;
-                float Left_H = 0;
+                float whole = 0;
 
                 // Adds the fraction digits after the '.' up to the token's last character. Digit k
                 // is weighted by 10^-k, so ".25" becomes 0.2 + 0.05.
-                for (int j = num[i * size + 1] + 1; j <= num[i * size + 2]; j++)
+                for (int j = marks[i * size + 1] + 1; j <= marks[i * size + 2]; j++)
                 {
-                    double denominator = Convert.ToDouble(temp[j] - 0x30);
-                    double str = Convert.ToDouble(exp);
-                    Left += (float)(denominator * 1 / (float)Math.Pow(10, str));
+                    double digit = Convert.ToDouble(chars[j] - 0x30);
+                    fraction += (float)(digit / (float)Math.Pow(10, exp));
                     exp++;
                 }
 
                 // The integer digits run from after the first marker up to the '.'.
-                for (int j = num[i * size] + 1; j < num[i * size + 1]; j++)
-                    Left_H = Left_H * 10 + temp[j] - 0x30;
+                for (int j = marks[i * size] + 1; j < marks[i * size + 1]; j++)
+                    whole = whole * 10 + chars[j] - 0x30;
                 // The sign is negative only when the first marker is '-'.
-                if (temp[num[i * size]] != 0x2D)
-                    Dev_Filter_Info.Fir_Filter_Info.Coe[channel, CoeNum] = (Left_H + Left);
-                else if (temp[num[i * size]] == 0x2D)
-                    Dev_Filter_Info.Fir_Filter_Info.Coe[channel, CoeNum] = -(Left_H + Left);
+                if (chars[marks[i * size]] != 0x2D)
+                    Dev_Filter_Info.Fir_Filter_Info.Coe[channel, CoeNum] = (whole + fraction);
+                else if (chars[marks[i * size]] == 0x2D)
+                    Dev_Filter_Info.Fir_Filter_Info.Coe[channel, CoeNum] = -(whole + fraction);
                 // CoeNum is shared across lines, so the coefficients from every line of one file
                 // are stored one after another in that channel's row.
                 CoeNum++;
@@ -621,10 +620,10 @@ namespace FenraLio.DataLink
         {
             // The Kalman keys come from CoeStr, so CoeStr and Coe must each hold at least PAR_NUM
             // entries.
-            ushort num = Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM;
+            ushort Par_Num = Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM;
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Par_Num; i++)
                 {
                     Dev_Filter_Info.Kalman_Filter_Info.Coe[i]
                        = float.Parse(DevKalmanRead(Dev_Filter_Info.Kalman_Filter_Info.CoeStr[i], "0"));
@@ -644,8 +643,8 @@ namespace FenraLio.DataLink
             fs1.SetLength(0);
             fs1.Close();
 
-            ushort num = Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM;
-            for (ushort i = 0; i < num; i++)
+            ushort Par_Num = Dev_Filter_Info.Kalman_Filter_Info.PAR_NUM;
+            for (ushort i = 0; i < Par_Num; i++)
             {
                 DevKalmanWrite(Dev_Filter_Info.Kalman_Filter_Info.CoeStr[i],
                     Dev_Filter_Info.Kalman_Filter_Info.Coe[i].ToString());
@@ -669,11 +668,11 @@ namespace FenraLio.DataLink
             // User parameters use the same layout: keys come from CoeStr[i] and values go to
             // Coe[i], with PAR_NUM entries each. Any failure rewrites the file from the values in
             // memory.
-            ushort num = Dev_Con_Info.Dev_Par.PAR_NUM;
+            ushort Par_Num = Dev_Con_Info.Dev_Par.PAR_NUM;
 
             try
             {
-                for (ushort i = 0; i < num; i++)
+                for (ushort i = 0; i < Par_Num; i++)
                 {
                     Dev_Con_Info.Dev_Par.Coe[i] = float.Parse(DevUserRead(Dev_Con_Info.Dev_Par.CoeStr[i], "0"));
                 }
@@ -693,9 +692,9 @@ namespace FenraLio.DataLink
             fs1.Close();
 
 
-            ushort num = Dev_Con_Info.Dev_Par.PAR_NUM;
+            ushort Par_Num = Dev_Con_Info.Dev_Par.PAR_NUM;
 
-            for (ushort i = 0; i < num; i++)
+            for (ushort i = 0; i < Par_Num; i++)
             {
                 DevUserWrite(Dev_Con_Info.Dev_Par.CoeStr[i], Dev_Con_Info.Dev_Par.Coe[i].ToString());
             }
