@@ -11,7 +11,7 @@ using Xunit;
 namespace FenraLio.Tests
 {
     /// <summary>
-    /// Calibration jobs C2, C3 and C6 of shared/JOBS.md §2 that send to the device: Cal_Config on the main
+    /// Calibration jobs that send to the device: Cal_Config on the main
     /// window connected to a virtual serial line, the bytes read on the device's side. Each test runs in a
     /// fresh folder without setting files, so the system settings are the defaults of Cal_File.ImportSysData.
     /// </summary>
@@ -50,7 +50,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void C2_SendConfigurationSendsTheFrameAndNothingWithThePortClosed()
+        public void SendConfigurationSendsTheFrameAndNothingWithThePortClosed()
         {
             Cal_Config form = OpenCalConfig();
             Click(form, "SendSysConFile");
@@ -74,7 +74,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void C3_RenamedChannelIsSentByTheNextSendConfiguration()
+        public void RenamedChannelIsSentByTheNextSendConfiguration()
         {
             Cal_Config form = OpenCalConfig();
             Click(form, "ChConfig");
@@ -91,7 +91,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void C6_SendCalibrationSendsAlignFilterCoefficientsAndFlashTwice()
+        public void SendCalibrationSendsAlignFilterCoefficientsAndFlashTwice()
         {
             DevInfo.TN[9 + 1, 1] = 2f;          // block 1, axis 1, second coefficient
             Cal_Config form = OpenCalConfig();

@@ -10,7 +10,7 @@ using Xunit;
 namespace FenraLio.Tests
 {
     /// <summary>
-    /// Calibration jobs C1, C3 (file), C4, C5, C7, C8 of shared/JOBS.md §2, driven through the forms' own
+    /// Calibration jobs that need no device, driven through the forms' own
     /// controls without a serial port. Each test runs in a fresh folder holding .\TempFolder\, unit 1.
     /// </summary>
     public class CalibrationTests : IDisposable
@@ -52,7 +52,7 @@ namespace FenraLio.Tests
         string Ini(string name) => File.ReadAllText(Path.Combine(temp, name));
 
         [Fact]
-        public void C1_SystemTabShowsDefaultsAndSaveWritesTheComboValues()
+        public void SystemTabShowsDefaultsAndSaveWritesTheComboValues()
         {
             // The login as the main window's 系统标定 runs it: device number 1, empty folder box.
             Cal_User login = new Cal_User();
@@ -95,7 +95,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void C3_RenamedChannelReachesTheFileAndTheSentIndex()
+        public void RenamedChannelReachesTheFileAndTheSentIndex()
         {
             Cal_Config form = OpenCalConfig();
             Click(form, "ChConfig");
@@ -111,7 +111,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void C4_CoefficientEditorsWriteRoughTempNullAndScaleFactorFiles()
+        public void CoefficientEditorsWriteRoughTempNullAndScaleFactorFiles()
         {
             Cal_Config form = OpenCalConfig();
 
@@ -150,7 +150,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void C5_LoadFitsTempNullAndEachCrossPairWithItsOwnPoints()
+        public void LoadFitsTempNullAndEachCrossPairWithItsOwnPoints()
         {
             File.WriteAllLines(Path.Combine(temp, "TN_Setting_1_0.ini"), new[] { "[TN_SETTING_Info]", "GY_T_NUM=5" }
                 .Concat(Enumerable.Range(1, 5).SelectMany(l => new[] { "GY_T_" + l + "=" + l, "GY_T_Null_" + l + "=" + (2 * l + 1) })));
@@ -193,7 +193,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void C7_ExportCopiesTheUnitsFilesIntoTheChosenFolderAndReportsAMissingOne()
+        public void ExportCopiesTheUnitsFilesIntoTheChosenFolderAndReportsAMissingOne()
         {
             string[] names = { "System_Setting_1.ini", "RC_Setting_1_0.ini", "TN_Setting_1_0.ini", "SF_Setting_1_0.ini",
                                "CR_Setting_1_0.ini", "TSF_Setting_1_0.ini", "GA_Setting_1_0.ini" };
@@ -218,7 +218,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void C8_ReservedParametersWriteTheIniAndTheHeader()
+        public void ReservedParametersWriteTheIniAndTheHeader()
         {
             File.WriteAllLines(Path.Combine(temp, "Res_Setting_1.ini"), new[] { "[RES_SETTING_Info]", "Res3=2.5" });
             Cal_Config form = OpenCalConfig();
@@ -233,7 +233,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void C6_CalTimerAdvancesTheSendSequenceOneStepPerTick()
+        public void CalTimerAdvancesTheSendSequenceOneStepPerTick()
         {
             Cal_Config form = OpenCalConfig();
             Cal_Config.MesCount = 0;

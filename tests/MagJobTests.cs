@@ -14,7 +14,7 @@ using Xunit;
 namespace FenraLio.Tests
 {
     /// <summary>
-    /// The jobs of Mag_Config (G1–G5), opened as a user opens it: toolbar 系统标定, blank user and pin, device 1.
+    /// The jobs of Mag_Config, opened as a user opens it: toolbar 系统标定, blank user and pin, device 1.
     /// Frames are read on the device's side of the virtual line.
     /// </summary>
     [Collection("SerialPort")]
@@ -68,7 +68,7 @@ namespace FenraLio.Tests
             hex.Split(' ').Select(b => Convert.ToByte(b, 16)).ToArray();
 
         [Fact]
-        public void G1_TableShowsOnesAndApplyWritesWhatTheWindowShowsAgain()
+        public void TableShowsOnesAndApplyWritesWhatTheWindowShowsAgain()
         {
             using (TestDir.Enter())
             using (var c = new Connected("IEEE 754"))
@@ -98,7 +98,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void G2_SendSendsTheTableAsOneFrame()
+        public void SendSendsTheTableAsOneFrame()
         {
             using (TestDir.Enter())
             using (var c = new Connected("IEEE 754"))
@@ -120,7 +120,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void G3_ExportCopiesTheFileIntoMagOfTheChosenFolder()
+        public void ExportCopiesTheFileIntoMagOfTheChosenFolder()
         {
             using (TestDir.Enter())
             using (var c = new Connected("IEEE 754"))
@@ -155,7 +155,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void G4_EachDeviceCommandSendsItsFrame()
+        public void EachDeviceCommandSendsItsFrame()
         {
             // 55 '1' type, length (00 len), floats, sum of all bytes before it.
             var table = new[]
@@ -195,7 +195,7 @@ namespace FenraLio.Tests
         }
 
         [Fact]
-        public void G5_FunctionAndFirSettingsOpenOneWindowEach()
+        public void FunctionAndFirSettingsOpenOneWindowEach()
         {
             using (TestDir.Enter())
             using (var c = new Connected("IEEE 754"))
