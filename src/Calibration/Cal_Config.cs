@@ -553,8 +553,8 @@ namespace FenraLio.Calibration
                 {
                     // Each float goes on the wire as its 4 raw IEEE-754 bytes in the order
                     // BitConverter produces them. On x86 that is little-endian, so 1.0f is sent as
-                    // 00 00 80 3F. The detour through UInt32 leaves the bytes unchanged.
-                    buffer = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(Buffer1[i]), 0));
+                    // 00 00 80 3F.
+                    buffer = BitConverter.GetBytes(Buffer1[i]);
                     Read_Buffer[Read_Num] = buffer[0];
                     Read_Num++;
                     Read_Buffer[Read_Num] = buffer[1];
@@ -721,7 +721,7 @@ namespace FenraLio.Calibration
                 byte[] buffer = new byte[4];
                 for (int i = 0; i < Buffer_Num; i++)
                 {
-                    buffer = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(Buffer1[i]), 0));
+                    buffer = BitConverter.GetBytes(Buffer1[i]);
                     for (ushort k = 0; k < 4; k++)
                     {
                         // A byte can never exceed 255, so this branch never runs.
@@ -795,7 +795,7 @@ namespace FenraLio.Calibration
                 buffer = new byte[4];       //重新分配内存，值清零
                 for (int i = 0; i < Buffer_Num; i++)
                 {
-                    buffer = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(Buffer1[i]), 0));
+                    buffer = BitConverter.GetBytes(Buffer1[i]);
                     Read_Buffer[Read_Num] = buffer[0];
                     Read_Num++;
                     Read_Buffer[Read_Num] = buffer[1];

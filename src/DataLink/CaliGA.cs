@@ -164,7 +164,7 @@ namespace FenraLio.DataLink
                 {
                     // Each float goes out as its IEEE 754 bit pattern, in BitConverter's machine
                     // byte order.
-                    bytes = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(values[i]), 0));
+                    bytes = BitConverter.GetBytes(values[i]);
                     frame[ByteQue] = bytes[0];
                     ByteQue += 1;
                     frame[ByteQue] = bytes[1];

@@ -154,9 +154,8 @@ namespace FenraLio.DataLink
                 byte[] bytes = new byte[4];
                 for (ushort Index = 0; Index < num_index; Index++)
                 {
-                    // The detour through UInt32 leaves the bytes unchanged. The float's IEEE 754
-                    // bit pattern is sent as is, not a converted number.
-                    bytes = System.BitConverter.GetBytes(System.BitConverter.ToUInt32(System.BitConverter.GetBytes(data_Send[Index]), 0));
+                    // The float's IEEE 754 bit pattern is sent as is, not a converted number.
+                    bytes = System.BitConverter.GetBytes(data_Send[Index]);
                     frame[frame_index] = bytes[0];
                     frame_index++;
                     frame[frame_index] = bytes[1];

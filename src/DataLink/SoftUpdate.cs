@@ -95,7 +95,7 @@ namespace FenraLio.DataLink
                 {
                     // Each float is sent as its 4 raw IEEE bytes in the machine's byte order,
                     // little-endian on Windows.
-                    buff = BitConverter.GetBytes( BitConverter.ToUInt32(BitConverter.GetBytes(FloatPar[cnt]), 0) );//单精度浮点型转成4个字节
+                    buff = BitConverter.GetBytes(FloatPar[cnt]);//单精度浮点型转成4个字节
                     buffer[i] = buff[0];
                     i++;
                     buffer[i] = buff[1];

@@ -233,7 +233,7 @@ namespace FenraLio.DataLink
                 buff = new byte[4];
                 for (int cnt = 0; cnt < j; cnt++)
                 {
-                    buff = BitConverter.GetBytes(BitConverter.ToUInt32(BitConverter.GetBytes(FloatPar[cnt]), 0));//单精度浮点型转成4个字节
+                    buff = BitConverter.GetBytes(FloatPar[cnt]);//单精度浮点型转成4个字节
                     buffer[i] = buff[0];
                     i++;
                     buffer[i] = buff[1];
